@@ -1,0 +1,15 @@
+using SyneLia.DataTools.Interfaces;
+using SyneLia.DataTools.Interfaces.Processes;
+
+namespace SyneLia.DataTools.OtherOperations.DateCalculations
+{
+    /// <summary>
+    /// Has no members of its own and is kept out of view by [Exclude].
+    /// </summary>
+    [Process("OtherOperations.DateCalculations.WeekNumber", "Calculate Week Number", "",
+        "Other Operations|Dates & Times|Date Calculations", "", "", 0)]
+    [Exclude]
+    public class WeekNumber : ComplexProcess
+    {
+    }
+}

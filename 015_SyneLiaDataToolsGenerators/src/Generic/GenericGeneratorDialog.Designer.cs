@@ -1,0 +1,49 @@
+namespace SyneLia.DataTools.Generators.Generic
+{
+    partial class GenericGeneratorDialog : BaseSingleColumnGeneratorDialog
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose( bool disposing )
+        {
+            if( disposing && (components != null) )
+            {
+                components.Dispose();
+                }
+            base.Dispose( disposing );
+            }
+
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.destinationGroupBox.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.destinationFieldComboBoxEdit.Properties)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // GenericGeneratorDialog
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.ClientSize = new System.Drawing.Size(330, 352);
+            this.Name = "GenericGeneratorDialog";
+            this.Text = "Generic Generator Dialog";
+            this.destinationGroupBox.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.destinationFieldComboBoxEdit.Properties)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+#region Using Directives
+
+using SyneLia.DataTools.Generators.Generic;
+using SyneLia.DataTools.Interfaces;
+using SyneLia.DataTools.Interfaces.Processes;
+using SyneLia.DataTools.Interfaces.HostApplication;
+
+#endregion
+
+namespace SyneLia.DataTools.Generators.Names
+{
+    [LicenceType(LicenceTypeEnum.Generators), Process("DataTools.Generators.Names.Departments", "Departments", "Generates a sequence of departments", "Test Data|Names", "", @"SyneLia.DataTools.Generators.Resources.Process.png")]
+    public class DepartmentGenerator : ComplexProcess
+    {
+        #region Methods
+
+        public override void Process(params object[] parameters)
+        {
+            // Fills a column from the departments list through the shared single-list helper,
+            // using the dialog title given here.
+            GenericGeneratorHelper.Process(Worksheet, "Departments Generator", NameSettings.Default.Departments, true);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,94 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.InteropServices;
+
+namespace SyneLia.DataTools.Interfaces.Application
+{
+    /// <summary>
+    /// Finds another running copy of the same executable and hands it this copy's command line
+    /// through WM_COPYDATA.
+    /// </summary>
+    public static class SingleInstanceController
+    {
+        /// <summary>
+        /// Sent as wParam so the receiving window can tell this message apart; both sides must use
+        /// the same value.
+        /// </summary>
+        public static int _messageID = -273633153;
+
+        public const int WM_COPYDATA = 0x004A;
+
+        /// <summary>
+        /// ANSI SendMessageA, so lpData is marshalled as single-byte characters, which is why
+        /// cbData counts characters.
+        /// </summary>
+        [DllImport("user32", EntryPoint = "SendMessageA")]
+        public static extern int SendMessage(IntPtr hWnd, int wMsg, int wParam,
+             COPYDATASTRUCT lParam);
+
+        /// <summary>
+        /// Returns the main window of the first other process with the same name and executable
+        /// path, or IntPtr.Zero when there is none.
+        /// </summary>
+        public static IntPtr PreviousInstance
+        {
+            get
+            {
+                Process current = Process.GetCurrentProcess();
+                Process[] processes = Process.GetProcessesByName(current.ProcessName);
+                foreach (Process process in processes)
+                {
+                    if (process.Id != current.Id)
+                    {
+                        // The same name alone is not enough; a different executable with that name
+                        // is skipped.
+                        if (process.MainModule.FileName == current.MainModule.FileName)
+                        {
+                            // Can be IntPtr.Zero when the other copy has no main window yet.
+                            return process.MainWindowHandle;
+                        }
+                    }
+                }
+                return IntPtr.Zero;
+            }
+        }
+
+        /// <summary>
+        /// True when a previous copy was found and the command line was sent; the caller should
+        /// then exit.
+        /// </summary>
+        public static bool CheckForPreviousInstance()
+        {
+            IntPtr ptr = PreviousInstance;
+            if (ptr == IntPtr.Zero) return false;
+            else
+            {
+                //pass the command line to the other copy
+                SendMessage(ptr, SingleInstanceController.WM_COPYDATA, _messageID,
+                     new SingleInstanceController.COPYDATASTRUCT(Environment.CommandLine));
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// Sequential layout so the fields match the Win32 COPYDATASTRUCT order.
+        /// </summary>
+        [StructLayout(LayoutKind.Sequential)]
+        public class COPYDATASTRUCT
+        {
+            public int dwData = 0x0;
+            public int cbData = 0x0;
+            public string lpData;
+
+            public COPYDATASTRUCT() { }
+
+            public COPYDATASTRUCT(string Data)
+            {
+                // The terminator is counted in cbData; for "a b" that gives 4.
+                lpData = Data + "\0";
+                cbData = lpData.Length;
+            }
+        }
+    }
+
+}

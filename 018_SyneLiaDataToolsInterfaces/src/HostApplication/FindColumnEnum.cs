@@ -1,0 +1,11 @@
+namespace SyneLia.DataTools.Interfaces.HostApplication
+{
+    /// <summary>
+    /// Scope of a column search.
+    /// </summary>
+    public enum FindColumnEnum
+    {
+        CurrentColumn = 0,
+        AllColumns = 1
+    }
+}

@@ -1,0 +1,47 @@
+using SyneLia.DataTools.Interfaces;
+using SyneLia.DataTools.Interfaces.HostApplication;
+using SyneLia.DataTools.Interfaces.Processes;
+using SyneLia.DataTools.OutputTemplates.TemplateSections;
+
+namespace SyneLia.DataTools.OutputTemplates.ProgrammingLanguages {
+    [Process("DataTools.OutputTemplates.PythonDict",
+         "Python Dict",
+         "Generate Python-style code",
+         "Tools and Utilities|Templates|Source Code Generator")]
+    [LicenceType(LicenceTypeEnum.Required)]
+    public class PythonDict : ComplexProcess {
+        public override void Process(params object[] parameters) {
+            Template template = new Template();
+
+            StaticTextSection startText = new StaticTextSection()
+            {
+                Description = "Dict",
+                Text = "["
+            };
+
+            IteratorSection itemSelection = new IteratorSection();
+            itemSelection.Description = "Items";
+            string itemRow = "{";
+            // For columns A and B this builds {"A":"{|FIELD:A|}","B":"{|FIELD:B|}"}; the doubled
+            // braces in the format yield literal braces, and every column but the last gets a
+            // comma. No visible columns gives {}.
+            for (int i = 0; i < Worksheet.MainView.VisibleColumns.Count; i++) itemRow += string.Format("\"{0}\":\"{{|FIELD:{0}|}}\"{1}", Worksheet.MainView.VisibleColumns[i].FieldName, i < Worksheet.MainView.VisibleColumns.Count - 1 ? "," : "");
+            itemRow += "}";
+            // Text and LastText differ only by the trailing ",\r\n".
+            itemSelection.Text = itemRow + ",\r\n";
+            itemSelection.LastText = itemRow;
+
+            StaticTextSection endText = new StaticTextSection()
+            {
+                Description = "DictEnd",
+                Text = "\r\n];\r\n"
+            };
+
+            template.Sections.Add(startText);
+            template.Sections.Add(itemSelection);
+            template.Sections.Add(endText);
+
+            Helper.RunTemplateDesigner(template, Worksheet);
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System.Windows.Forms;
+using SyneLia.DataTools.Interfaces.Processes;
+
+namespace SyneLia.DataTools.View
+{
+    public class ExpandAll : ComplexProcess
+    {
+        public override void Process(params object[] parameters)
+        {
+            // Opens every row group in the main view.
+            base.Worksheet.MainView.ExpandAllGroups();
+        }
+    }
+}

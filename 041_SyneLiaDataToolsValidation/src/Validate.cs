@@ -1,0 +1,16 @@
+using Ext = SyneLia.DataTools.Interfaces.Extensions;
+using SyneLia.DataTools.Interfaces.Processing;
+using SyneLia.DataTools.Interfaces.Processes;
+namespace SyneLia.DataTools.Validation
+{
+    /// <summary>
+    /// Adds no members of its own, so all behaviour comes from ComplexProcess.
+    /// </summary>
+    public class Validate : ComplexProcess
+    {
+        public Validate()
+        {
+
+        }
+    }
+}
