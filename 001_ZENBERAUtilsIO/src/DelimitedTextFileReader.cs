@@ -20,7 +20,7 @@ namespace ZENBERA.Utils.IO
 
         /// <summary>
         /// Splits on the delimiter outside quotes; quote characters are dropped and toggle quoted
-        /// mode, so a doubled quote yields nothing.
+        /// mode, and a doubled quote inside quotes yields one quote character.
         /// </summary>
         protected override string[] Parse(string line)
         {
@@ -41,6 +41,11 @@ namespace ZENBERA.Utils.IO
                         field = string.Empty;
                     }
                 }
+                else if(_quote != null && c == (char)_quote && quoted && i + 1 < line.Length && line[i + 1] == (char)_quote)
+                {
+                    field += c;
+                    i++;
+                }
                 else if(_quote != null && c == (char)_quote)
                 {
                     // A quote opening after text has already been collected is still honoured, but
@@ -55,9 +60,9 @@ namespace ZENBERA.Utils.IO
                 }
             }
 
-            // Only the last field is trimmed, and an empty last field is dropped, so "a,b," gives
-            // two fields, not three.
-            if(field != string.Empty)
+            // Only the last field is trimmed; an empty last field after a delimiter is kept, so
+            // "a,b," gives three fields.
+            if(field != string.Empty || result.Count > 0)
                 result.Add(field.TrimEnd());
 
             return result.ToArray();

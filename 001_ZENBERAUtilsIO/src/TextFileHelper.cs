@@ -23,10 +23,11 @@ namespace ZENBERA.Utils.IO
                 try
                 {
                     // ReadLine returns null at end of file rather than throwing, so a short file
-                    // adds null headers here.
+                    // is refused here.
                     for (x = 0; x < headerLines; x++)
                     {
                         line = reader.ReadLine();
+                        if (line == null) throw new EndOfStreamException();
                         headers.Add(line);
                     }
                 }

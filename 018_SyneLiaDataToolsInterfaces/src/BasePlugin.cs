@@ -37,6 +37,8 @@ namespace SyneLia.DataTools.Interfaces
         private bool addBreak;
         public bool AddBreak { get { return addBreak; } set { addBreak = value; } }
 
+        protected BasePluginAttribute() { }
+
         public BasePluginAttribute(string uniqueName, string fullName, string description, string categories, string largeImageResourceName, string smallImageResourceName, int sortOrder, bool addBreak)
         {
             this.UniqueName = uniqueName;
@@ -120,6 +122,9 @@ namespace SyneLia.DataTools.Interfaces
 
         private int sortOrder;
         public int SortOrder { get { return sortOrder; } set { sortOrder = value; } }
+
+        private string parentCategory;
+        public string ParentCategory { get { return parentCategory; } set { parentCategory = value; } }
 
         public BaseCategoryAttribute(string category, string description, string largeImageResourceName, string smallImageResourceName, int sortOrder)
         {

@@ -3,16 +3,20 @@ using System;
 namespace SyneLia.DataTools.Interfaces
 {
     /// <summary>
-    /// Values are sequential, not powers of two, so Boolean (3) equals DateTime | Number and String
-    /// (0) cannot be tested as a flag.
+    /// Each value is a distinct bit, so required types can be combined and tested as flags.
     /// </summary>
     [Flags()]
     public enum ColumnTypeEnum
     {
-        String = 0,
-        DateTime = 1,
-        Number = 2,
-        Boolean = 3
+        String = 1,
+        DateTime = 2,
+        Number = 4,
+        Boolean = 8,
+        Text = String,
+        AnyStringType = String,
+        StringOrList = String,
+        Date = DateTime,
+        YesNo = Boolean
     }   
 
 }

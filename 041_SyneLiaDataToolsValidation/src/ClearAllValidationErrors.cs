@@ -1,5 +1,3 @@
-using Ext = SyneLia.DataTools.Interfaces.Extensions;
-using SyneLia.DataTools.Interfaces.Processing;
 using SyneLia.DataTools.Interfaces.Processes;
 
 namespace SyneLia.DataTools.Validation

@@ -8,7 +8,9 @@ namespace SyneLia.DataTools.Interfaces.Exporters
     [AttributeUsage(AttributeTargets.Class)]
     public class ExporterAttribute : BaseImporterExporterPluginAttribute
     {
-        public ExporterAttribute(string uniqueName, string fullName, string description, string categories, string largeImageResourceName, string smallImageResourceName)
+        public ExporterAttribute() { }
+
+        public ExporterAttribute(string uniqueName, string fullName, string description, string categories, string largeImageResourceName, string smallImageResourceName = null)
             :
             this(uniqueName, fullName, description, categories, largeImageResourceName, smallImageResourceName, false) { }
 

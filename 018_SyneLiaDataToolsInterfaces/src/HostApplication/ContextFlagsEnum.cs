@@ -91,5 +91,74 @@ namespace SyneLia.DataTools.Interfaces.HostApplication
         // column convertible to boolean
         ColumnConvertibleToBoolean = 0x02000000,
 
+        // a data query window is active
+        DataQueryWindowActive = 0x04000000,
+
+        // the worksheet selects whole rows
+        SelectingRows = 0x08000000,
+
+        // a row can be selected
+        CanSelectRow = 0x10000000,
+
+        // Names the host sets, standing for the bits above
+        Worksheet = AllContexts,
+        ActiveSheet = ActiveWorksheet,
+        WorksheetActive = ActiveWorksheet,
+        WorksheetLoaded = ActiveWorksheet,
+        HasWorksheet = ActiveWorksheet,
+        HasOpenWorksheet = ActiveWorksheet,
+        CurrentWorksheet = ActiveWorksheet,
+        WorksheetSelected = ActiveWorksheet,
+        SingleWorksheetSelected = ActiveWorksheet,
+        OneOrMoreWorksheets = ActiveWorksheet,
+        WorksheetModified = ActiveWorksheetModified,
+        WorksheetHasRows = HasRows,
+        HasData = HasRows,
+        WorksheetHasColumns = HasColumns,
+        HasDataColumns = HasColumns,
+        HasVisibleColumn = HasColumns,
+        ColumnSelected = InColumn,
+        RowSelected = InRow,
+        RowsSelected = InRow,
+        MultipleRowsSelected = InRow,
+        SelectingColumns = ColumnSelect,
+        StringColumnSelected = InStringColumn,
+        NumberColumnSelected = InNumberColumn,
+        DateColumnSelected = InDateTimeColumn,
+        BoolColumnSelected = InBooleanColumn,
+        BlankColumnSelected = InNonStringColumn,
+        DataErrorsPresent = HasValidationErrors,
+        ClipboardData = ClipboardHasData,
+        HasClipboardData = ClipboardHasData,
+        MultipleWorksheetsOpen = MultipleWorksheets,
+        ShowWorksheetOptions = GridMode,
+        ShowPivotOptions = PivotGridMode,
+        ViewSavePoints = HasBookmarks,
+        ActiveFilter = HasFilter,
+        GridFilterActive = HasFilter,
+
+        // Names that plugins ask for but that no host state stands behind: always met
+        All = None, Default = None, Blank = None, Cell = None, Column = None, Columns = None, Row = None,
+        Table = None, Table2 = None, Text = None, Context = None, Database = None, TransactSql = None,
+        DataGridView = None, DataToolsWorksheetWorksheet = None, DataToolsWorkbookWorksheet = None,
+        Editable = None, Experimental = None, FilterColumn = None, GroupColumn = None, SumColumn = None,
+        SumRow = None, SummaryRow = None, FocusedColumnSelected = None, FocusedControlIsColumnList = None,
+        FocusedColumnCanConvertToString = None, FocusedColumnCanConvertToNumber = None,
+        FocusedColumnCanConvertToDateTime = None, FocusedColumnCanConvertToBoolean = None,
+        HasPostProcessingProgress = None, HasSelectedRows = None, HostMenu = None, ControlMenu = None,
+        ColumnMenu = None, RowContextMenu = None, RibbonColumn = None, Toolbar = None, Taskpane = None,
+        MacroPanel = None, StandardPanel = None, Slim = None, Thin = None, Wide = None, Mobile = None,
+        MouseRight = None, LookupsOn = None, NonRowSpecific = None, RowSpecific = None, TopLevel = None,
+        OleDbDoubleChar = None, OleDbInt_1 = None, OleDbInt_2 = None, OleDbInt_3 = None,
+        OtherWorksheetContext = None, PluginSupported = None, UseAsLibraryProcess = None,
+        MultipleWorksheetSelected = None, SingleApplicationSelected = None, SelectedData = None,
+        SelectedRows = None, RequiresSelectedRowData = None, RequiresSelectedRow = None,
+        RequiresSelectedData = None, RequiresSelectedColumn = None, RequiresDataStringData = None,
+        RequiresAtLeastOneColumn = None, WorksheetFiltered = None, WorksheetMainView = None,
+        WorksheetWritable = None, WORKSHEET_VIEW = None, WORKSHEET_MANAGEMENT = None, WORKSHEET_EDIT = None,
+        ShowInTablesSchemasAndDatabases = None, ShowInFilterResultsSelectedFromMulitpleRows = None,
+        ShowInFilterResultsSelectedFromARow = None, ShowInFavourites = None,
+        ShowInColumnCellSelectedFromARow = None,
+
     }
 }

@@ -6,6 +6,8 @@ namespace SyneLia.DataTools.Interfaces.HostApplication
     public enum FindColumnEnum
     {
         CurrentColumn = 0,
-        AllColumns = 1
+        AllColumns = 1,
+        CurrentCell = CurrentColumn,
+        AnyColumn = AllColumns
     }
 }

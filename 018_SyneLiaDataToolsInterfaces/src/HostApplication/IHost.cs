@@ -157,7 +157,14 @@ namespace SyneLia.DataTools.Interfaces.HostApplication
         WholeField = 0,
         AnyPartOfField,
         StartOfField,
-        EndOfField
+        EndOfField,
+        Exact = WholeField,
+        WholeCell = WholeField,
+        Contains = AnyPartOfField,
+        StartsWith = StartOfField,
+        StartOfCell = StartOfField,
+        EndsWith = EndOfField,
+        EndOfCell = EndOfField
     }
 
     public enum ReplaceModeEnum
@@ -167,7 +174,11 @@ namespace SyneLia.DataTools.Interfaces.HostApplication
         /// value is.
         /// </summary>
         ReplacePartOfField = 0,
-        ReplaceWholeField
+        ReplaceWholeField,
+        InJustMatchedText = ReplacePartOfField,
+        TextOnly = ReplacePartOfField,
+        InEntireString = ReplaceWholeField,
+        EntireField = ReplaceWholeField
     }
 
     /// <summary>
@@ -177,19 +188,47 @@ namespace SyneLia.DataTools.Interfaces.HostApplication
     {
         None = 0,
         Session,
-        Save
+        Save,
+        NoChange = None,
+        SessionChanged = Session,
+        ModifiedInSession = Session,
+        BothChanged = Save,
+        All = Save,
+        SavedInPastSession = Save
     }
 
     public enum SelectionModeEnum
     {
         Column = 0,
-        MultiCell
+        MultiCell,
+        ColumnSelect = Column,
+        Columnselect = Column,
+        Columns = Column,
+        CellSelect = MultiCell,
+        Multiselect = MultiCell,
+        CELLS = MultiCell,
+        CellsContiguous = MultiCell,
+        Rows = MultiCell,
+        RowOrdinal = MultiCell
     }
 
     public enum ViewModeEnum
     {
         GridMode = 0,
-        PivotGridMode
+        PivotGridMode,
+        Worksheet = GridMode,
+        WorksheetView = GridMode,
+        Design = GridMode,
+        PivotGrid = PivotGridMode,
+        SummaryView = PivotGridMode
+    }
+
+    /// <summary>
+    /// A pivot view of a worksheet's data.
+    /// </summary>
+    public interface IPivotTable
+    {
+        DataTable Data { get; set; }
     }
 
     /// <summary>
@@ -460,7 +499,19 @@ namespace SyneLia.DataTools.Interfaces.HostApplication
         Unknown = 0,
         Standard = 1,
         Professional = 2,
-        FullTrial = 999
+        DataroomEditor = 3,
+        Expired = -1,
+        FullTrial = 999,
+        Trial = FullTrial,
+        Lite = Standard,
+        Extended = Standard,
+        Evaluation = Professional,
+        Development = Professional,
+        DevelopersEdition = Professional,
+        // names that plug-ins ask for, meaning no more than the standard edition
+        Premium = Standard, Basic = Standard, Full = Standard, Value = Standard, Required = Standard,
+        Commercial = Standard, Licenced = Standard, Generators = Standard, Advanced = Standard,
+        Limited = Standard, SingleUser = Standard, FullApp = Standard
     }
 
     public interface ILicenceInfo

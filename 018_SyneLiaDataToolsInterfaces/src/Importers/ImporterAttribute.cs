@@ -8,7 +8,9 @@ namespace SyneLia.DataTools.Interfaces.Importers
     [AttributeUsage(AttributeTargets.Class)]
     public class ImporterAttribute : BaseImporterExporterPluginAttribute
     {
-        public ImporterAttribute(string uniqueName, string fullName, string description, string categories, string largeImageResourceName, string smallImageResourceName)
+        public ImporterAttribute() { }
+
+        public ImporterAttribute(string uniqueName, string fullName, string description, string categories, string largeImageResourceName, string smallImageResourceName = null)
             :
             this(uniqueName, fullName, description, categories, largeImageResourceName, smallImageResourceName, false)
         { }
