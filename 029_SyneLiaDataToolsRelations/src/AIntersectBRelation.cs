@@ -1,5 +1,5 @@
 using SyneLia.DataTools.Interfaces;
-using SyneLia.DataTools.Interfaces.EngineApi;
+using static SyneLia.DataTools.Interfaces.EngineApi;
 using SyneLia.DataTools.Interfaces.Processes;
 
 namespace SyneLia.DataTools.Relations

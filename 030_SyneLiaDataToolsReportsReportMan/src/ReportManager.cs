@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraReports.Design;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.UserDesigner;
-using SyneLia.DataTools.Interfaces.EngineApi;
+using static SyneLia.DataTools.Interfaces.EngineApi;
 using SyneLia.DataTools.Interfaces.HostApplication;
 using SyneLia.DataTools.Ui.Bases;
 

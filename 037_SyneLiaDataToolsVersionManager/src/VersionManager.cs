@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Net;
 using System.Windows.Forms;
 using SyneLia.DataTools.Interfaces;
-using SyneLia.DataTools.Interfaces.EngineApi;
+using static SyneLia.DataTools.Interfaces.EngineApi;
 using SyneLia.DataTools.VersionManager.UserInterface;
 using Resources = SyneLia.DataTools.VersionManager.Resources;
 

@@ -14,7 +14,7 @@ using SyneLia.DataTools.DataConnections.Storage;
 using SyneLia.DataTools.DataProviders.Providers;
 using SyneLia.DataTools.Interfaces;
 using SyneLia.DataTools.Interfaces.DataProviders;
-using SyneLia.DataTools.Interfaces.EngineApi;
+using static SyneLia.DataTools.Interfaces.EngineApi;
 using SyneLia.DataTools.Interfaces.Exceptions;
 using SyneLia.DataTools.Ui.Bases;
 

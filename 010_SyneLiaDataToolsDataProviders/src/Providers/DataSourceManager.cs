@@ -9,7 +9,7 @@ using SyneLia.DataTools.Interfaces.DataProviders;
 using System.Linq;
 using System.Xml.Serialization;
 using SyneLia.DataTools.Interfaces.Importers;
-using SyneLia.DataTools.Interfaces.EngineApi;
+using static SyneLia.DataTools.Interfaces.EngineApi;
 using SyneLia.DataTools.DataProviders.Providers.Placeholders;
 
 namespace SyneLia.DataTools.DataProviders.Providers

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using SyneLia.DataTools.Interfaces.EngineApi;
+using static SyneLia.DataTools.Interfaces.EngineApi;
 using SyneLia.DataTools.Interfaces.HostApplication;
 
 namespace SyneLia.DataTools.Queries.Queries
