@@ -17,7 +17,9 @@ namespace SyneLia.DataTools.Licensing
             TrialExpired,
             NotActivated,
             ActivationExpired,
-            Activated
+            Activated,
+            LicenceFileInvalid = Invalid,
+            LicenceValid = Activated
         }
 
         private static string sActivationUrl_Dev = "http://localhost:1511/WebServices/Activation.asmx";

@@ -89,6 +89,18 @@ namespace SyneLia.DataTools.Licensing {
             }
         }
 
+        internal static string IV {
+            get {
+                return ResourceManager.GetString("IV", resourceCulture);
+            }
+        }
+
+        internal static string Key {
+            get {
+                return ResourceManager.GetString("Key", resourceCulture);
+            }
+        }
+
         internal static string HomePage {
             get {
                 return ResourceManager.GetString("HomePage", resourceCulture);
