@@ -64,17 +64,18 @@ namespace SyneLia.DataTools.Engine.Plugins
                     {
                         category.LargeImage = LoadImage(assembly, category.LargeImageResourceName);
                         category.SmallImage = LoadImage(assembly, category.SmallImageResourceName);
-                        _categories.Add(new PluginReference(null, category, assembly, category.LargeImage, category.SmallImage));
+                        _categories.Add(new PluginReference(null, category, new Attribute[] { category }, assembly, category.LargeImage, category.SmallImage));
                     }
 
                 foreach (Type type in GetTypes(assembly))
                 {
-                    if (!type.IsClass || type.IsAbstract || type.IsDefined(typeof(ExcludeAttribute), false)) continue;
-                    BasePluginAttribute attribute = type.GetCustomAttributes(typeof(BasePluginAttribute), false).FirstOrDefault() as BasePluginAttribute;
+                    if (!type.IsClass || type.IsAbstract || !type.IsDefined(typeof(BasePluginAttribute), false) || type.IsDefined(typeof(ExcludeAttribute), false)) continue;
+                    Attribute[] attributes = Attribute.GetCustomAttributes(type, false);
+                    BasePluginAttribute attribute = attributes.OfType<BasePluginAttribute>().First();
                     // The first class to claim a unique name keeps it.
-                    if (attribute == null || string.IsNullOrEmpty(attribute.UniqueName) || _plugins.ContainsKey(attribute.UniqueName)) continue;
+                    if (string.IsNullOrEmpty(attribute.UniqueName) || _plugins.ContainsKey(attribute.UniqueName)) continue;
                     if (attribute.Categories == null) attribute.Categories = string.Empty;
-                    _plugins.Add(attribute.UniqueName, new PluginReference(type, attribute, assembly, LoadImage(assembly, attribute.LargeImageResourceName), LoadImage(assembly, attribute.SmallImageResourceName)));
+                    _plugins.Add(attribute.UniqueName, new PluginReference(type, attribute, attributes, assembly, LoadImage(assembly, attribute.LargeImageResourceName), LoadImage(assembly, attribute.SmallImageResourceName)));
                     _assemblyVersions[assembly.GetName().Name] = assembly.GetName().Version.ToString();
                 }
             }
@@ -83,7 +84,10 @@ namespace SyneLia.DataTools.Engine.Plugins
             // only under a declared one: so each "Page|Group" that a process names gets one.
             foreach (string path in _plugins.Values.Where(p => p.Attribute is ProcessAttribute).Select(p => ((BasePluginAttribute)p.Attribute).Categories.Split('|')).Where(l => l.Length >= 2).Select(l => l[0] + "|" + l[1]).Distinct())
                 if (GetCategoryAttribute(path) == null)
-                    _categories.Add(new PluginReference(null, new ProcessCategoryAttribute(path, null, null, null, 0), typeof(PluginManager).Assembly, null, null));
+                {
+                    ProcessCategoryAttribute category = new ProcessCategoryAttribute(path, null, null, null, 0);
+                    _categories.Add(new PluginReference(null, category, new Attribute[] { category }, typeof(PluginManager).Assembly, null, null));
+                }
 
             foreach (PluginReference category in _categories)
                 OnPluginFound(category);

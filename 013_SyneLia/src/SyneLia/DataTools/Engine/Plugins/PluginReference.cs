@@ -19,12 +19,15 @@ namespace SyneLia.DataTools.Engine.Plugins
         public Assembly AssemblyInfo { get; private set; }
         public Version VersionInfo { get { return AssemblyInfo.GetName().Version; } }
 
-        public PluginReference(Type pluginType, Attribute attribute, Assembly assembly, Bitmap largeImage, Bitmap smallImage)
+        /// <summary>
+        /// allAttributes: every attribute of the class, attribute among them; a category's is just
+        /// its own.
+        /// </summary>
+        public PluginReference(Type pluginType, Attribute attribute, Attribute[] allAttributes, Assembly assembly, Bitmap largeImage, Bitmap smallImage)
         {
             PluginType = pluginType;
             Attribute = attribute;
-            // Categories carry only their own attribute; plug-ins carry every class attribute.
-            AllAttributes = pluginType == null ? new[] { attribute } : System.Attribute.GetCustomAttributes(pluginType, false);
+            AllAttributes = allAttributes;
             AssemblyInfo = assembly;
             LargeImage = largeImage;
             SmallImage = smallImage;
