@@ -288,7 +288,7 @@ namespace DevExpress.XtraBars.Ribbon
         public AppMenuFileLabel()
         {
             AutoSize = false; Height = 22; TextAlign = ContentAlignment.MiddleLeft; Cursor = Cursors.Hand;
-            ImageAlign = ContentAlignment.MiddleLeft; TextImageRelation = TextImageRelation.ImageBeforeText;
+            ImageAlign = ContentAlignment.MiddleLeft;
             Controls.Add(_pin);
             _pin.CheckedChanged += (s, e) => { _pin.Image = _pin.Checked ? SelectedImage : Image; CheckedChanged?.Invoke(this, e); };
         }
