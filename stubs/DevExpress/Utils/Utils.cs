@@ -22,7 +22,7 @@ namespace DevExpress.Utils
     {
         int _lock;
         public event EventHandler Changed;
-        public void AddRange(IEnumerable<T> items) { BeginUpdate(); foreach (var i in items) Add(i); EndUpdate(); }
+        public void AddRange(System.Collections.IEnumerable items) { BeginUpdate(); foreach (T i in items) Add(i); EndUpdate(); }
         public void BeginUpdate() => _lock++;
         public void EndUpdate() { if (--_lock <= 0) { _lock = 0; OnChanged(); } }
         protected void OnChanged() { if (_lock == 0) Changed?.Invoke(this, EventArgs.Empty); }

@@ -58,6 +58,7 @@ namespace DevExpress.XtraBars
     {
         public BarItemLink Add(BarItem item) => Add(item, false);
         public BarItemLink Add(BarItem item, bool beginGroup) { var link = new BarItemLink(item, beginGroup); Add(link); return link; }
+        public BarItemLink Add(BarItem item, bool beginGroup, string keyTip, string dropDownKeyTip, bool visible) { var link = Add(item, beginGroup); link.Visible = visible; return link; }
         /// <summary>Fills a strip with one view per link (a separator before each group start).</summary>
         internal static void Fill(ToolStripItemCollection target, IEnumerable<BarItemLink> links, bool menu)
         {

@@ -175,3 +175,9 @@ namespace DevExpress.XtraEditors
         public static DialogResult Show(string text) => MessageBox.Show(text);
     }
 }
+
+namespace DevExpress.XtraEditors.DXErrorProvider
+{
+    /// <summary>The kinds of editor error marks; the callers only import this namespace.</summary>
+    public enum ErrorType { Default, Information, Warning, Critical }
+}

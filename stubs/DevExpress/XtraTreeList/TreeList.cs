@@ -120,6 +120,7 @@ namespace DevExpress.XtraTreeList.Nodes
         public int Id { get; }
         public bool HasChildren => Nodes.Count > 0;
         public TreeListNode ParentNode => Parent as TreeListNode;
-        public object GetValue(int columnIndex) => columnIndex >= 0 && columnIndex < Values.Length ? Values[columnIndex] : null;
+        /// <summary>The value of a column, by its index.</summary>
+        public object this[int columnIndex] => columnIndex >= 0 && columnIndex < Values.Length ? Values[columnIndex] : null;
     }
 }
