@@ -41,7 +41,8 @@ namespace DevExpress.XtraSpellChecker
 
     public abstract partial class SpellCheckerDictionaryBase
     {
-        protected SpellCheckerDictionaryBase(CultureInfo culture) { Culture = culture; }
+        protected SpellCheckerDictionaryBase(string dictionaryPath, CultureInfo culture) { DictionaryPath = dictionaryPath; Culture = culture; }
+        public string DictionaryPath { get; }
         public CultureInfo Culture { get; set; }
         public abstract bool Contains(string word);
         public virtual IEnumerable<string> Suggest(string word) => Enumerable.Empty<string>();
@@ -51,12 +52,11 @@ namespace DevExpress.XtraSpellChecker
     public partial class SpellCheckerOpenOfficeDictionary : SpellCheckerDictionaryBase
     {
         readonly Lazy<WordList> _words;
-        public SpellCheckerOpenOfficeDictionary(string dictionaryPath, string grammarPath, CultureInfo culture) : base(culture)
+        public SpellCheckerOpenOfficeDictionary(string dictionaryPath, string grammarPath, CultureInfo culture) : base(dictionaryPath, culture)
         {
-            DictionaryPath = dictionaryPath; GrammarPath = grammarPath;
+            GrammarPath = grammarPath;
             _words = new Lazy<WordList>(() => WordList.CreateFromFiles(dictionaryPath, grammarPath));
         }
-        public string DictionaryPath { get; }
         public string GrammarPath { get; }
         public override bool Contains(string word) => _words.Value.Check(word);
         public override IEnumerable<string> Suggest(string word) => _words.Value.Suggest(word);
@@ -66,12 +66,10 @@ namespace DevExpress.XtraSpellChecker
     public partial class SpellCheckerCustomDictionary : SpellCheckerDictionaryBase
     {
         readonly HashSet<string> _words = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-        public SpellCheckerCustomDictionary(string dictionaryPath, CultureInfo culture) : base(culture)
+        public SpellCheckerCustomDictionary(string dictionaryPath, CultureInfo culture) : base(dictionaryPath, culture)
         {
-            DictionaryPath = dictionaryPath;
             if (File.Exists(dictionaryPath)) _words.UnionWith(File.ReadAllLines(dictionaryPath).Select(l => l.Trim()).Where(l => l.Length > 0));
         }
-        public string DictionaryPath { get; }
         public override bool Contains(string word) => _words.Contains(word);
         public void AddWord(string word)
         {
@@ -80,13 +78,22 @@ namespace DevExpress.XtraSpellChecker
         }
     }
 
+    /// <summary>Dictionaries; one whose kind and file are already listed is not added again.</summary>
+    public partial class SpellCheckerDictionaryCollection : DevExpress.Utils.ItemCollection<SpellCheckerDictionaryBase>
+    {
+        protected override void InsertItem(int index, SpellCheckerDictionaryBase item)
+        {
+            if (!this.Any(d => d.GetType() == item.GetType() && d.DictionaryPath == item.DictionaryPath)) base.InsertItem(index, item);
+        }
+    }
+
     /// <summary>Dictionaries shared by every spell checker of the application.</summary>
     public partial class SharedDictionaryStorage : Component
     {
-        internal static readonly List<SpellCheckerDictionaryBase> Shared = new List<SpellCheckerDictionaryBase>();
+        internal static readonly SpellCheckerDictionaryCollection Shared = new SpellCheckerDictionaryCollection();
         public SharedDictionaryStorage() { }
         public SharedDictionaryStorage(IContainer container) { container?.Add(this); }
-        public List<SpellCheckerDictionaryBase> Dictionaries => Shared;
+        public SpellCheckerDictionaryCollection Dictionaries => Shared;
     }
 
     public partial class SpellChecker : Component
@@ -97,7 +104,7 @@ namespace DevExpress.XtraSpellChecker
         public SpellChecker() { }
         public SpellChecker(IContainer container) { container?.Add(this); }
         public CultureInfo Culture { get; set; }
-        public List<SpellCheckerDictionaryBase> Dictionaries { get; } = new List<SpellCheckerDictionaryBase>();
+        public SpellCheckerDictionaryCollection Dictionaries { get; } = new SpellCheckerDictionaryCollection();
         public event EventHandler AfterCheck;
         public event AfterCheckWordEventHandler AfterCheckWord;
         public event FormShowingEventHandler CheckCompleteFormShowing;
