@@ -26,9 +26,8 @@ namespace SyneLia.DataTools.Plugins
         {
             try
             {
-                // The relative path resolves against the current working directory, not the
-                // application folder.
-                var catalog = new DirectoryCatalog("plugins", "*.dll");
+                // The plugins folder beside the program, whatever the current directory is.
+                var catalog = new DirectoryCatalog(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "plugins"), "*.dll");
                 var container = new CompositionContainer(catalog);
                 container.ComposeParts(this);
             }
