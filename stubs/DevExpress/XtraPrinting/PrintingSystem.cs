@@ -124,8 +124,8 @@ namespace DevExpress.XtraPrinting
         public void Print(string printerName)
         {
             var document = CreatePrintDocument();
+            if (!PrinterSettings.InstalledPrinters.Cast<string>().Contains(printerName)) throw new InvalidPrinterException(document.PrinterSettings);
             document.PrinterSettings.PrinterName = printerName;
-            if (!document.PrinterSettings.IsValid) throw new InvalidPrinterException(document.PrinterSettings);
             document.Print();
         }
 
