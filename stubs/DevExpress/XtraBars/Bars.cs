@@ -209,10 +209,13 @@ namespace DevExpress.XtraBars
     public partial class BarCheckItem : BarItem
     {
         bool _checked;
-        public bool Checked { get => _checked; set { if (_checked == value) return; _checked = value; RefreshViews(); CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null)); } }
+        public bool Checked { get => _checked; set { if (_checked == value) return; _checked = value; if (value) UncheckGroup(); RefreshViews(); CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null)); } }
+        /// <summary>Items of one manager sharing a non-zero GroupIndex act as radio buttons.</summary>
+        public int GroupIndex { get; set; }
+        void UncheckGroup() { if (GroupIndex != 0 && Manager != null) foreach (var i in Manager.Items.OfType<BarCheckItem>()) if (i != this && i.GroupIndex == GroupIndex) i.Checked = false; }
         public bool Down { get => Checked; set => Checked = value; }
         public event ItemClickEventHandler CheckedChanged;
-        internal override void OnClick(BarItemLink link) { if (!Enabled) return; Checked = !_checked; base.OnClick(link); }
+        internal override void OnClick(BarItemLink link) { if (!Enabled || (_checked && GroupIndex != 0)) return; Checked = !_checked; base.OnClick(link); }
         protected override void UpdateView(ToolStripItem view)
         {
             base.UpdateView(view);

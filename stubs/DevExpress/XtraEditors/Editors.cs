@@ -111,6 +111,10 @@ namespace DevExpress.XtraEditors
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
         public event CancelEventHandler QueryPopUp;
+        /// <summary>Selecting takes in items added since Properties.BeginUpdate first.</summary>
+        public new int SelectedIndex { get => base.SelectedIndex; set { SyncItems(); base.SelectedIndex = value; } }
+        public new object SelectedItem { get => base.SelectedItem; set { SyncItems(); base.SelectedItem = value; } }
+        void SyncItems() { if (!Items.Cast<object>().SequenceEqual(Properties.Items)) { Items.Clear(); Items.AddRange(Properties.Items.ToArray()); } }
         void Report() => _value.Update(this, EditValue, v => EditValue = v, EditValueChanging, EditValueChanged, Properties);
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Report(); }
         protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); Report(); }

@@ -1,3 +1,4 @@
+using System.ComponentModel;
 // Stand-in for the DevExpress XtraEditors list boxes (not served by any registry): ListBox and
 // CheckedListBox subclasses with DevExpress-shaped items and events.
 using System;
@@ -168,4 +169,9 @@ namespace DevExpress.XtraEditors
                 (e.State & DrawItemState.Selected) != 0 ? SystemColors.HighlightText : ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
         }
     }
+
+    /// <summary>The designers cast the list controls to ISupportInitialize.</summary>
+    public partial class ListBoxControl : ISupportInitialize { public void BeginInit() { } public void EndInit() { } }
+    public partial class CheckedListBoxControl : ISupportInitialize { public void BeginInit() { } public void EndInit() { } }
+    public partial class ImageListBoxControl : ISupportInitialize { public void BeginInit() { } public void EndInit() { } }
 }
