@@ -46,6 +46,9 @@ namespace SyneLia.DataTools.Ui.Worksheets {
         private System.Drawing.Pen _changesSinceLastSavePen = new System.Drawing.Pen(System.Drawing.Color.Red, 7);
 
         private bool _trackChanges = true;
+        // Backing fields of CreateSavePointsAutomatically (on by default: each process run gets a save point) and ValidationErrorsChanged.
+        private bool p = true;
+        private EventHandler n;
 
         public Worksheet() {
             InitializeComponent();

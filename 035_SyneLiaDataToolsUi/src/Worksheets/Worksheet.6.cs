@@ -32,8 +32,6 @@ namespace SyneLia.DataTools.Ui.Worksheets
 {
 	public partial class Worksheet : BaseGridForm, IWorksheet
 	{
-        private bool _rowNumbering;
-
         private void gridView_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
         {
             // While columns are being populated, the appearance is left untouched.
@@ -217,7 +215,7 @@ namespace SyneLia.DataTools.Ui.Worksheets
                 if (e.PrevFocusedColumn != null) { e.PrevFocusedColumn.MinWidth++; e.PrevFocusedColumn.MinWidth--; }
             }
             UpdateContextsCheckButtons();
-            if (FocusedRowChanged != null) FocusedRowChanged(this, new EventArgs());
+            if (FocusedColumnChanged != null) FocusedColumnChanged(this, new EventArgs());
         }
 
         private void expandAllBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)

@@ -61,7 +61,6 @@ namespace SyneLia.DataTools.Ui.Worksheets
       e.Handled = true;
     }
 
-    bool _cancelSpellCheck = false;
     void spellChecker_AfterCheckWord(object sender, AfterCheckWordEventArgs e)
     {
       // Cancel is remembered in _cancelSpellCheck. An ignored word is kept in _ignoredWords.
@@ -311,7 +310,6 @@ namespace SyneLia.DataTools.Ui.Worksheets
       }
     }
 
-    private static RecentFilesList _recentFilesList;
     /// <summary>
     /// Created and loaded on first use. The setter replaces the list without loading it.
     /// </summary>
