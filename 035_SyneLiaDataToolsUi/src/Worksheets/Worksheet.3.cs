@@ -1,7 +1,4 @@
 using SyneLia.DataTools.Ui.Bases;
-using SyneLia.Utils.Strings;
-using SyneLia.DataTools.Ui.Startup;
-using SyneLia.DataTools.Ui.DataBrowser;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -19,14 +16,11 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
-using SyneLia.DataTools.Ui.Dialogs;
 using DevExpress.XtraBars.Ribbon;
 using SyneLia.DataTools.Ui.Worksheets;
 using SyneLia.DataTools.Reports;
-using SyneLia.DataTools.Snapshots;
 using SyneLia.DataTools.DataConnections;
 
-using SyneLia.DataTools.Excel;
 
 
 using SyneLia.DataTools.Licensing;
@@ -35,27 +29,21 @@ using SyneLia.DataTools.VersionManager;
 
 using SyneLia.DataTools.Interfaces.HostApplication;
 
-using SyneLia.DataTools.Engine.Configurations;
 using SyneLia.DataTools.Engine.Plugins;
 
 using SyneLia.DataTools.Interfaces;
 
-using Component = SyneLia.DataTools.Engine.Component;
 
 using System.IO;
-using SyneLia.DataTools.SavePoints;
 
 using SyneLia.DataTools.Ui.RecentFiles;
 using SyneLia.DataTools.Ui.PivotTables;
-using SyneLia.DataTools.Ui.Components.Simple;
 using System.IO.Compression;
 using SyneLia.DataTools.Exceptions;
 using SyneLia.DataTools.DataConversion;
 using SyneLia.DataTools.DataProviders;
-using SyneLia.DataTools.Ui.DataQuery;
 using SyneLia.DataTools.SchemaTemplates;
 using SyneLia.DataTools.GenericFiles;
-using SyneLia.DataTools.Views;
 using DevExpress.SpellChecker;
 
 
@@ -765,7 +753,7 @@ namespace SyneLia.DataTools.Ui.Worksheets
 
         public void ShowReportManager()
         {
-            ReportManager.ReportManager.Run(this);
+            Reports.ReportManager.ReportManager.Run(this);
         }
 
         #region UI Updates

@@ -654,7 +654,7 @@ namespace SyneLia.DataTools.Ui.Worksheets {
         private void DisposeData() {
             if ( Data != null ) {
                 Data.Dispose();
-                Data = null;
+                _data = null;
             }
         }
 

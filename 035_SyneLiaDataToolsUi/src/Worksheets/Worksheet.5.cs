@@ -29,7 +29,6 @@ using SyneLia.DataTools.Interfaces.Processes;
 using SyneLia.DataTools.Ui.Bases;
 using SyneLia.DataTools.Ui.Worksheets;
 using Strings = SyneLia.DataTools.Engine.Resources.Strings;
-using Options = SyneLia.DataTools.Engine.Options;
 
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid.Columns;
@@ -37,6 +36,9 @@ using DevExpress.XtraSpellChecker;
 
 namespace SyneLia.DataTools.Ui.Worksheets
 {
+    // Inside the namespace, so it is found before the namespace SyneLia.DataTools.Ui.Options.
+    using Options = SyneLia.DataTools.Engine.Options;
+
     public partial class Worksheet : BaseGridForm, IWorksheet
     {
         #region Private Methods

@@ -198,7 +198,7 @@ namespace SyneLia.DataTools.Ui.Worksheets
             if (!_eventsOn) return;
             if (_populatingColumns) return;
             Modified = true;
-            if (dr != null) SetValidationError(dr, Data.Columns[e.Column.FieldName]);
+            if (dr != null) ClearValidationError(dr, Data.Columns[e.Column.FieldName]);
         }
 
         private void gridView_FocusedColumnChanged(object sender, FocusedColumnChangedEventArgs e)

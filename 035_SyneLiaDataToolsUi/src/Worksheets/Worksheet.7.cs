@@ -13,12 +13,9 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraPrinting;
 using SyneLia.DataTools.Engine.Data;
 using SyneLia.DataTools.Engine.Plugins;
-using SyneLia.DataTools.Engine.Processes;
-using SyneLia.DataTools.Engine.UrlAccess;
 using SyneLia.DataTools.Exceptions;
 using SyneLia.DataTools.Interfaces.HostApplication;
 using SyneLia.DataTools.Interfaces.Processes;
-using SyneLia.DataTools.Interfaces.SchemaFiles;
 using SyneLia.DataTools.Ui.Bases;
 using SyneLia.DataTools.Ui.RecentFiles;
 using SyneLia.DataTools.Interfaces;
@@ -26,7 +23,6 @@ using SyneLia.DataTools.Interfaces.DataProviders;
 using DevExpress.XtraBars;
 using DevExpress.XtraSpellChecker;
 using System.Diagnostics;
-using SyneLia.DataTools.Engine.UI;
 using DevExpress.XtraGrid.Localization;
 
 namespace SyneLia.DataTools.Ui.Worksheets

@@ -8,15 +8,10 @@ using SyneLia.DataTools.Interfaces;
 using SyneLia.DataTools.Interfaces.HostApplication;
 using SyneLia.DataTools.DataProviders;
 using SyneLia.DataTools.Engine;
-using SyneLia.DataTools.Ui.Dialogs;
-using SyneLia.DataTools.Ui.Dialogs.SchemaAssignment;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
-using SyneLia.DataTools.Engine.RunBehaviors.HighLevel;
 using DevExpress.XtraGrid.Views.Base;
 using ZENBERA.Utils.Strings;
-using SyneLia.DataTools.Engine.RunBehaviors.Batching;
-using SyneLia.DataTools.Engine.BatchProcessing;
 
 namespace SyneLia.DataTools.Ui.Worksheets
 {

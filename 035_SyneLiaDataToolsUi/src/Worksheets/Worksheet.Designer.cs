@@ -327,14 +327,12 @@ namespace SyneLia.DataTools.Ui.Worksheets
             this.stepForwardsBarButtonItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.redoBarButtonItem_ItemClick);
             // setBookmarkBarButtonItem
             this.setBookmarkBarButtonItem.Caption = "Set Bookmark";
-            this.setBookmarkBarButtonItem.ActAsDropDown = true;
             this.setBookmarkBarButtonItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
             this.setBookmarkBarButtonItem.DropDownControl = this.setBookmarkPopupControlContainer;
             this.setBookmarkBarButtonItem.Id = 18;
             this.setBookmarkBarButtonItem.Name = "setBookmarkBarButtonItem";
             // selectBookmarksBarButtonItem
             this.selectBookmarksBarButtonItem.Caption = "Select Bookmarks";
-            this.selectBookmarksBarButtonItem.ActAsDropDown = true;
             this.selectBookmarksBarButtonItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
             this.selectBookmarksBarButtonItem.DropDownControl = this.selectBookmarksPopupControlContainer;
             this.selectBookmarksBarButtonItem.Id = 19;
@@ -351,7 +349,6 @@ namespace SyneLia.DataTools.Ui.Worksheets
             this.nextBookmarkBarButtonItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.nextBookmarkBarButtonItem_ItemClick);
             // moveCopyBookmarksBarButtonItem
             this.moveCopyBookmarksBarButtonItem.Caption = "Move/Copy Bookmarks";
-            this.moveCopyBookmarksBarButtonItem.ActAsDropDown = true;
             this.moveCopyBookmarksBarButtonItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
             this.moveCopyBookmarksBarButtonItem.DropDownControl = this.moveCopyBookmarksPopupControlContainer;
             this.moveCopyBookmarksBarButtonItem.Id = 22;
@@ -363,7 +360,6 @@ namespace SyneLia.DataTools.Ui.Worksheets
             this.rowNumbersBarCheckItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.rowNumbersBarCheckItem_ItemClick);
             // showBookmarksBarButtonItem
             this.showBookmarksBarButtonItem.Caption = "Show Bookmarks";
-            this.showBookmarksBarButtonItem.ActAsDropDown = true;
             this.showBookmarksBarButtonItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
             this.showBookmarksBarButtonItem.DropDownControl = this.showBookmarksPopupControlContainer;
             this.showBookmarksBarButtonItem.Id = 24;
@@ -896,12 +892,11 @@ namespace SyneLia.DataTools.Ui.Worksheets
             // gridColumn1
             this.gridColumn1.Caption = "gridColumn1";
             this.gridColumn1.Name = "gridColumn1";
-            // imageList: column header icons (0 protected, 1 calculated)
+            // imageList
             this.imageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
             this.imageList.ImageSize = new System.Drawing.Size(16, 16);
             this.imageList.TransparentColor = System.Drawing.Color.Transparent;
             // gridView (created by BaseGridForm)
-            this.gridView.Images = this.imageList;
             this.gridView.OptionsView.ShowGroupPanel = false;
             this.gridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridView_CellValueChanged);
             this.gridView.ColumnFilterChanged += new System.EventHandler(this.gridView_ColumnFilterChanged);
@@ -910,7 +905,7 @@ namespace SyneLia.DataTools.Ui.Worksheets
             this.gridView.CustomColumnSort += new DevExpress.XtraGrid.Views.Base.CustomColumnSortEventHandler(this.gridView_CustomColumnSort);
             this.gridView.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gridView_CustomDrawCell);
             this.gridView.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.gridView_CustomDrawRowIndicator);
-            this.gridView.CustomRowFilter += new DevExpress.XtraGrid.Views.Base.RowFilterEventHandler(this.gridView_CustomRowFilter);
+            this.gridView.CustomRowFilter += new DevExpress.XtraGrid.Views.Grid.RowFilterEventHandler(this.gridView_CustomRowFilter);
             this.gridView.FocusedColumnChanged += new DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventHandler(this.gridView_FocusedColumnChanged);
             this.gridView.HideCustomizationForm += new System.EventHandler(this.gridView_HideCustomizationForm);
             this.gridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gridView_KeyDown);

@@ -4,15 +4,12 @@ using System.Drawing.Imaging;
 
 using SyneLia.DataTools.Engine;
 using SyneLia.DataTools.Ui.Bases;
-using SyneLia.DataTools.Engine.Tools;
 using SyneLia.DataTools.Engine.Plugins;
 
 using SyneLia.DataTools.Exceptions;
 using SyneLia.DataTools.Interfaces;
 using SyneLia.DataTools.Interfaces.HostApplication;
 using SyneLia.DataTools.Ui.RecentFiles;
-using SyneLia.DataTools.Ui.GenericDialogs;
-using SyneLia.DataTools.Engine.GenericFiles;
 using SyneLia.DataTools.Interfaces.Ui.RecentFiles;
 
 using DevExpress.Utils;
