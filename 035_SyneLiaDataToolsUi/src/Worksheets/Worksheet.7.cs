@@ -13,12 +13,9 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraPrinting;
 using SyneLia.DataTools.Engine.Data;
 using SyneLia.DataTools.Engine.Plugins;
-using SyneLia.DataTools.Engine.Processes;
-using SyneLia.DataTools.Engine.UrlAccess;
 using SyneLia.DataTools.Exceptions;
 using SyneLia.DataTools.Interfaces.HostApplication;
 using SyneLia.DataTools.Interfaces.Processes;
-using SyneLia.DataTools.Interfaces.SchemaFiles;
 using SyneLia.DataTools.Ui.Bases;
 using SyneLia.DataTools.Ui.RecentFiles;
 using SyneLia.DataTools.Interfaces;
@@ -26,7 +23,6 @@ using SyneLia.DataTools.Interfaces.DataProviders;
 using DevExpress.XtraBars;
 using DevExpress.XtraSpellChecker;
 using System.Diagnostics;
-using SyneLia.DataTools.Engine.UI;
 using DevExpress.XtraGrid.Localization;
 
 namespace SyneLia.DataTools.Ui.Worksheets
@@ -61,7 +57,6 @@ namespace SyneLia.DataTools.Ui.Worksheets
       e.Handled = true;
     }
 
-    bool _cancelSpellCheck = false;
     void spellChecker_AfterCheckWord(object sender, AfterCheckWordEventArgs e)
     {
       // Cancel is remembered in _cancelSpellCheck. An ignored word is kept in _ignoredWords.
@@ -311,7 +306,6 @@ namespace SyneLia.DataTools.Ui.Worksheets
       }
     }
 
-    private static RecentFilesList _recentFilesList;
     /// <summary>
     /// Created and loaded on first use. The setter replaces the list without loading it.
     /// </summary>
