@@ -36,9 +36,9 @@ namespace SyneLia.DataTools.Generators.Custom
                     // named "ZipCode".
                     if (PatternCustomSettings.Default.CustomPatterns[i].StartsWith('"' + nameOfPattern + '"'))
                     {
-                        string[] items = PatternCustomSettings.Default.CustomPatterns[i].Split(',');
-                        // Takes the text between the first and second commas with its quotes
-                        // stripped.
+                        string[] items = PatternCustomSettings.Default.CustomPatterns[i].Split(new[] { "\"," }, 2, StringSplitOptions.None);
+                        // Takes all the text after the quoted name with its quotes stripped, so a
+                        // pattern may itself contain commas.
                         if (items.Length > 1) result = items[1].TrimStart('"').TrimEnd('"');
                         break;
                     }

@@ -431,9 +431,9 @@ namespace SyneLia.DataTools.Generators.DateAndTimes
         {
             get
             {
-                // When "No limit" is checked, DateTime.MinValue stands for an open lower bound and
-                // the editor's value is ignored.
-                return lowerNoLimitCheckEdit.Checked ? DateTime.MinValue : lowerLimitTimeEdit.Time;
+                // When "No limit" is checked, the lower bound is the midnight that starts the upper
+                // bound's day and the editor's value is ignored.
+                return lowerNoLimitCheckEdit.Checked ? MaxTime.Date : lowerLimitTimeEdit.Time;
             }
             set
             {
@@ -444,8 +444,8 @@ namespace SyneLia.DataTools.Generators.DateAndTimes
         {
             get
             {
-                // When "No limit" is checked, DateTime.MaxValue stands for an open upper bound.
-                return upperNoLimitCheckEdit.Checked ? DateTime.MaxValue : upperLimitTimeEdit.Time;
+                // When "No limit" is checked, the upper bound is 23:59:59 on the lower editor's day.
+                return upperNoLimitCheckEdit.Checked ? lowerLimitTimeEdit.Time.Date.AddSeconds(86399) : upperLimitTimeEdit.Time;
             }
             set
             {

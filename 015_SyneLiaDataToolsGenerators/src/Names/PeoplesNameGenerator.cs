@@ -75,8 +75,8 @@ namespace SyneLia.DataTools.Generators.Names
 			List<List<InternalList>> result = new List<List<InternalList>>();
 			Random rand = new Random();
 
-			// Columns are matched on their string form, not by reference.
-			if (dialog.TitleDestinationColumn != null && column.ToString() == dialog.TitleDestinationColumn.ToString())
+			// Columns are matched on their data column, not by reference.
+			if (dialog.TitleDestinationColumn != null && column.DataColumn == dialog.TitleDestinationColumn.DataColumn)
 			{
 				List<InternalList> list = new List<InternalList>();
 				switch (dialog.Gender)
@@ -96,7 +96,7 @@ namespace SyneLia.DataTools.Generators.Names
 				result.Add(list);
 			}
 
-			if (dialog.FirstNameDestinationColumn != null && column.ToString() == dialog.FirstNameDestinationColumn.ToString())
+			if (dialog.FirstNameDestinationColumn != null && column.DataColumn == dialog.FirstNameDestinationColumn.DataColumn)
 			{
 				List<InternalList> list = new List<InternalList>();
 				switch (dialog.Gender)
@@ -117,7 +117,7 @@ namespace SyneLia.DataTools.Generators.Names
 				result.Add(list);
 			}
 
-			if (dialog.MiddleNamesDestinationColumn != null && column.ToString() == dialog.MiddleNamesDestinationColumn.ToString())
+			if (dialog.MiddleNamesDestinationColumn != null && column.DataColumn == dialog.MiddleNamesDestinationColumn.DataColumn)
 			{
 				List<InternalList> list = new List<InternalList>();
 				switch (dialog.Gender)
@@ -137,7 +137,7 @@ namespace SyneLia.DataTools.Generators.Names
 				result.Add(list);
 			}
 
-			if (dialog.LastNameDestinationColumn != null && column.ToString() == dialog.LastNameDestinationColumn.ToString())
+			if (dialog.LastNameDestinationColumn != null && column.DataColumn == dialog.LastNameDestinationColumn.DataColumn)
 			{
 				List<InternalList> list = new List<InternalList>();
                 list.Add(new InternalList(NameSettings.Default.LastNames, dialog.Case, 1, 1));
@@ -148,7 +148,7 @@ namespace SyneLia.DataTools.Generators.Names
 		}
 
         /// <summary>
-        /// Adds a non-null column unless one with the same string form is already present, so a
+        /// Adds a non-null column unless one with the same data column is already present, so a
         /// column picked for two parts is filled once.
         /// </summary>
         private void AddColumn(IColumn column)
@@ -157,7 +157,7 @@ namespace SyneLia.DataTools.Generators.Names
             {
                 bool exists = false;
                 foreach (IColumn c in selectedColumns)
-                    if (c.ToString() == column.ToString())
+                    if (c.DataColumn == column.DataColumn)
                     {
                         exists = true;
                     }

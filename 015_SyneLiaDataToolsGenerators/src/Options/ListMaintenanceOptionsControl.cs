@@ -50,7 +50,7 @@ namespace SyneLia.DataTools.Generators.Options
             // The spin edit holds whole numbers only, so the cast to int keeps the value intact.
             GenericListSettings.Default.RarePercentage = (int)rarePercentageSpinEdit.Value;
 
-            ListCustomSettings.Default.Save();
+            GenericListSettings.Default.Save();
         }
 
         private void RefreshList()
