@@ -4,7 +4,6 @@ using SyneLia.DataTools.Interfaces.Processes;
 using SyneLia.DataTools.Interfaces.HostApplication;
 using SyneLia.DataTools.Engine.Generators;
 using SyneLia.DataTools.Generators.Patterns;
-using SyneLia.DataTools.Settings;
 
 namespace SyneLia.DataTools.Generators.Custom
 {

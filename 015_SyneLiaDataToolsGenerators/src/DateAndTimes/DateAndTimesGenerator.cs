@@ -1,6 +1,6 @@
 using System;
 using SyneLia.DataTools.Engine.Generators;
-using SyneLia.DataTools.Generators.Enums;
+using static SyneLia.DataTools.Generators.Enums;
 
 namespace SyneLia.DataTools.Generators.DateAndTimes
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SyneLia.DataTools.Engine.Extensions;
 using SyneLia.DataTools.Ui.Bases;
 using SyneLia.DataTools.Interfaces.HostApplication;
 using System.Globalization;

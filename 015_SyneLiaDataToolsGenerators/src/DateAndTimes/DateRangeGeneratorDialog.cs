@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Windows.Forms;
 using SyneLia.DataTools.Interfaces.HostApplication;
 using DevExpress.XtraEditors;
-using Enums = SyneLia.DataTools.Ui.Enums;
 
 namespace SyneLia.DataTools.Generators.DateAndTimes
 {

@@ -511,8 +511,6 @@ namespace SyneLia.DataTools.Generators.Names {
             "<string>Wooten</string>\r\n  <string>Workman</string>\r\n  <string>Wright</string>\r\n  <string>Wyatt</string>\r\n  " +
             "<string>Wynn</string>\r\n  <string>Yang</string>\r\n  <string>Yates</string>\r\n  <string>York</string>\r\n  <string>" +
             "Young</string>\r\n  <string>Zamora</string>\r\n  <string>Zimmerman</string>\r\n</ArrayOfString>")]
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public global::System.Collections.Specialized.StringCollection CompanyNames {
             get {
                 // The same key rule applies here: "CompanyNames" must match the property name, or

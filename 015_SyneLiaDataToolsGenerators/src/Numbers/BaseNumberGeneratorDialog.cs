@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using SyneLia.DataTools.Interfaces.HostApplication;
 using SyneLia.DataTools.Ui.Bases;
-using SyneLia.DataTools.Engine.NumberGenerators;
+using static SyneLia.DataTools.Generators.Numbers.NumberGenerators;
 
 namespace SyneLia.DataTools.Generators.Numbers
 {

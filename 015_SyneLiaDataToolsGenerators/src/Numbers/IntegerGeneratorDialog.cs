@@ -1,4 +1,3 @@
-using SyneLia.DataTools.Engine.Utility;
 using SyneLia.DataTools.Generators.Numbers;
 using SyneLia.DataTools.Interfaces.HostApplication;
 

@@ -1,7 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using SyneLia.DataTools.Engine.DataOperations;
-using SyneLia.DataTools.Interfaces.DataPackages;
 using SyneLia.DataTools.Interfaces.HostApplication;
 
 namespace SyneLia.DataTools.Generators.Numbers

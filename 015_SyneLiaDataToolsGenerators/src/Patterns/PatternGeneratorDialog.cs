@@ -3,9 +3,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using SyneLia.DataTools.Generators.Dialogs;
-using SyneLia.DataTools.Generators.Enums;
-using SyneLia.DataTools.Ui.Util;
+using static SyneLia.DataTools.Generators.Enums;
 using SyneLia.DataTools.Interfaces.HostApplication;
 using DevExpress.XtraEditors;
 
