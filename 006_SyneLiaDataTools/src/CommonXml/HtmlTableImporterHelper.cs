@@ -62,7 +62,7 @@ namespace SyneLia.DataTools.CommonXml
 
         private void SplitFiles()
         {
-            var tableRegex = new Regex(Strings.RegexTable, RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            var tableRegex = new System.Text.RegularExpressions.Regex(Strings.RegexTable, RegexOptions.IgnoreCase | RegexOptions.Singleline);
             var tableMatches = tableRegex.Matches(_html);
             var files = new List<string>();
             foreach (Match m in tableMatches)

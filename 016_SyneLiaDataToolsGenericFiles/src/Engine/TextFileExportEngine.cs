@@ -28,7 +28,9 @@ namespace SyneLia.DataTools.GenericFiles.Engine
             IndividualAutoSize,
             CommonAutoSize,
             CommonManualSize,
-            IndividualManualSize
+            IndividualManualSize,
+            // 034 asks for the columns sized to their data.
+            TrimData = IndividualAutoSize
         }
 
         #region Public properties
@@ -85,7 +87,7 @@ namespace SyneLia.DataTools.GenericFiles.Engine
                     {
                         dc = c;
 
-                        s = dr[dc] as string;
+                        s = Convert.ToString(dr[dc]);
                         t = s == null ? 0 : s.Length;
                         if (t > maxLen) maxLen = t;
 
@@ -145,7 +147,7 @@ namespace SyneLia.DataTools.GenericFiles.Engine
             {
                 DataRow dr = Data.Rows[_masterRowCounter];
                 foreach (DataColumn dc in OutputColumns)
-                    _dataToWrite.Add(dc, dr[dc] as string);
+                    _dataToWrite.Add(dc, Convert.ToString(dr[dc]));
 
                 if (FixedLength)
                     WriteFixedLine();
@@ -228,13 +230,10 @@ namespace SyneLia.DataTools.GenericFiles.Engine
             {
                 string fName = BaseFilename;
                 if (SplitSize > 0)
-                    fName = string.Format
+                    fName = Path.Combine
                     (
-                        "{0}\\{1}_part{2}{3}",
                         Path.GetDirectoryName(fName),
-                        Path.GetFileNameWithoutExtension(fName),
-                        ++_fileNumber,
-                        Path.GetExtension(fName)
+                        string.Format("{0}_part{1}{2}", Path.GetFileNameWithoutExtension(fName), ++_fileNumber, Path.GetExtension(fName))
                     );
 
                 _fileList.Add(fName);
@@ -247,7 +246,7 @@ namespace SyneLia.DataTools.GenericFiles.Engine
         {
             if (Compress == true)
             {
-                string _zipFileName = string.Format("{0}\\{1}{2}", Path.GetDirectoryName(BaseFilename), Path.GetFileNameWithoutExtension(BaseFilename), ".zip");
+                string _zipFileName = Path.Combine(Path.GetDirectoryName(BaseFilename), Path.GetFileNameWithoutExtension(BaseFilename) + ".zip");
                 string file;
 
                 using (ZipFile zf = ZipFile.Create(_zipFileName))

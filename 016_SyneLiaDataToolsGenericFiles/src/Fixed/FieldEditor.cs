@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using SyneLia.DataTools.UiBases;
-using SyneLia.DataTools.UiBases.Editors;
 using ZENBERA.Utils.IO;
 using DevExpress.XtraEditors;
 
@@ -63,7 +61,7 @@ namespace SyneLia.DataTools.GenericFiles.Fixed {
         // rather than inserted first.
         if (defs.Count > 0)
           if (defs[0].Start > 0) {
-            FieldDef fd = new FieldDef(0, defs[0].Start - 1);
+            FieldDef fd = new FieldDef(0, defs[0].Start);
             defs.Add(fd);
           }
         return defs.ToArray();

@@ -8,7 +8,6 @@ using System.ComponentModel;
 using ZENBERA.Utils.Strings;
 using SyneLia.DataTools.Interfaces.HostApplication;
 using SyneLia.DataTools.GenericFiles.Engine;
-using SyneLia.DataTools.GenericFiles.Options;
 using DevExpress.XtraEditors;
 using DevExpress.XtraWizard;
 using DevExpress.XtraGrid.Columns;
@@ -677,7 +676,7 @@ namespace SyneLia.DataTools.GenericFiles.Other
             {
                 string baseFolderName = Path.GetDirectoryName(fileNameButtonEdit.Text);
                 string baseFileName = Path.GetFileNameWithoutExtension(fileNameButtonEdit.Text);
-                string zipFileName = String.Format(@"{0}\{1}{2}", baseFolderName, baseFileName, ".zip");
+                string zipFileName = Path.Combine(baseFolderName, baseFileName + ".zip");
                 if (File.Exists(zipFileName))
                     if (!Host.YesNo("A zip file already exists with the filename you are about to use. Do you want to overwrite it?", "", true))
                     {

@@ -10,7 +10,7 @@ namespace SyneLia.DataTools.GenericFiles.Csv
     [Exporter("DataTools.CommonFormats.Html.Export", "HTML", "Export data to an HTML file (and accompanying link files)",
         "Common Formats", "SyneLia.DataTools.CommonXml.Resources.ExportHtml32.png",
         "SyneLia.DataTools.CommonXml.Resources.ExportHtml16.png")]
-    public class CsvExporter : BaseExporter
+    public class HtmlExporter : BaseExporter
     {
         /// <summary>
         /// Shows a save dialog only when no parameters are passed; a non-empty parameter array
