@@ -97,6 +97,9 @@ namespace SyneLia.DataTools.CommonXml
 
         private void GetData(string filename, string tableName)
         {
+            // Jet's HTML import is a Windows component. Mono's OleDb is not implemented, and the finalizer of the
+            // connection it refused ends the process, so off Windows no table is read.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return;
             try
             {
                 using (var cnt = new OleDbConnection(string.Format(Strings.ConnectionString, filename)))
