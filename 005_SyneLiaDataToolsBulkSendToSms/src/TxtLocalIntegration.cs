@@ -56,7 +56,7 @@ namespace SyneLia.DataTools.BulkSendTo.Sms
 
         public static bool IsValidChildAccount(string emailAddress)
         {
-            var request = WebRequest.Create("https://www.txtlocal.co.uk/scripts/bespoke/daresellercheck.php") as HttpWebRequest;
+            var request = WebRequest.Create(TxtLocalSettings.Default.GatewayUrl + "scripts/bespoke/daresellercheck.php") as HttpWebRequest;
             var requestString = String.Format("uname={0}&pword=usehash&hash={1}&email={2}",
                                               "reseller@reseller.example",
                                               "YOUR_RESELLER_HASH", WebUtility.UrlEncode(emailAddress));
@@ -166,7 +166,7 @@ namespace SyneLia.DataTools.BulkSendTo.Sms
             {
                 CheckChildAccount();
 
-                var request = WebRequest.Create("https://www.txtlocal.co.uk/getcredits.php") as HttpWebRequest;
+                var request = WebRequest.Create(TxtLocalSettings.Default.GatewayUrl + "getcredits.php") as HttpWebRequest;
                 var requestString = String.Format("uname={0}&pword={1}", WebUtility.UrlEncode(AccountEmailAddress),
                                                   WebUtility.UrlEncode(AccountPassword));
 
@@ -329,7 +329,7 @@ namespace SyneLia.DataTools.BulkSendTo.Sms
 
         private SendMessageResult SendBatch(string xmlBatch, bool testMode)
         {
-            var request = WebRequest.Create("https://www.txtlocal.co.uk/detailxmlapi.php") as HttpWebRequest;
+            var request = WebRequest.Create(TxtLocalSettings.Default.GatewayUrl + "detailxmlapi.php") as HttpWebRequest;
             var requestString = String.Format("{0}info=1&data={1}", testMode ? "test=1&" : "", WebUtility.UrlEncode(xmlBatch));
             request.Method = "POST";
             request.ContentLength = Encoding.UTF8.GetByteCount(requestString);

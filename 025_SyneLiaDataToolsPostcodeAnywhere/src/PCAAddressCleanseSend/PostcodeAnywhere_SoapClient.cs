@@ -3,7 +3,7 @@ namespace SyneLia.DataTools.PostcodeAnywhere.PCAAddressCleanseSend {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     public class PostcodeAnywhere_SoapClient : System.ServiceModel.ClientBase<SyneLia.DataTools.PostcodeAnywhere.PCAAddressCleanseSend.PostcodeAnywhere_Soap>, SyneLia.DataTools.PostcodeAnywhere.PCAAddressCleanseSend.PostcodeAnywhere_Soap {
         
-        public PostcodeAnywhere_SoapClient() {
+        public PostcodeAnywhere_SoapClient() : base(ServiceEndpoint.Binding, ServiceEndpoint.Address) {
         }
         
         public PostcodeAnywhere_SoapClient(string endpointConfigurationName) : 
