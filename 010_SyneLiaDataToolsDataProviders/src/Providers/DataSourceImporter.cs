@@ -4,11 +4,6 @@ using System.Data;
 using SyneLia.DataTools.Interfaces.Base;
 using SyneLia.DataTools.Interfaces.HostApplication;
 using SyneLia.DataTools.Interfaces.Importers;
-using SyneLia.DataTools.Interfaces.Storage;
-using SyneLia.DataTools.Interfaces.Storage.Document;
-using SyneLia.DataTools.Interfaces.Toolbox;
-using SyneLia.DataTools.Ui.DataProvidersUi;
-using SyneLia.DataTools.Interfaces.LicenceChecker;
 
 namespace SyneLia.DataTools.DataProviders.Providers
 {

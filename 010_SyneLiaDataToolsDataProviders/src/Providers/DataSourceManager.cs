@@ -27,8 +27,9 @@ namespace SyneLia.DataTools.DataProviders.Providers
         {
             _dataSourceProviders = new List<IDataSourceProvider>();
             _dataSourceProviderPlaceholders = new List<SyneLia.DataTools.Interfaces.DataProviders.IDataSourceProviderPlaceholder>();
-            RegisterBuiltInProviders();
+            // Placeholders first, so that registering a provider removes its placeholder.
             RegisterPlaceholders();
+            RegisterBuiltInProviders();
         }
 
         public IDataSourceProvider ByUniqueName(string uniqueName)
@@ -60,6 +61,7 @@ namespace SyneLia.DataTools.DataProviders.Providers
                     provider = new SqlClientProvider(providerFactory);
                     break;
                 case "System.Data.SQLite.SQLiteFactory":
+                case "Mono.Data.Sqlite.SqliteFactory":
                     provider = new SqliteProvider(providerFactory);
                     break;
                 case "System.Data.OracleClient.OracleClientFactory":
@@ -105,12 +107,20 @@ namespace SyneLia.DataTools.DataProviders.Providers
             DataTable factoryClasses = DbProviderFactories.GetFactoryClasses();
             foreach (DataRow factoryClassesRow in factoryClasses.Rows)
             {
-                if (!AutoDetectAndRegister(DbProviderFactories.GetFactory(factoryClassesRow), true))
-                    RegisterBuiltInProvider(new DotNetDataSourceProvider(DbProviderFactories.GetFactory(factoryClassesRow)));
+                // A row whose assembly or factory cannot be loaded (several in Mono's machine.config)
+                // is skipped, so the other providers still register.
+                try
+                {
+                    if (!AutoDetectAndRegister(DbProviderFactories.GetFactory(factoryClassesRow), true))
+                        RegisterBuiltInProvider(new DotNetDataSourceProvider(DbProviderFactories.GetFactory(factoryClassesRow)));
+                }
+                catch (Exception) { }
             }
-            RegisterBuiltInProvider(new Providers.MsAccessDataSourceProvider()); 
-            RegisterBuiltInProvider(new Providers.ParadoxDataSourceProvider()); 
-            RegisterBuiltInProvider(new Providers.DBaseDataSourceProvider());
+            // These need OleDbFactory.Instance, which is null where there is no OLE DB (Mono): then
+            // the constructor throws and the provider is not listed.
+            foreach (Func<IDataSourceProvider> create in new Func<IDataSourceProvider>[] { () => new Providers.MsAccessDataSourceProvider(), () => new Providers.ParadoxDataSourceProvider(), () => new Providers.DBaseDataSourceProvider() })
+                try { RegisterBuiltInProvider(create()); }
+                catch (Exception) { }
         }
 
         public void Remove(IDataSourceProvider dataSourceProvider)
@@ -149,6 +159,7 @@ namespace SyneLia.DataTools.DataProviders.Providers
             _dataSourceProviderPlaceholders.Add(new DataSourceProviderPlaceholder
             {
                 Name = "SQLite",
+                Filename = "System.Data.SQLite.dll",
                 FactoryName = "System.Data.SQLite.SQLiteFactory",
                 MoreInfoUrl = "http://sqlite.phxsoftware.com/",
                 LargeImageName = "SyneLia.DataTools.DataProviders.Resources.SQLite32.png",
@@ -157,6 +168,7 @@ namespace SyneLia.DataTools.DataProviders.Providers
             _dataSourceProviderPlaceholders.Add(new DataSourceProviderPlaceholder
             {
                 Name = "PostgreSQL",
+                Filename = "Npgsql.dll",
                 FactoryName = "Npgsql.NpgsqlFactory",
                 MoreInfoUrl = "http://npgsql.projects.postgresql.org/",
                 LargeImageName = "SyneLia.DataTools.DataProviders.Resources.PostgreSQL32.png",
@@ -165,6 +177,7 @@ namespace SyneLia.DataTools.DataProviders.Providers
             _dataSourceProviderPlaceholders.Add(new DataSourceProviderPlaceholder
             {
                 Name = "MySql",
+                Filename = "MySql.Data.dll",
                 FactoryName = "MySql.Data.MySqlClient.MySqlClientFactory",
                 MoreInfoUrl = "http://dev.mysql.com/downloads/connector/net/",
                 LargeImageName = "SyneLia.DataTools.DataProviders.Resources.MySQL32.png",
@@ -173,6 +186,7 @@ namespace SyneLia.DataTools.DataProviders.Providers
             _dataSourceProviderPlaceholders.Add(new DataSourceProviderPlaceholder
             {
                 Name = "Mimer",
+                Filename = "Mimer.Data.Client.dll",
                 FactoryName = "Mimer.Data.Client.MimerFactory",
                 MoreInfoUrl = "http://developer.mimer.com/interfaces/interface_7.htm",
                 LargeImageName = "SyneLia.DataTools.DataProviders.Resources.Mimer32.png",
@@ -182,6 +196,7 @@ namespace SyneLia.DataTools.DataProviders.Providers
             _dataSourceProviderPlaceholders.Add(new DataSourceProviderPlaceholder
             {
                 Name = "Firebird",
+                Filename = "FirebirdSql.Data.FirebirdClient.dll",
                 FactoryName = "FirebirdSql.Data.FirebirdClient.FirebirdClientFactory",
                 MoreInfoUrl = "http://www.firebirdsql.org/index.php?op=files&id=netprovider",
                 LargeImageName = "SyneLia.DataTools.DataProviders.Resources.Firebird32.png",
@@ -191,6 +206,7 @@ namespace SyneLia.DataTools.DataProviders.Providers
             _dataSourceProviderPlaceholders.Add(new DataSourceProviderPlaceholder
             {
                 Name = "VistaDB",
+                Filename = "VistaDB*.dll",
                 FactoryName = "VistaDB.Provider.VistaDBProviderFactory",
                 MoreInfoUrl = "http://www.vistadb.net/",
                 LargeImageName = "SyneLia.DataTools.DataProviders.Resources.VistaDB32.png",
@@ -205,12 +221,16 @@ namespace SyneLia.DataTools.DataProviders.Providers
             if (!dataSourceProvider.IsInstalled && (ByTypeName(dataSourceProvider.Factory.GetType().ToString()) != null))
                 throw new ApplicationException("Provider already registered.");
             _dataSourceProviders.Add(dataSourceProvider);
-            RemovePlaceholder(dataSourceProvider.Factory.GetType().ToString());
+            RemovePlaceholder(dataSourceProvider.Factory.GetType().ToString(), dataSourceProvider.FullName);
         }
 
-        private void RemovePlaceholder(string factoryName)
+        /// <summary>
+        /// Also matches the placeholder's name, so another client of the same database (Mono's
+        /// SQLite factory) replaces it too.
+        /// </summary>
+        private void RemovePlaceholder(string factoryName, string fullName)
         {
-            _dataSourceProviderPlaceholders.RemoveAll(item => item.FactoryName == factoryName);
+            _dataSourceProviderPlaceholders.RemoveAll(item => item.FactoryName == factoryName || string.Equals(item.Name, fullName, StringComparison.OrdinalIgnoreCase));
         }
 
         IDataSourceProvider ByTypeName(string typeName)
@@ -283,7 +303,7 @@ namespace SyneLia.DataTools.DataProviders.Providers
             {
                 try
                 {
-                    SyneLia.DataTools.Interfaces.DataProviders.IDataSourceProvider[] providers;
+                    IDataSourceProvider[] providers;
                     System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                     using (System.IO.MemoryStream memoryStream = new System.IO.MemoryStream(Convert.FromBase64String(SyneLia.DataTools.DataProviders.DataProviderSettings.Default.SerializedData)))
                     {
@@ -303,7 +323,7 @@ namespace SyneLia.DataTools.DataProviders.Providers
         {
             foreach (IDataSourceProvider provider in _dataSourceProviders)
             {
-                RemovePlaceholder(provider.Factory.GetType().ToString());
+                RemovePlaceholder(provider.Factory.GetType().ToString(), provider.FullName);
             }
         }
 

@@ -220,17 +220,17 @@ namespace SyneLia.DataTools.DataProviders.Providers
 
         public virtual DbDataAdapter CreateDataAdapter()
         {
-            return null;
+            return this.Factory.CreateDataAdapter();
         }
 
         public virtual DbCommand CreateCommand()
         {
-            return null;
+            return this.Factory.CreateCommand();
         }
 
         public virtual DbParameter CreateParameter()
         {
-            return null;
+            return this.Factory.CreateParameter();
         }
 
         #endregion // Properties
@@ -253,7 +253,7 @@ namespace SyneLia.DataTools.DataProviders.Providers
                 connection.Open();
 
                 // Both CreateCommand and CreateDataAdapter must return objects here; the base
-                // versions return null.
+                // versions take them from the Factory.
                 DbCommand command = this.CreateCommand();
                 command.CommandType = CommandType.Text;
                 command.Connection = connection;

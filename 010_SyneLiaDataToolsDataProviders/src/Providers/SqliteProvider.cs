@@ -3,10 +3,8 @@ using System.Data.Common;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using ActiveDatabaseSoftware.ActiveQueryBuilder;
-using SyneLia.DataTools.Data;
 using SyneLia.DataTools.DataProviders.Providers.Generic;
 using SyneLia.DataTools.Interfaces;
-using SyneLia.DataTools.Interfaces.Serialization;
 
 namespace SyneLia.DataTools.DataProviders.Providers
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Concurrent;
-using SyneLia.DataTools.BuiltInSupport.Profiles;
 using SyneLia.DataTools.DataProviders.Core.SqlServer;
 
 namespace SyneLia.DataTools.DataProviders.Core.SqlServer

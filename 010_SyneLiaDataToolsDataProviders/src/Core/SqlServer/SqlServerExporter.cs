@@ -6,9 +6,6 @@ using SyneLia.DataTools.DataProviders.Providers;
 using SyneLia.DataTools.DataProviders.Core.SqlServer;
 using SyneLia.DataTools.Interfaces.Exporters;
 using SyneLia.DataTools.Interfaces.HostApplication;
-using SyneLia.DataTools.Interfaces.LicenceChecker;
-using SyneLia.DataTools.Ui.SqlDifferences;
-using SyneLia.DataTools.DataProviders.Core.SqlCe;
 
 namespace SyneLia.DataTools.DataProviders.Core.SqlServer
 {

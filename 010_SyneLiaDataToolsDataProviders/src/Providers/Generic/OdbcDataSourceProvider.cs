@@ -1,5 +1,4 @@
 using System;
-using SyneLia.DataTools.Interfaces.Fields;
 using System.Data.Odbc;
 using ActiveDatabaseSoftware.ActiveQueryBuilder;
 using System.Data.Common;

@@ -4,11 +4,8 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using ActiveDatabaseSoftware.ActiveQueryBuilder;
-using SyneLia.DataTools.Data;
 using SyneLia.DataTools.DataProviders.Providers.Generic;
 using SyneLia.DataTools.Interfaces;
-using SyneLia.DataTools.Interfaces.Serialization;
-using SyneLia.DataTools.Core.ExceptionHandling;
 
 namespace SyneLia.DataTools.DataProviders.Providers.Providers
 {
