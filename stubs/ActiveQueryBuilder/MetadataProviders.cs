@@ -29,7 +29,8 @@ namespace ActiveDatabaseSoftware.ActiveQueryBuilder
 
         /// <summary>
         /// The user tables and views of the open connection, read from its "Tables" and "Views"
-        /// schema collections (whichever the provider has); system schemas and tables are left out.
+        /// schema collections (whichever the provider has), else from INFORMATION_SCHEMA.TABLES
+        /// (Mono's ODBC has no schema collections); system schemas and tables are left out.
         /// </summary>
         public virtual List<MetadataObject> LoadObjects()
         {
@@ -39,7 +40,8 @@ namespace ActiveDatabaseSoftware.ActiveQueryBuilder
             {
                 DataTable schema;
                 try { schema = Connection.GetSchema(collection); }
-                catch (Exception) { if (collection == "Tables") throw; continue; }
+                catch (Exception) when (collection == "Tables") { schema = InformationSchemaTables(); }
+                catch (Exception) { continue; }
                 string db = Connection.Database;
                 foreach (DataRow row in schema.Rows)
                 {
@@ -62,6 +64,21 @@ namespace ActiveDatabaseSoftware.ActiveQueryBuilder
             return list;
         }
 
+        DataTable InformationSchemaTables()
+        {
+            using (DbCommand command = Connection.CreateCommand())
+            {
+                command.CommandText = "SELECT TABLE_CATALOG, TABLE_SCHEMA, TABLE_NAME, TABLE_TYPE FROM INFORMATION_SCHEMA.TABLES";
+                var table = new DataTable();
+                foreach (string column in new[] { "TABLE_CATALOG", "TABLE_SCHEMA", "TABLE_NAME", "TABLE_TYPE" })
+                    table.Columns.Add(column);
+                using (DbDataReader reader = command.ExecuteReader())
+                    while (reader.Read())
+                        table.Rows.Add(reader[0], reader[1], reader[2], reader[3]);
+                return table;
+            }
+        }
+
         static string Field(DataRow row, params string[] names)
         {
             foreach (string name in names)
@@ -79,9 +96,13 @@ namespace ActiveDatabaseSoftware.ActiveQueryBuilder
         protected virtual string QuoteEnd { get { return "\""; } }
         /// <summary>Whether a schema may qualify a name.</summary>
         protected virtual bool HasSchemas { get { return true; } }
+        /// <summary>False where the server is not known: then only names that need it are quoted.</summary>
+        protected virtual bool AlwaysQuote { get { return true; } }
 
         public string QuoteIdentifier(string name)
         {
+            if (!AlwaysQuote && System.Text.RegularExpressions.Regex.IsMatch(name, "^[A-Za-z_][A-Za-z0-9_]*$"))
+                return name;
             return QuoteBegin + name.Replace(QuoteEnd, QuoteEnd + QuoteEnd) + QuoteEnd;
         }
 
@@ -103,8 +124,11 @@ namespace ActiveDatabaseSoftware.ActiveQueryBuilder
     [Serializable] public class ODBCMetadataProvider : BaseMetadataProvider { }
     [Serializable] public class OLEDBMetadataProvider : BaseMetadataProvider { }
 
-    [Serializable] public class UniversalSyntaxProvider : BaseSyntaxProvider { }
-    [Serializable] public class AutoSyntaxProvider : BaseSyntaxProvider { }
+    [Serializable] public class UniversalSyntaxProvider : BaseSyntaxProvider
+    {
+        protected override bool AlwaysQuote { get { return false; } }
+    }
+    [Serializable] public class AutoSyntaxProvider : UniversalSyntaxProvider { }
     [Serializable] public class SQL92SyntaxProvider : BaseSyntaxProvider { }
     [Serializable] public class PostgreSQLSyntaxProvider : BaseSyntaxProvider { }
     [Serializable] public class OracleSyntaxProvider : BaseSyntaxProvider { }

@@ -60,7 +60,7 @@ namespace SyneLia.DataTools.DataConnections {
                 // The connection is changed only on OK. Cancel leaves its name and description
                 // untouched.
                 if (dialog.ShowDialog() != DialogResult.OK) return false;
-                container.Name = dialog.nameTextEdit.Text;
+                container.Name = dialog.nameTextEdit.Text.Trim();
                 container.Description = dialog.descriptionMemoEdit.Text;
                 return true;
             }
