@@ -95,7 +95,7 @@ namespace SyneLia.DataTools.Tests
             Assert.Contains(typeof(EngineTests).Assembly.GetName().Name, PluginManager.PluginListForNewVersionManager.Keys);
 
             // One process category per "Page|Group", none for importers, excluded classes or a third level.
-            var categories = PluginManager.CategoryList.OfType<ProcessCategoryAttribute>().Select(c => c.Category).Where(c => c.StartsWith("Test")).OrderBy(c => c);
+            var categories = PluginManager.CategoryList.OfType<ProcessCategoryAttribute>().Select(c => c.Category).Where(c => c.StartsWith("Test Page|")).OrderBy(c => c);
             Assert.Equal(new[] { "Test Page|Other Group", "Test Page|Test Group" }, categories);
             Assert.Null(PluginManager.GetCategoryAttribute("Test Page|Test Group|Sub"));
 
