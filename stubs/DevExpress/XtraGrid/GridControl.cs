@@ -50,6 +50,9 @@ namespace DevExpress.XtraGrid
 
         public BaseView DefaultView => _mainView;
 
+        /// <summary>True while the grid (or its editor) has the focus.</summary>
+        public new bool Focused => ContainsFocus;
+
         /// <summary>A DataTable, DataView or list; the main view shows its rows.</summary>
         public object DataSource
         {

@@ -77,7 +77,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.RowHeadersVisible = OptionsView.ShowIndicator;
             g.RowHeadersWidth = Math.Max(4, _indicatorWidth < 0 ? 24 : _indicatorWidth);
             g.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
-            g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             g.AutoSizeRowsMode = OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.DisplayedCells : DataGridViewAutoSizeRowsMode.None;
             g.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
             g.AllowUserToAddRows = OptionsView.NewItemRowPosition != NewItemRowPosition.None && !g.ReadOnly && OptionsBehavior.AllowAddRows != DefaultBoolean.False;
@@ -85,6 +84,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.AllowUserToResizeRows = OptionsCustomization.AllowRowSizing;
             bool h = OptionsView.ShowHorizontalLines != DefaultBoolean.False, v = OptionsView.ShowVerticalLines != DefaultBoolean.False;
             g.CellBorderStyle = h && v ? DataGridViewCellBorderStyle.Single : h ? DataGridViewCellBorderStyle.SingleHorizontal : v ? DataGridViewCellBorderStyle.SingleVertical : DataGridViewCellBorderStyle.None;
+            if (_grid.ColumnCount > 0 && !_syncing) RunSyncing(() => UpdateColumns(_shownColumns));
             ApplyAppearance();
         }
 
@@ -95,7 +95,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             _appliedFont = Appearance.Row.Font;
             _grid.DefaultCellStyle.Font = _appliedFont;
             _grid.RowTemplate.Height = _appliedFont.Height + 6;
-            if (_grid.ColumnCount > 0 && _grid.RowCount > 0) { RunSyncing(() => _grid.RowCount = _grid.AllowUserToAddRows ? 1 : 0); OnDisplayRowsChanged(); }
+            if (_grid.ColumnCount > 0 && _grid.RowCount > 0) { RunSyncing(() => _grid.Rows.Clear()); OnDisplayRowsChanged(); }
         }
 
         private void RunSyncing(Action action)
@@ -107,24 +107,29 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private static string KindOf(GridColumn c) => c.ColumnEdit is RepositoryItemLookUpEdit ? "lookup" : c.ColumnType == typeof(bool) ? "bool" : "text:" + c.ColumnType.FullName;
 
+        /// <summary>Shows the visible columns: the DataGridView's columns are rebuilt when their order or a column's
+        /// kind of cell changes (DisplayIndex is not relied on: Mono's does not reorder reliably).</summary>
         internal override void OnDisplayColumnsChanged(bool structure)
         {
             if (!Ready || _syncing) return;
             var wanted = VisibleColumnList.ToList();
-            bool same = wanted.SequenceEqual(_shownColumns) && wanted.Select(KindOf).SequenceEqual(_grid.Columns.Cast<DataGridViewColumn>().Select(dc => dc.Name));
+            bool same = wanted.SequenceEqual(_shownColumns) && wanted.All(c => Shown(c).Name == KindOf(c));
             RunSyncing(() =>
             {
                 if (!same)
                 {
                     if (_grid.IsCurrentCellInEditMode) _grid.EndEdit();
+                    _grid.Rows.Clear();
                     _grid.Columns.Clear();
                     foreach (var c in wanted) _grid.Columns.Add(CreateColumn(c));
                     _shownColumns = wanted;
                 }
-                UpdateColumns();
+                UpdateColumns(wanted);
             });
             if (!same) { OnDisplayRowsChanged(); }
         }
+
+        private DataGridViewColumn Shown(GridColumn c) => _grid.Columns[_shownColumns.IndexOf(c)];
 
         private DataGridViewColumn CreateColumn(GridColumn c)
         {
@@ -141,24 +146,27 @@ namespace DevExpress.XtraGrid.Views.Grid
             return dc;
         }
 
-        private void UpdateColumns()
+        private void UpdateColumns(List<GridColumn> columns)
         {
-            float total = Math.Max(1, _shownColumns.Sum(c => c.Width)), scale = Math.Min(1f, 60000f / total);
-            for (int i = 0; i < _shownColumns.Count; i++)
+            float total = Math.Max(1, columns.Sum(c => c.Width)), scale = Math.Min(1f, 60000f / total);
+            // Columns cannot be frozen while they fill the width, so auto width is off while a column is fixed left.
+            bool fill = OptionsView.ColumnAutoWidth && !columns.Any(c => c.Fixed == FixedStyle.Left);
+            if (!fill) _grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
+            foreach (var c in columns)
             {
-                var c = _shownColumns[i];
-                var dc = _grid.Columns[i];
+                var dc = Shown(c);
                 dc.HeaderText = c.GetCaption();
                 dc.ReadOnly = !CanEdit(c);
                 dc.MinimumWidth = Math.Max(2, c.MinWidth);
                 dc.FillWeight = Math.Max(1f, c.Width * scale);
-                if (!OptionsView.ColumnAutoWidth) dc.Width = c.Width;
+                if (!fill) dc.Width = c.Width;
                 dc.Frozen = c.Fixed == FixedStyle.Left;
                 var order = c.SortOrder;
                 dc.HeaderCell.SortGlyphDirection = order == ColumnSortOrder.Ascending ? SortOrder.Ascending : order == ColumnSortOrder.Descending ? SortOrder.Descending : SortOrder.None;
                 if (c.AppearanceCell.Options.UseFont) dc.DefaultCellStyle.Font = c.AppearanceCell.Font;
                 if (c.AppearanceCell.Options.UseForeColor) dc.DefaultCellStyle.ForeColor = c.AppearanceCell.ForeColor;
             }
+            if (fill) _grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
         }
 
         internal override void OnDisplayRowsChanged()
@@ -169,7 +177,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                 RunSyncing(() =>
                 {
                     if (_grid.IsCurrentCellInEditMode) _grid.CancelEdit();
+                    int top = _grid.FirstDisplayedScrollingRowIndex;
+                    // Removing many rows one by one is slow in some DataGridView implementations: clear them instead.
+                    if (_grid.RowCount - want > 2000) _grid.Rows.Clear();
                     _grid.RowCount = want;
+                    if (top > 0 && top < want) _grid.FirstDisplayedScrollingRowIndex = top;
                 });
             _grid.Invalidate();
             OnDisplayFocusChanged();
@@ -367,7 +379,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal void GridColumnWidthChanged(DataGridViewColumnEventArgs e)
         {
             var c = ColumnAt(e.Column.Index);
-            if (_syncing || c == null || OptionsView.ColumnAutoWidth) return;
+            if (_syncing || c == null || _grid.AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.Fill) return;
             RunSyncing(() => c.Width = e.Column.Width);
         }
 

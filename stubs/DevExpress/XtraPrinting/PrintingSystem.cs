@@ -93,9 +93,61 @@ namespace DevExpress.XtraPrinting
         public void CreateDocument(PrintingSystem printingSystem) { printingSystem.Links.Add(this); CreateDocument(); }
     }
 
-    public partial class PrintPreviewFormEx : PrintPreviewDialog
+    /// <summary>The print preview: the pages drawn as images (no printer needed), with a Print button.</summary>
+    public partial class PrintPreviewFormEx : Form
     {
-        public PrintPreviewFormEx(PrintDocument document) { Document = document; }
+        public PrintPreviewFormEx(PrintingSystem printingSystem)
+        {
+            Text = "Print Preview";
+            Size = new Size(1000, 760);
+            StartPosition = FormStartPosition.CenterParent;
+            var pages = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, BackColor = SystemColors.AppWorkspace };
+            var strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
+            strip.Items.Add(new ToolStripButton("Print...", null, (s, e) => printingSystem.PrintDlg()));
+            Controls.Add(pages);
+            Controls.Add(strip);
+            Load += (s, e) =>
+            {
+                var renderer = printingSystem.CreateRenderer();
+                var size = printingSystem.PageSettings.Landscape ? new Size(1169, 827) : new Size(827, 1169);
+                for (bool more = true; more && pages.Controls.Count < 500;)
+                {
+                    var page = new Bitmap(size.Width, size.Height);
+                    using (var g = Graphics.FromImage(page)) { g.Clear(Color.White); more = renderer.DrawPage(g, new Rectangle(50, 50, size.Width - 100, size.Height - 100)); }
+                    pages.Controls.Add(new PictureBox { Image = page, SizeMode = PictureBoxSizeMode.AutoSize, Margin = new Padding(10) });
+                }
+            };
+        }
+    }
+
+    /// <summary>Draws the links' tables one after another, each scaled to the page width, the header on every page.</summary>
+    internal sealed class PageRenderer
+    {
+        private readonly List<TableData> _tables;
+        private readonly Font _font = new Font("Arial", 8.25f);
+        private TablePainter _painter;
+        private int _table, _row;
+
+        public PageRenderer(List<TableData> tables) { _tables = tables; }
+
+        public void Reset() { _painter?.Dispose(); _painter = null; _table = _row = 0; }
+
+        /// <summary>Draws the next page; false when it was the last.</summary>
+        public bool DrawPage(Graphics g, Rectangle area)
+        {
+            if (_table >= _tables.Count) return false;
+            if (_painter == null) _painter = new TablePainter(_tables[_table], _font);
+            float scale = Math.Min(1f, area.Width / (float)Math.Max(1, _painter.TotalWidth));
+            int rows = Math.Max(1, (int)(area.Height / scale / _painter.RowHeight) - 1);
+            var state = g.Save();
+            g.TranslateTransform(area.Left, area.Top);
+            g.ScaleTransform(scale, scale);
+            _painter.Draw(g, 0, 0, _row, rows);
+            g.Restore(state);
+            _row += rows;
+            if (_row >= _tables[_table].Texts.Count) { _painter.Dispose(); _painter = null; _table++; _row = 0; }
+            return _table < _tables.Count;
+        }
     }
 
     public partial class PrintingSystem : Component
@@ -110,7 +162,7 @@ namespace DevExpress.XtraPrinting
         public void Begin() { }
         public void End() { }
 
-        public PrintPreviewFormEx PreviewFormEx => _preview ?? (_preview = new PrintPreviewFormEx(CreatePrintDocument()));
+        public PrintPreviewFormEx PreviewFormEx => _preview ?? (_preview = new PrintPreviewFormEx(this));
 
         /// <summary>Prints on the default printer; InvalidPrinterException when there is none.</summary>
         public void Print()
@@ -137,32 +189,15 @@ namespace DevExpress.XtraPrinting
                 if (dialog.ShowDialog() == DialogResult.OK) document.Print();
         }
 
-        /// <summary>The links' tables one after another, each scaled to the page width, with the header on every page.</summary>
+        internal PageRenderer CreateRenderer() => new PageRenderer(Links.Where(l => l.Data != null).Select(l => l.Data).ToList());
+
         private PrintDocument CreatePrintDocument()
         {
             var document = new PrintDocument { DocumentName = "Document" };
             try { document.DefaultPageSettings.Landscape = PageSettings.Landscape; } catch (InvalidPrinterException) { }
-            var tables = Links.Where(l => l.Data != null).Select(l => l.Data).ToList();
-            int table = 0, row = 0;
-            TablePainter painter = null;
-            var font = new Font("Arial", 8.25f);
-            document.BeginPrint += (s, e) => { table = 0; row = 0; };
-            document.PrintPage += (s, e) =>
-            {
-                if (table >= tables.Count) { e.HasMorePages = false; return; }
-                if (painter == null) painter = new TablePainter(tables[table], font);
-                var area = e.MarginBounds;
-                float scale = Math.Min(1f, area.Width / (float)Math.Max(1, painter.TotalWidth));
-                int rows = Math.Max(1, (int)(area.Height / scale / painter.RowHeight) - 1);
-                var state = e.Graphics.Save();
-                e.Graphics.TranslateTransform(area.Left, area.Top);
-                e.Graphics.ScaleTransform(scale, scale);
-                painter.Draw(e.Graphics, 0, 0, row, rows);
-                e.Graphics.Restore(state);
-                row += rows;
-                if (row >= tables[table].Texts.Count) { painter.Dispose(); painter = null; table++; row = 0; }
-                e.HasMorePages = table < tables.Count;
-            };
+            var renderer = CreateRenderer();
+            document.BeginPrint += (s, e) => renderer.Reset();
+            document.PrintPage += (s, e) => e.HasMorePages = renderer.DrawPage(e.Graphics, e.MarginBounds);
             return document;
         }
     }
