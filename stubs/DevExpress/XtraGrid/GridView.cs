@@ -97,6 +97,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private IList _list;
         private PropertyDescriptorCollection _props;
         private List<object> _rows = new List<object>();
+        private List<int> _rowSources = new List<int>();
         private Dictionary<object, int> _handles;
         private bool _dirty, _inFilterPass, _rebuildPosted;
         private int _dataUpdate;
@@ -194,7 +195,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private int SourceCount => _table != null ? _table.Rows.Count : _list?.Count ?? 0;
         private object SourceAt(int index) => index < 0 || index >= SourceCount ? null : _table != null ? _table.Rows[index] : _list[index];
-        internal int SourceIndexOf(object item) => item == null ? -1 : _table != null ? _table.Rows.IndexOf((DataRow)item) : _list.IndexOf(item);
+        /// <summary>The data source index of a row handle (as of the last rebuild).</summary>
+        private int SourceIndexOf(int rowHandle) => rowHandle >= 0 && rowHandle < _rowSources.Count ? _rowSources[rowHandle] : -1;
 
         private Dictionary<object, int> Handles
         {
@@ -244,6 +246,7 @@ namespace DevExpress.XtraGrid.Views.Base
             finally { _inFilterPass = false; }
             SortRows(rows, indexes);
             _rows = rows;
+            _rowSources = indexes;
             _handles = null;
             int focus = focusedItem != null && Handles.TryGetValue(focusedItem, out int h) ? h : Math.Min(Math.Max(FocusedHandle, 0), rows.Count - 1);
             OnDisplayRowsChanged();
@@ -343,7 +346,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 var column = row.Table.Columns[field];
                 if (column == null || row.RowState == DataRowState.Deleted) return null;
-                try { return row[column]; } catch (RowNotInTableException) { return null; }
+                try { return row[column]; } catch (DataException) { return null; }
             }
             return item == null ? null : _props?.Find(field, false)?.GetValue(item);
         }
@@ -385,7 +388,7 @@ namespace DevExpress.XtraGrid.Views.Base
             return item != null && Handles.TryGetValue(item, out int h) ? h : GridControl.InvalidRowHandle;
         }
 
-        public int GetDataSourceRowIndex(int rowHandle) => SourceIndexOf(GetItem(rowHandle));
+        public int GetDataSourceRowIndex(int rowHandle) { EnsureData(); return SourceIndexOf(rowHandle); }
 
         public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : GetValue(GetItem(rowHandle), column.FieldName);
         public object GetRowCellValue(int rowHandle, string fieldName) => GetValue(GetItem(rowHandle), fieldName);
@@ -409,7 +412,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             string text = value == null || value is DBNull ? string.Empty : Convert.ToString(value, CultureInfo.CurrentCulture);
             if (CustomColumnDisplayText == null) return text;
-            var e = new CustomColumnDisplayTextEventArgs(column, value, text, SourceIndexOf(GetItem(rowHandle)));
+            var e = new CustomColumnDisplayTextEventArgs(column, value, text, SourceIndexOf(rowHandle));
             CustomColumnDisplayText(this, e);
             return e.DisplayText ?? string.Empty;
         }
@@ -432,6 +435,7 @@ namespace DevExpress.XtraGrid.Views.Base
             UnhookTable(_table);
             try { _table.Rows.Add(row); } finally { HookTable(_table); }
             _rows.Add(row);
+            _rowSources.Add(_table.Rows.Count - 1);
             _handles = null;
             return row;
         }
