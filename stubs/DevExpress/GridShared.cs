@@ -13,10 +13,4 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
     }
-
-    public partial class RepositoryItemCollection
-    {
-        private readonly List<RepositoryItem> _items = new List<RepositoryItem>();
-        public void AddRange(RepositoryItem[] items) { _items.AddRange(items); }
-    }
 }
