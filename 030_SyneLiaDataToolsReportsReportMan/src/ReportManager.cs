@@ -25,11 +25,11 @@ namespace SyneLia.DataTools.Reports.ReportManager
 
         public static void Run(IWorksheet worksheet)
         {
-            var isLicensed = Host.Licence.LicenceType == LicenceTypeEnum.Professional ||
-                             Host.Licence.LicenceType == LicenceTypeEnum.Development;
+            var isLicensed = SyneLia.DataTools.Interfaces.EngineApi.Host.Licence.LicenceType == LicenceTypeEnum.Professional ||
+                             SyneLia.DataTools.Interfaces.EngineApi.Host.Licence.LicenceType == LicenceTypeEnum.Development;
             if (!isLicensed)
                 return;
-            Host.ShowProfessionalEditionOnly("ReportManager");
+            SyneLia.DataTools.Interfaces.EngineApi.Host.ShowProfessionalEditionOnly("ReportManager");
             try
             {
                 Cursor.Current = Cursors.WaitCursor;

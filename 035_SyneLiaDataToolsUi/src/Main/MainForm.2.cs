@@ -18,25 +18,17 @@ using SyneLia.DataTools.Interfaces.Importers;
 using SyneLia.DataTools.Interfaces.Exporters;
 using SyneLia.DataTools.Interfaces;
 using SyneLia.DataTools.Interfaces.HostApplication;
-using SyneLia.DataTools.Interfaces.Serialisation;
-using SyneLia.DataTools.DataConnections.ConnectionStringDefinitions;
-using SyneLia.DataTools.DataConnections.ConnectionStringDefinitions.SupportedConnectionStringDefinitions.GenericConnectionStringDefinitions;
-using SyneLia.DataTools.DataConnections.ConnectionStringDefinitions.ConnectionStringDefinitionParsers;
 using SyneLia.DataTools.Ui.Misc;
-using SyneLia.DataTools.Ui.Reporting;
 using SyneLia.DataTools.Ui.Data.DatabaseExplorer;
 using SyneLia.DataTools.Licensing;
 using SyneLia.DataTools.Engine.Options;
 using SyneLia.DataTools.Ui.Bases;
 using SyneLia.DataTools.DataConversion;
-using SyneLia.DataTools.Ui.Printing;
 using SyneLia.DataTools.DataConnections;
 using SyneLia.DataTools.DataProviders.Providers;
 using SyneLia.DataTools.DataProviders.Providers.Generic;
-using SyneLia.DataTools.Database;
 using ZENBERA.Utils.Strings;
 using SyneLia.DataTools.VersionManager;
-using SyneLia.DataTools.DataQueryBuilder.QueryEngine;
 using SyneLia.DataTools.SchemaTemplates;
 
 namespace SyneLia.DataTools.Ui.Main
@@ -573,9 +565,9 @@ namespace SyneLia.DataTools.Ui.Main
                 if (attribute != null)
                 {
                     BarSubItem targetMenu = null;
-                    if (attribute is Importers.ImporterAttribute)
+                    if (attribute is Interfaces.Importers.ImporterAttribute)
                         targetMenu = openBarSubItem;
-                    else if (attribute is Exporters.ExporterAttribute)
+                    else if (attribute is Interfaces.Exporters.ExporterAttribute)
                     {
                         // Exporters that also carry SendToAttribute go under Send To instead of
                         // Save As.
@@ -763,6 +755,23 @@ namespace SyneLia.DataTools.Ui.Main
                 RemoveEmptyCategories();
 
             return changedMenu;
+        }
+
+        /// <summary>
+        /// Hides each submenu under the menu that has no visible entry, deepest first, so a submenu
+        /// holding only empty submenus goes too. Returns whether the menu keeps a visible entry.
+        /// </summary>
+        private bool HideEmptyMenus(BarSubItem menu)
+        {
+            bool anyVisible = false;
+            foreach (BarItemLink link in menu.ItemLinks)
+            {
+                BarSubItem subMenu = link.Item as BarSubItem;
+                if (subMenu != null)
+                    subMenu.Visibility = HideEmptyMenus(subMenu) ? BarItemVisibility.Always : BarItemVisibility.Never;
+                anyVisible |= link.Visible;
+            }
+            return anyVisible;
         }
 
         #endregion

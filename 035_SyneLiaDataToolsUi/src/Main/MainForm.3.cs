@@ -7,24 +7,15 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using SyneLia.DataTools.Interfaces;
 using SyneLia.DataTools.Interfaces.Application;
-using SyneLia.DataTools.Interfaces.Auditing;
-using SyneLia.DataTools.Interfaces.Data;
-using SyneLia.DataTools.Interfaces.DataQueryBuilder;
-using SyneLia.DataTools.Interfaces.Dialogs;
 using SyneLia.DataTools.Interfaces.HostApplication;
-using SyneLia.DataTools.Interfaces.Reports;
-using SyneLia.DataTools.Interfaces.Schema;
-using SyneLia.DataTools.Interfaces.Worksheets;
 using SyneLia.DataTools.Ui.Bases;
 using SyneLia.DataTools.Ui.Resources;
 using SyneLia.DataTools.Ui.Worksheets;
 using SyneLia.DataTools.Engine;
-using SyneLia.DataTools.Engine.Logging;
 using SyneLia.DataTools.Engine.Options;
 using SyneLia.DataTools.Engine.Plugins;
 using SyneLia.DataTools.Plugins.Interfaces;
 using SyneLia.DataTools.Reports;
-using SyneLia.DataTools.Schema;
 using SyneLia.DataTools.VersionManager;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors;
@@ -35,7 +26,6 @@ using SyneLia.DataTools.Ui.RecentFiles;
 using SyneLia.DataTools.Ui.Properties;
 using Strings = SyneLia.DataTools.Ui.Resources.Strings;
 using System.Collections.Generic;
-using AdtUiAbout = SyneLia.DataTools.Ui.Main.About;
 using System.Runtime.InteropServices;
 using SyneLia.DataTools.DataConversion;
 using SyneLia.DataTools.GenericFiles.SplitMerge;
@@ -192,7 +182,7 @@ namespace SyneLia.DataTools.Ui.Main
 
         private void newSheetFromTemplateBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var filePath = TemplateManagerDialog.Run(TemplateManagerDialog.RunModeEnum.SelectTemplateMode);
+            var filePath = TemplateManagerDialog.Run(TemplateManagerDialog.RunModeEnum.SelectMode);
             // An empty path means the template dialog was cancelled.
             if (string.IsNullOrEmpty(filePath))
                 return;
@@ -621,7 +611,7 @@ namespace SyneLia.DataTools.Ui.Main
 
         private void templateManagerBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
         {
-            TemplateManagerDialog.Run(TemplateManagerDialog.RunModeEnum.ManageTemplatesMode);
+            TemplateManagerDialog.Run(TemplateManagerDialog.RunModeEnum.ManageMode);
         }
 
         #endregion

@@ -20,7 +20,6 @@ using SyneLia.DataTools.Ui.Bases;
 using DevExpress.XtraBars;
 using SyneLia.DataTools.Ui.Misc;
 using SyneLia.DataTools.Engine.Plugins;
-using SyneLia.DataTools.Engine.Network;
 using SyneLia.DataTools.Engine.Miscellaneous;
 using SyneLia.DataTools.Ui.Worksheets;
 using SyneLia.DataTools.Ui.Options;

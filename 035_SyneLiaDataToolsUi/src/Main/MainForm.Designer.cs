@@ -1,45 +1,24 @@
 using System;
-using SyneLia.DataTools.Ui.Init;
-using SyneLia.DataTools.Ui.NewVersions;
 using SyneLia.DataTools.Ui.Misc;
-using SyneLia.DataTools.Config;
-using SyneLia.DataTools.Ui.MyWorksheets;
-using SyneLia.DataTools.Ui.MyPrinting;
-using SyneLia.DataTools.Ui.Templates;
-using SyneLia.DataTools.Ui.About;
-using SyneLia.DataTools.Ui.SchemaReporter;
-using DA.Drawing;
 using System.Drawing;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using SyneLia.DataTools.Ui.Grids;
-using SyneLia.DataTools.Ui.Grids.Popups;
 using DevExpress.XtraReports.UserDesigner;
 using DevExpress.XtraBars.Ribbon;
 using System.Data.SqlClient;
-using SyneLia.DataTools.Ui.Options.Tabs;
 using SyneLia.DataTools.Ui.Options;
-using System.Deployment.Application;
 using SyneLia.DataTools.Licensing;
-using SyneLia.DataTools.Interfaces.Worksheets;
 using System.Collections.Generic;
-using SyneLia.DataTools.Licensing.Licenses;
 using System.ServiceModel;
 
 using DevExpress.XtraReports.UI;
-using SyneLia.DataTools.Ui.DataConversion;
-using SyneLia.DataTools.Ui.Shortcuts;
 using System.IO;
-using SyneLia.DataTools.Ui.Query;
 
 namespace SyneLia.DataTools.Ui.Main
 {
   public partial class MainForm : DevExpress.XtraBars.Ribbon.RibbonForm, SyneLia.DataTools.Interfaces.HostApplication.IHost, SyneLia.DataTools.Plugins.Interfaces.IJalmeRel
   {
-    private DevExpress.LookAndFeel.DefaultLookAndFeel defaultLookAndFeel;
-    private DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl;
-
     private void InitializeComponent() {
       DevExpress.Utils.SuperToolTip superToolTip1 = new DevExpress.Utils.SuperToolTip();
       DevExpress.Utils.ToolTipTitleItem toolTipTitleItem1 = new DevExpress.Utils.ToolTipTitleItem();

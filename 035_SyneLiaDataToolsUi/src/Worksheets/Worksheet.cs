@@ -10,7 +10,6 @@ using SyneLia.DataTools.Exceptions;
 using SyneLia.DataTools.Interfaces;
 using SyneLia.DataTools.Interfaces.HostApplication;
 using SyneLia.DataTools.Ui.RecentFiles;
-using SyneLia.DataTools.Interfaces.Ui.RecentFiles;
 
 using DevExpress.Utils;
 using DevExpress.XtraBars;
