@@ -262,7 +262,7 @@ namespace SyneLia.DataTools.Ui.Main
             foreach (Control control in Controls)
             {
                 var client = control as MdiClient;
-                if (client == null)
+                if (client == null || Environment.OSVersion.Platform != PlatformID.Win32NT)
                     continue;
                 nWS_EX_CLIENTEDGE = GetWindowLong(client.Handle, GWL_EXSTYLE);
                 // XOR flips the client-edge bit, so this removes the border only when the bit is

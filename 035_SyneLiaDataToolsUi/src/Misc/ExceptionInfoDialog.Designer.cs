@@ -62,6 +62,13 @@ namespace SyneLia.DataTools.Ui.Misc {
             html = html.Replace("|EXTRAINFO|", System.Net.WebUtility.HtmlEncode(ExceptionToShow.GetType().ToString()));
 
             webBrowser.DocumentText = html;
+            // Off Windows the web view has no browser engine to draw with: the same text goes in a plain box.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) {
+                var plain = new System.Windows.Forms.TextBox { Multiline = true, ReadOnly = true, ScrollBars = System.Windows.Forms.ScrollBars.Vertical, Bounds = webBrowser.Bounds, Anchor = webBrowser.Anchor, Name = "plainTextBox" };
+                plain.Text = System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(System.Text.RegularExpressions.Regex.Replace(html, "</h3>|</p>|<li>", "\r\n\r\n"), "<[^>]*>", "")).Trim();
+                webBrowser.Visible = false;
+                Controls.Add(plain);
+            }
         }
 
         private void reportSimpleButton_Click(object sender, EventArgs e) {

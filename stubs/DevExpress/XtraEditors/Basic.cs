@@ -54,7 +54,7 @@ namespace DevExpress.XtraEditors
         protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); FitHeight(); }
         void FitHeight()
         {
-            if (_sizeMode != LabelAutoSizeMode.Vertical || Width <= 0) return;
+            if (_sizeMode != LabelAutoSizeMode.Vertical || Width <= 0 || Dock == DockStyle.Fill || Dock == DockStyle.Left || Dock == DockStyle.Right) return;
             int h = TextRenderer.MeasureText(Text, Font, new Size(Width, int.MaxValue), TextFormatFlags.WordBreak).Height + Padding.Vertical;
             if (Height != h) Height = h;
         }
@@ -132,7 +132,7 @@ namespace DevExpress.XtraEditors
 
     public partial class XtraScrollableControl : ScrollableControl
     {
-        public XtraScrollableControl() { AutoScroll = true; Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
+        public XtraScrollableControl() { AutoScroll = true; SetStyle(ControlStyles.SupportsTransparentBackColor, true); Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
