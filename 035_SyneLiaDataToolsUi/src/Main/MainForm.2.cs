@@ -715,18 +715,16 @@ namespace SyneLia.DataTools.Ui.Main
 
             if (_commandLineParams != null && _commandLineParams.Length > 1)
             {
-                // Only the second argument is used as a file to open. It is cleared straight away
-                // so this runs once. When the file does not exist nothing is opened, and the
-                // default sheet is not shown either.
-                string filename = _commandLineParams[1];
+                // Only the second argument is used: a sheet or a workspace to open. It is cleared
+                // straight away so this runs once. When the file does not exist the user is told,
+                // and the default sheet is not shown either.
+                string[] commandLineParams = _commandLineParams;
                 _commandLineParams = null;
-                if (File.Exists(filename))
-                    OpenSheet(filename);
+                ProcessCommandLine(commandLineParams);
             }
             else ShowDefaultSheet();
 
             RunAutoExecMacro();
-            ProcessCommandLine();
             CheckEmptyEnvironment();
             Cursor.Current = Cursors.Default;
         }

@@ -407,7 +407,7 @@ namespace SyneLia.DataTools.Ui.Main
 
         private void CreateNewVersionManager()
         {
-            _newVersionManager = new NewVersionManager(System.Reflection.Assembly.GetEntryAssembly().GetName().Version, PluginManager.PluginListForNewVersionManager);
+            _newVersionManager = new NewVersionManager(typeof(MainForm).Assembly.GetName().Version, PluginManager.PluginListForNewVersionManager);
             _newVersionManager.VersionCheckCompleted += _newVersionManager_VersionCheckCompleted;
         }
 

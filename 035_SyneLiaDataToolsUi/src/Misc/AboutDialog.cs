@@ -449,7 +449,7 @@ namespace SyneLia.DataTools.Ui.Misc
         private void AboutDialog_Load(object sender, EventArgs e)
         {
             editionLabelControl.Text = EngineApi.Host.Licence.LicenceTypeString;
-            System.Reflection.AssemblyName assemblyName = System.Reflection.Assembly.GetEntryAssembly().GetName();
+            System.Reflection.AssemblyName assemblyName = typeof(AboutDialog).Assembly.GetName();
             string version = string.Format("Version {0}.{1}", assemblyName.Version.Major, assemblyName.Version.Minor);
             versionLabelControl.Text = version;
         }

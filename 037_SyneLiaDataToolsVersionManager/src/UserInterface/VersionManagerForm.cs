@@ -509,16 +509,16 @@ namespace SyneLia.DataTools.VersionManager.UserInterface
 			//Replace application files with any downloaded files in the temp directory
 			string fromDirectory = _tempPath;
 			string toDirectory =
-				FilesAndPaths.AddBackslash ( Path.GetDirectoryName ( Assembly.GetEntryAssembly().Location ) );
+				FilesAndPaths.AddBackslash ( Path.GetDirectoryName ( typeof(VersionManagerForm).Assembly.Location ) );
 
 			//Call external deamon process that actually does
 			//the work.
 			using ( Process updateProcess = new Process() )
 			{
 				updateProcess.StartInfo.WorkingDirectory =
-					Path.GetDirectoryName ( Assembly.GetEntryAssembly().Location );
+					Path.GetDirectoryName ( typeof(VersionManagerForm).Assembly.Location );
 				updateProcess.StartInfo.FileName =
-					FilesAndPaths.AddBackslash ( Path.GetDirectoryName ( Assembly.GetEntryAssembly().Location ) ) +
+					FilesAndPaths.AddBackslash ( Path.GetDirectoryName ( typeof(VersionManagerForm).Assembly.Location ) ) +
 					"JalmeRelUtils.exe";
 				updateProcess.StartInfo.Arguments = string.Format (
 					"-UPDATE \"{0}\" \"{1}\"", fromDirectory, toDirectory );
