@@ -63,17 +63,17 @@ namespace SyneLia.DataTools.Schema.Columns
                 if (parameters.Length == 1)
                 {
                     renames = parameters[0] as Dictionary<string, string>;
-                    if (renames==null) throw new ApplicationException(String.Format(Strings.InvalidParameters, "RenameColumn"));
+                    if (renames==null) throw new ApplicationException(String.Format(Strings.InvalidParameters, "MakeTopRowColumnNames"));
                 }
                 else if (parameters.Length == 2)
                 {
                     string newname = parameters[1] as string;
                     string oldname = parameters[0] as string;
-                    if (String.IsNullOrEmpty(newname) || String.IsNullOrEmpty(oldname))throw new ApplicationException(String.Format(Strings.InvalidParameters, "RenameColumn"));
+                    if (String.IsNullOrEmpty(newname) || String.IsNullOrEmpty(oldname))throw new ApplicationException(String.Format(Strings.InvalidParameters, "MakeTopRowColumnNames"));
                     renames = new Dictionary<string, string>();
                     renames.Add(oldname, newname);
                 }
-                else throw new ApplicationException(String.Format(Strings.InvalidParameters, "RenameColumn"));
+                else throw new ApplicationException(String.Format(Strings.InvalidParameters, "MakeTopRowColumnNames"));
                if (renames == null) return;
                // EventsOn and PopulateChangedColumns sit in finally, so events come back on and
                // columns are refreshed even if a rename throws partway.

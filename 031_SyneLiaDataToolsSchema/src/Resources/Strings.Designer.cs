@@ -168,7 +168,7 @@ namespace SyneLia.DataTools.Schema.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Invalid parameters passed to Process (0).
+        ///   Looks up a localized string similar to Invalid parameters passed to Process ({0}).
         /// </summary>
         internal static string InvalidParameters {
             get {

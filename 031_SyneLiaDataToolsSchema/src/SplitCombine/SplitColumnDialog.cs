@@ -115,12 +115,13 @@ namespace SyneLia.DataTools.Schema.SplitCombine
         }
 
         /// <summary>
-        /// DialogResult is set only after validation passes; a failed check throws out of this
-        /// handler, so OK is never returned with a missing column or empty search text.
+        /// DialogResult is set only after validation passes; a failed check shows its reason and
+        /// keeps the dialog open, so OK is never returned with a missing column or empty search text.
         /// </summary>
         private void okSimpleButton_Click(object sender, EventArgs e)
         {
-            ValidateInput();
+            try { ValidateInput(); }
+            catch (ApplicationException ex) { Host.ShowMessage(ex.Message); return; }
             DialogResult = DialogResult.OK;
         }
 

@@ -32,9 +32,8 @@ namespace SyneLia.DataTools.Schema.SplitCombine
 
 		public string[] Delimiters
 		{
-			// Splits on '\n' only, so a '\r' from a line break stays at the end of its entry, and
-			// empty text gives one empty entry.
-			get { return delimitersMemoEdit.Text.Split('\n'); }
+			// One entry a line, whether lines end in "\r\n" or "\n"; empty text gives one empty entry.
+			get { return delimitersMemoEdit.Text.Replace("\r\n", "\n").Split('\n'); }
 		}
 		#endregion Public Properties
 
@@ -75,9 +74,10 @@ namespace SyneLia.DataTools.Schema.SplitCombine
 
 		private void okSimpleButton_Click(object sender, EventArgs e)
 		{
-			// Throws when no column is chosen, so DialogResult is set only after validation
-			// passes.
-			ValidateInput();
+			// With no column chosen the reason is shown and the dialog stays open; DialogResult is
+			// set only after validation passes.
+			try { ValidateInput(); }
+			catch (ApplicationException ex) { Host.ShowMessage(ex.Message); return; }
 			DialogResult = System.Windows.Forms.DialogResult.OK;
 		}
 

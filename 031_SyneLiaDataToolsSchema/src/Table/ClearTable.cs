@@ -11,9 +11,9 @@ namespace SyneLia.DataTools.Schema.Table
     {
         public override void Process(params object[] parameters)
         {
-            // No arguments, more than one, or a single true asks first; a single false clears
-            // without asking.
-            if (parameters == null || parameters.Length != 1 || parameters.Length == 1 && (parameters[0] as bool?).Value)
+            // No arguments, more than one, or a single argument other than false asks first; a
+            // single false clears without asking.
+            if (parameters == null || parameters.Length != 1 || (parameters[0] as bool?) != false)
             {
                 if (!Host.YesNo(Strings.ClearTableWarning, "", true, true)) return;
                 // Re-entering with false reaches the clearing branch only after the user has

@@ -194,8 +194,8 @@ namespace SyneLia.DataTools.Schema.Table
                 wsNew.Data.ImportRow(row.DRow);
             }
             // Reached only when the cap was not hit. When caseSensitive is false, titles are the
-            // upper-cased keys.
-            foreach (string key in wsDic.Keys) wsDic[key].Title = key;
+            // upper-cased keys; the blank value's sheet keeps its fixed name.
+            foreach (string key in wsDic.Keys) if (key.Length > 0) wsDic[key].Title = key;
         }
     }
 
