@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using SyneLia.DataTools.Interfaces;
 using SyneLia.DataTools.Interfaces.Processes;
 using SyneLia.DataTools.Interfaces.HostApplication;
-using SyneLia.DataTools.Ui.Controls.DataTables;
 
 namespace SyneLia.DataTools.Editing
 {
@@ -63,7 +62,7 @@ namespace SyneLia.DataTools.Editing
 
 			// Walks leftward from the column just before the first selected column down to column
 			// 0.
-			int pos = cols[0].GridColumn.AbsoluteIndex-1;
+			int pos = cols[0].GridColumn.VisibleIndex-1;
 			int dataRow = 0;
 
 			foreach(IRow detailRow in this.Worksheet.SelectedRows)
@@ -100,7 +99,7 @@ namespace SyneLia.DataTools.Editing
 
 			// Walks rightward from the column after the last selected column to the last visible
 			// column, cycling source columns from the first.
-			int pos = cols[cols.Length-1].GridColumn.AbsoluteIndex+1;
+			int pos = cols[cols.Length-1].GridColumn.VisibleIndex+1;
 			int dataRow = 0;
 
 			foreach(IRow detailRow in this.Worksheet.SelectedRows)

@@ -4,6 +4,7 @@ using SyneLia.DataTools.Interfaces.Processes;
 
 namespace SyneLia.DataTools.View
 {
+    [Process("DataTools.View.GroupsAndLayout.BestFit", "Best Fit", "Size every column to fit its contents", "View|Groups and Layout", "", "")]
     public class BestFit : ComplexProcess
     {
         public override void Process(params object[] parameters)

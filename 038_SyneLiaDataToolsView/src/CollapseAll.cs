@@ -3,6 +3,7 @@ using SyneLia.DataTools.Interfaces.Processes;
 
 namespace SyneLia.DataTools.View
 {
+    [Process("DataTools.View.GroupsAndLayout.CollapseAll", "Collapse All", "Collapse all row groups", "View|Groups and Layout", "", "")]
     public class CollapseAll : ComplexProcess
     {
         public override void Process(params object[] parameters)

@@ -5,6 +5,7 @@ using DevExpress.XtraGrid.Columns;
 
 namespace SyneLia.DataTools.View
 {
+    [Process("DataTools.View.GroupsAndLayout.FixFirst", "Fix First", "Fix the first column on the left while scrolling", "View|Groups and Layout", "", "")]
     public class FixFirst : ComplexProcess
     {
         public override void Process(params object[] parameters)

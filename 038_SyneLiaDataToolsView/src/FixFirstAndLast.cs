@@ -5,6 +5,7 @@ using DevExpress.XtraGrid.Columns;
 
 namespace SyneLia.DataTools.View
 {
+    [Process("DataTools.View.GroupsAndLayout.FixFirstAndLast", "Fix First and Last", "Fix the first and the last columns while scrolling", "View|Groups and Layout", "", "")]
     public class FixFirstAndLast : ComplexProcess
     {
         public override void Process(params object[] parameters)

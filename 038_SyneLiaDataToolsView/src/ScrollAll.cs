@@ -5,6 +5,7 @@ using DevExpress.XtraGrid.Columns;
 
 namespace SyneLia.DataTools.View
 {
+    [Process("DataTools.View.GroupsAndLayout.ScrollAll", "Scroll All", "Unfix all columns so that they all scroll", "View|Groups and Layout", "", "")]
     public class ScrollAll : ComplexProcess
     {
         public override void Process(params object[] parameters)

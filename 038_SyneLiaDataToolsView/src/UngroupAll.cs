@@ -4,6 +4,7 @@ using SyneLia.DataTools.Interfaces.HostApplication;
 
 namespace SyneLia.DataTools.View
 {
+    [Process("DataTools.View.GroupsAndLayout.UngroupAll", "Ungroup All", "Remove all row groups", "View|Groups and Layout", "", "")]
     public class UngroupAll : ComplexProcess
     {
         public override void Process(params object[] parameters)

@@ -1,7 +1,6 @@
 using SyneLia.DataTools.Interfaces;
 using SyneLia.DataTools.Interfaces.Processes;
 using SyneLia.DataTools.Interfaces.HostApplication;
-using SyneLia.DataTools.Ui.Forms;
 
 namespace SyneLia.DataTools.Editing.DataEntry
 {

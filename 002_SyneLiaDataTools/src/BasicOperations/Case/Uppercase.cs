@@ -1,3 +1,4 @@
+using SyneLia.DataTools.Interfaces;
 using SyneLia.DataTools.Interfaces.HostApplication;
 using SyneLia.DataTools.Interfaces.Processes;
 

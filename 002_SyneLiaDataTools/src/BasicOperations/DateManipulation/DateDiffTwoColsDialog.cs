@@ -20,6 +20,8 @@ namespace SyneLia.DataTools.BasicOperations.DateManipulation
         /// decide whether to create a column.
         /// </summary>
         private const string CREATE_NEW_COLUMN = "[ create new column ]";
+        /// <summary>Name of the column made when the sentinel is chosen.</summary>
+        protected string NewColumnName = "DateDiffResult";
 
         private DevExpress.XtraEditors.SimpleButton cancelSimpleButton;
         private DevExpress.XtraEditors.LabelControl labelControl1;
@@ -110,7 +112,7 @@ namespace SyneLia.DataTools.BasicOperations.DateManipulation
                 // The sentinel goes last and is preselected, so the result defaults to a new
                 // column. Both date combos start empty and fail the null check until chosen.
                 if (resultField)
-                    columnComboBoxEdit.SelectedItem = columnComboBoxEdit.Properties.Items.Add(CREATE_NEW_COLUMN);
+                    columnComboBoxEdit.SelectedIndex = columnComboBoxEdit.Properties.Items.Add(CREATE_NEW_COLUMN);
             }
             finally
             {
@@ -138,7 +140,7 @@ namespace SyneLia.DataTools.BasicOperations.DateManipulation
             {
                 // Every read with the sentinel selected calls AddColumn again, so read this once.
                 if ((resultColumnComboBoxEdit.SelectedItem as string) == CREATE_NEW_COLUMN)
-                    return _worksheet.AddColumn("DateDiffResult", typeof(decimal));
+                    return _worksheet.AddColumn(NewColumnName, typeof(decimal));
                 else
                     return (resultColumnComboBoxEdit.SelectedItem as IColumn).DataColumn;
             }

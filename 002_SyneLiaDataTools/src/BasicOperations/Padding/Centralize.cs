@@ -20,7 +20,7 @@ namespace SyneLia.DataTools.BasicOperations.Padding
 		{
 			if (parameters == null || parameters.Length < 1)
 			{
-				int? size = Host.IntegerInput(Strings.CentralizePaddingValue, 25);
+				int? size = Host.IntegerInput(Strings.CentralizePaddingValue, 25, 0, int.MaxValue);
 				if (!size.HasValue) return;
 				DoProcess(size.Value);
 			}

@@ -29,8 +29,8 @@ namespace SyneLia.DataTools.BasicOperations.Padding
             _charsToInsert = Host.StringInput("Specify the characters to insert", 1, 100);
             if (String.IsNullOrEmpty(_charsToInsert)) return false;
 
-            // Asks for a position from 0 to 1000.
-            _insertPosition = Host.IntegerInput("Specify the insertion position", 0, 1000);
+            // Asks for a position from 1 to 1000.
+            _insertPosition = Host.IntegerInput("Specify the insertion position", 1, 1000);
             if (!_insertPosition.HasValue) return false;
 
             return (!String.IsNullOrEmpty(_charsToInsert) && _insertPosition.HasValue);

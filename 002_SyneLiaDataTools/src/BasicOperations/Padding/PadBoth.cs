@@ -19,7 +19,7 @@ namespace SyneLia.DataTools.BasicOperations.Padding
         /// </summary>
         public override bool BeforeProcess()
         {
-            _padSize = Host.IntegerInput("Specify the padding amount to apply", 25);
+            _padSize = Host.IntegerInput("Specify the padding amount to apply", 25, 0, int.MaxValue);
             return _padSize.HasValue;
         }
 

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 
 namespace SyneLia.DataTools.BasicOperations.QuickWizards
 {
-    using SyneLia.DataTools.BasicOperations.Utils;
-
     /// <summary>
     /// Gathers the quick cleanse options applied across all columns. All six boxes start checked,
     /// as set in InitializeComponent.

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using SyneLia.DataTools.Interfaces;
-using SyneLia.DataTools.Interfaces.Parameters;  // New reference!
 using SyneLia.DataTools.Interfaces.Processes;  // BASIS FOR ALL NEW PROCESSES
 using SyneLia.DataTools.Interfaces.HostApplication;
 using System.Windows.Forms;
