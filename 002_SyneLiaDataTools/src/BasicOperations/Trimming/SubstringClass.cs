@@ -40,7 +40,7 @@ namespace SyneLia.DataTools.BasicOperations.Trimming
 			string s = selectedCell.ContentAsString;
 			string content = s;
 			// The start position is one-based, hence the minus one below.
-			if (content.Length > _start)
+			if (content.Length >= _start)
 			{
 				// Length is clipped to the characters left from the start. Example: "abcdef",
 				// start 3, length 10 gives min(10, 4) = 4, so "cdef".
