@@ -80,7 +80,8 @@ namespace SyneLia.DataTools.Schema.SplitCombine
                 foreach (IColumn column in Worksheet.AllColumns.Where(col => col.DataType == typeof(string)))
                     comboBoxEdit.Properties.Items.Add(column);
                 if (Worksheet.SelectedColumns.Length > 0)
-                    comboBoxEdit.SelectedItem = Worksheet.SelectedColumns[0];
+                    // The worksheet hands out new column objects on each call: matched by DataColumn.
+                    comboBoxEdit.SelectedItem = comboBoxEdit.Properties.Items.Cast<IColumn>().FirstOrDefault(col => col.DataColumn == Worksheet.SelectedColumns[0].DataColumn);
             }
             finally
             {

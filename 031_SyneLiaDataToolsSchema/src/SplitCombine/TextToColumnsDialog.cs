@@ -49,7 +49,8 @@ namespace SyneLia.DataTools.Schema.SplitCombine
 					comboBoxEdit.Properties.Items.Add(col);
 
 				if (Worksheet.SelectedColumns.Length > 0)
-					comboBoxEdit.SelectedItem = Worksheet.SelectedColumns[0];
+					// The worksheet hands out new column objects on each call: matched by DataColumn.
+					comboBoxEdit.SelectedItem = comboBoxEdit.Properties.Items.Cast<IColumn>().FirstOrDefault(col => col.DataColumn == Worksheet.SelectedColumns[0].DataColumn);
 			}
 			finally
 			{
