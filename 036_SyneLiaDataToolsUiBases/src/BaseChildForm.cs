@@ -17,6 +17,8 @@ namespace SyneLia.DataTools.Ui.Bases
         public BaseChildForm()
         {
             InitializeComponent();
+            // A child of the main window (EngineApi.MdiParent), so it opens as one of its tabs.
+            MdiParent = SyneLia.DataTools.Interfaces.EngineApi.MdiParent;
         }
 
         private void InitializeComponent()
