@@ -80,7 +80,8 @@ namespace SyneLia.DataTools.Schema.SplitCombine
                 foreach (IColumn column in Worksheet.AllColumns.Where(col => col.DataType == typeof(string)))
                     comboBoxEdit.Properties.Items.Add(column);
                 if (Worksheet.SelectedColumns.Length > 0)
-                    comboBoxEdit.SelectedItem = Worksheet.SelectedColumns[0];
+                    // The worksheet hands out new column objects on each call: matched by DataColumn.
+                    comboBoxEdit.SelectedItem = comboBoxEdit.Properties.Items.Cast<IColumn>().FirstOrDefault(col => col.DataColumn == Worksheet.SelectedColumns[0].DataColumn);
             }
             finally
             {
@@ -115,12 +116,13 @@ namespace SyneLia.DataTools.Schema.SplitCombine
         }
 
         /// <summary>
-        /// DialogResult is set only after validation passes; a failed check throws out of this
-        /// handler, so OK is never returned with a missing column or empty search text.
+        /// DialogResult is set only after validation passes; a failed check shows its reason and
+        /// keeps the dialog open, so OK is never returned with a missing column or empty search text.
         /// </summary>
         private void okSimpleButton_Click(object sender, EventArgs e)
         {
-            ValidateInput();
+            try { ValidateInput(); }
+            catch (ApplicationException ex) { Host.ShowMessage(ex.Message); return; }
             DialogResult = DialogResult.OK;
         }
 
