@@ -1,8 +1,5 @@
 using SyneLia.DataTools.Interfaces;
 using SyneLia.DataTools.Interfaces.Importers;
-using Google.GData.Spreadsheets;
-using Google.GData.Client;
-using Google.GData.Extensions;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraWizard;
