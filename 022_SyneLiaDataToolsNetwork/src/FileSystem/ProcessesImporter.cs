@@ -84,25 +84,37 @@ namespace SyneLia.DataTools.Network.FileSystem
                     // The empty array adds a row with every column unset; the fields are filled in
                     // below.
                     DataRow row = processesTable.Rows.Add(new object[] { });
+                    try
+                    {
 
-                    // Only Handle is tested beforehand; if any other property below throws, the
-                    // exception leaves this method and no DataSet is returned.
+                    // Only Handle is tested beforehand; if any other property below throws (the
+                    // working set limits aside), the exception leaves this method and no DataSet
+                    // is returned. Pointers are read as 64-bit values, which ToInt32 would
+                    // overflow.
                     row["BasePriority"] = process.BasePriority;
-                    row["Handle"] = process.Handle.ToInt32();
+                    row["Handle"] = process.Handle.ToInt64();
                     row["HandleCount"] = process.HandleCount;
                     row["Id"] = process.Id;
                     row["MachineName"] = process.MachineName;
-                    row["BaseAddress"] = process.MainModule.BaseAddress.ToInt32();
-                    row["EntryPointAddress"] = process.MainModule.EntryPointAddress.ToInt32();
+                    row["BaseAddress"] = process.MainModule.BaseAddress.ToInt64();
+                    row["EntryPointAddress"] = process.MainModule.EntryPointAddress.ToInt64();
                     row["FileName"] = process.MainModule.FileName;
-                    row["MainWindowHandle"] = process.MainWindowHandle.ToInt32();
+                    row["MainWindowHandle"] = process.MainWindowHandle.ToInt64();
                     row["MainWindowTitle"] = process.MainWindowTitle;
-                    row["MaxWorkingSet"] = process.MaxWorkingSet.ToInt32();
-                    row["MinWorkingSet"] = process.MinWorkingSet.ToInt32();
+                    // Mono cannot read the working set limits (Win32Exception): both cells stay
+                    // empty there.
+                    try
+                    {
+                        row["MaxWorkingSet"] = process.MaxWorkingSet.ToInt64();
+                        row["MinWorkingSet"] = process.MinWorkingSet.ToInt64();
+                    }
+                    catch (System.ComponentModel.Win32Exception)
+                    {
+                    }
                     row["PriorityBoostEnabled"] = process.PriorityBoostEnabled;
                     row["PriorityClass"] = process.PriorityClass.ToString();
                     row["ProcessName"] = process.ProcessName;
-                    row["ProcessorAffinity"] = process.ProcessorAffinity.ToInt32();
+                    row["ProcessorAffinity"] = process.ProcessorAffinity.ToInt64();
                     row["Responding"] = process.Responding;
                     row["SessionId"] = process.SessionId;
                     // Times are stored as text, e.g. a TimeSpan of 62.5 seconds becomes
@@ -121,6 +133,13 @@ namespace SyneLia.DataTools.Network.FileSystem
                     row["PrivilegedProcessorTime"] = process.PrivilegedProcessorTime;
                     row["VirtualMemorySize64"] = process.VirtualMemorySize64;
                     row["WorkingSet64"] = process.WorkingSet64;
+                    }
+                    catch (System.InvalidOperationException)
+                    {
+                        // Mono: a process that ends while it is read throws here (Windows keeps it
+                        // readable through the open handle); its row is dropped.
+                        processesTable.Rows.Remove(row);
+                    }
                 }
 
                 dataSet.Tables.Add(processesTable);

@@ -54,7 +54,16 @@ namespace SyneLia.DataTools.Network.Wmi
 
         private void WmiBrowserDialog_Shown(object sender, EventArgs e)
         {
-            PopulateNamespaces();
+            // Mono's System.Management is not implemented: off Windows the browser says so and
+            // stays empty.
+            try
+            {
+                PopulateNamespaces();
+            }
+            catch (NotImplementedException)
+            {
+                Host.ShowMessage("Windows Management Instrumentation (WMI) is not available on this system.");
+            }
         }
 
         /// <summary>
