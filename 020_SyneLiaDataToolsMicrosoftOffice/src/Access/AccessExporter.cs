@@ -73,6 +73,10 @@ namespace SyneLia.DataTools.MicrosoftOffice.Access
 		/// <param name="tableName"></param>
 		private void DoExport(IWorksheet worksheet, String accessFile, String tableName)
 		{
+			// Jet/ACE OLE DB is a Windows component. Mono's OleDb is not implemented, and the finalizer of a refused
+			// connection ends the process, so off Windows no connection is made.
+			if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+				throw new NotSupportedException("Jet/ACE OLE DB, which reads and writes Office files, is not available on this system.");
 			var connString = String.Format(
 				"Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Persist Security Info=False", accessFile);
 			// Restored in finally so the wait cursor does not outlive a failed export.

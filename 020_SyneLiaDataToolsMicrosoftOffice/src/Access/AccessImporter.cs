@@ -96,6 +96,10 @@ namespace SyneLia.DataTools.MicrosoftOffice.Access
             // format ignores {1}.
             string connectionString = string.Format(string.IsNullOrEmpty(password) ? "Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Persist Security Info=False" : "Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Jet OLEDB:Database Password={1};", fileName, password);
             // The using block disposes the connection even when one object fails to load.
+            // Jet/ACE OLE DB is a Windows component. Mono's OleDb is not implemented, and the finalizer of a refused
+            // connection ends the process, so off Windows no connection is made.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                throw new NotSupportedException("Jet/ACE OLE DB, which reads and writes Office files, is not available on this system.");
             using (OleDbConnection olecon = new OleDbConnection(connectionString))
             {
                 olecon.Open();

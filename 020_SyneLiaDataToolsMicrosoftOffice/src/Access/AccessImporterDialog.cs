@@ -301,6 +301,10 @@ namespace SyneLia.DataTools.MicrosoftOffice.Access
 				  "Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Persist Security Info=False" :
 				  "Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Jet OLEDB:Database Password={1};",
 				fileName, password);
+			// Jet/ACE OLE DB is a Windows component. Mono's OleDb is not implemented, and the finalizer of a refused
+			// connection ends the process, so off Windows no connection is made.
+			if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+				throw new NotSupportedException("Jet/ACE OLE DB, which reads and writes Office files, is not available on this system.");
 			_oleDbConnection = new OleDbConnection(connString);
 			_oleDbConnection.Open();
 			// Runs only after Open succeeds, so a failed open leaves the object list as it was.

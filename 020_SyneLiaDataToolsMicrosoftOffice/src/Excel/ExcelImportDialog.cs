@@ -66,6 +66,10 @@ namespace SyneLia.DataTools.MicrosoftOffice.Excel
                          "Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};Extended Properties=\"Excel 8.0;HDR=YES;IMEX=1\"",
                          _workbookFileName);
 
+            // Jet/ACE OLE DB is a Windows component. Mono's OleDb is not implemented, and the finalizer of a refused
+            // connection ends the process, so off Windows no connection is made.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                throw new NotSupportedException("Jet/ACE OLE DB, which reads and writes Office files, is not available on this system.");
             var connection = new OleDbConnection(connectionString);
             connection.Open();
 

@@ -117,6 +117,10 @@ namespace SyneLia.DataTools.MicrosoftOffice.Excel
 
         private static DataSet GetRanges(string[] worksheetNames, string connectionString)
         {
+            // Jet/ACE OLE DB is a Windows component. Mono's OleDb is not implemented, and the finalizer of a refused
+            // connection ends the process, so off Windows no connection is made.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                throw new NotSupportedException("Jet/ACE OLE DB, which reads and writes Office files, is not available on this system.");
             var conn = new OleDbConnection(connectionString);
             conn.Open();
 
