@@ -98,8 +98,10 @@ namespace SyneLia.DataTools.Tests
             string rtf = File.ReadAllText(file);
             Assert.StartsWith(@"{\rtf", rtf);
             Assert.Equal(3, rtf.Split(new[] { @"\row" }, StringSplitOptions.None).Length - 1);
-            foreach (string text in new[] { "Name", "City", "Ann", "Leeds", "Bob", "York" })
-                Assert.Contains(text + @"\cell", rtf);
+            foreach (string header in new[] { "Name", "City" })
+                Assert.Contains(@"\b " + header + @"\b0\cell", rtf);
+            foreach (string text in new[] { "Ann", "Leeds", "Bob", "York" })
+                Assert.Contains(" " + text + @"\cell", rtf);
         }
 
         [Fact]

@@ -163,8 +163,10 @@ namespace SyneLia.DataTools.Tests
         {
             lock (_answers) _answers.Add(new KeyValuePair<Func<Form, bool>, Func<Form, bool>>(f => Owner(f) is FileDialog, f =>
             {
-                ((FileDialog)Owner(f)).FileName = fileName;
-                f.DialogResult = DialogResult.OK;
+                // Mono's file dialog answers OK only through its Open/Save button (a DialogResult set on its form gives Cancel).
+                var dialog = (FileDialog)Owner(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = fileName;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
                 return true;
             }));
         }
