@@ -242,6 +242,7 @@ namespace SyneLia.DataTools.Tests
             Assert.IsType<NotSupportedException>(error.InnerException);
 
             string question = null;
+            File.WriteAllText(Path.ChangeExtension(xls, ".xlsx"), "");
             _host.AnswerFile(Path.ChangeExtension(xls, ".xlsx"));
             _host.AnswerMessage(DialogResult.No, text => question = text);
             Assert.Null(Import("MicrosoftOffice.Excel.Import"));
