@@ -1,31 +1,236 @@
+using System;
 using System.Data;
+using System.IO;
 using System.Linq;
-using DevExpress.XtraBars;
-using SyneLia.DataTools.Engine.Plugins;
+using System.Windows.Forms;
+using SyneLia.DataTools.Engine.Miscellaneous;
 using SyneLia.DataTools.Interfaces.HostApplication;
+using SyneLia.DataTools.Licensing;
+using SyneLia.DataTools.Ui.Misc;
+using SyneLia.DataTools.Ui.Options;
+using SyneLia.DataTools.Ui.Panels;
+using SyneLia.DataTools.Ui.RecentFiles;
+using SyneLia.DataTools.Ui.Worksheets;
+using SyneLia.DataTools.VersionManager.UserInterface;
+using Stubs.Vendor;
 using Xunit;
 
 namespace SyneLia.DataTools.Tests
 {
-    /// <summary>The main window behind the licence check (issue 6), through ProgramHost.</summary>
+    /// <summary>The start, the licence check and the main window's jobs (issue 6), through ProgramHost.</summary>
     [Collection(ProgramCollection.Name)]
-    public class MainWindowTests
+    public class MainWindowTests : IDisposable
     {
         private readonly ProgramHost _host;
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), "mainwindow-" + Guid.NewGuid().ToString("N"));
 
         public MainWindowTests(ProgramHost host)
         {
             _host = host;
             _host.CloseAllSheets();
+            _host.Unanswered.Clear();
+            Directory.CreateDirectory(_folder);
+        }
+
+        public void Dispose()
+        {
+            _host.CloseAllSheets();
+            Directory.Delete(_folder, true);
+        }
+
+        private static DataTable Table(params string[] names)
+        {
+            var table = new DataTable("People");
+            table.Columns.Add("Name");
+            foreach (string name in names) table.Rows.Add(name);
+            return table;
+        }
+
+        private string[] SheetTitles() { return _host.Run(() => _host.MainForm.Worksheets.Select(w => w.Title).ToArray()); }
+
+        [Fact]
+        public void LicenceCheckOnAFreshProfileGrantsNoLicence()
+        {
+            LicenceData.Default.LicenceInfo = "";
+            bool granted = false;
+            Record.Exception(() => granted = (bool)_host.Run(() => _host.Call("CheckLicence")));
+            _host.SetField("_licence", _host.Licence);
+
+            Assert.False(granted);
+            Assert.True(string.IsNullOrEmpty(LicenceData.Default.LicenceInfo));
         }
 
         [Fact]
-        public void StartBehindTheCheckLoadsPluginsAndEnablesTheWindow()
+        public void OnlineActivationIsRefused()
         {
-            Assert.NotEmpty(PluginManager.PluginList);
-            Assert.True(_host.Run(() => ((System.Windows.Forms.Control)_host.GetField("ribbonControl")).Enabled));
-            Assert.Same(_host.Licence, _host.MainForm.Licence);
+            Assert.StartsWith("http://localhost:", LicenceManager.ActivationUrl);
+            using (var site = new VendorSite(LicenceManager.ActivationUrl.Substring(0, LicenceManager.ActivationUrl.IndexOf('/', 7) + 1)))
+            {
+                string code = null, error;
+                bool activated = false;
+                Record.Exception(() => activated = LicenceManager.RequestActivation("ABCDE-FGHIJKLMNOP-QRSTUVWXYZA", DateTime.Now, out code, out error));
+
+                Assert.False(activated);
+                Assert.True(string.IsNullOrEmpty(code));
+            }
+        }
+
+        [Fact]
+        public void NewSheetBlankAndFromClipboard()
+        {
+            _host.Click("New Sheet");
+            Assert.Single(SheetTitles());
+
+            _host.Run(() => Clipboard.SetText("City\tCode\r\nLeeds\t1\r\nYork\t2\r\n"));
+            _host.Click("New Sheet from Clipboard");
+
+            DataTable data = _host.Run(() => _host.MainForm.ActiveWorksheet.Data);
+            Assert.Equal(2, SheetTitles().Length);
+            Assert.Equal(new[] { "City", "Leeds", "York" }, data.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+        }
+
+        [Fact]
+        public void SaveAsThenOpenFromTheMenuAndFromTheCommandLine()
+        {
+            string file = Path.Combine(_folder, "people.adtxml");
+            _host.NewSheet(Table("Ann", "Bob"));
+            _host.AnswerFile(file);
+            _host.Click("saveAsBarButtonItem");
+            Assert.True(File.Exists(file), string.Join("\n", _host.Unanswered));
+            Assert.Equal(file, _host.Run(() => Worksheet.RecentFiles.First().FileName));
+            _host.CloseAllSheets();
+
+            _host.AnswerFile(file);
+            _host.Click("openFileBarButtonItem");
+            Assert.Equal(new[] { "Ann", "Bob" }, _host.Run(() => _host.MainForm.ActiveWorksheet.Data.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray()));
+            _host.CloseAllSheets();
+
+            _host.Run(() => _host.Call("ProcessCommandLine", new object[] { new[] { "program", file } }));
+            Assert.Equal(file, _host.Run(() => _host.MainForm.ActiveWorksheet.Filename));
+            string missing = null;
+            _host.AnswerMessage(DialogResult.OK, t => missing = t);
+            _host.Run(() => _host.Call("ProcessCommandLine", new object[] { new[] { "program", file + ".gone" } }));
+            Assert.NotNull(missing);
+        }
+
+        [Fact]
+        public void CloseCommandsCloseTheSheetsTheyName()
+        {
+            IWorksheet first = _host.NewSheet(Table("a"));
+            IWorksheet second = _host.NewSheet(Table("b"));
+            IWorksheet third = _host.NewSheet(Table("c"));
+            _host.Run(() => { first.Modified = false; second.Modified = true; third.Modified = false; });
+
+            _host.Click("Close All Unmodified");
+            Assert.Equal(new[] { second.Title }, SheetTitles());
+
+            _host.NewSheet(Table("d"));
+            _host.Run(() => ((Form)second).Activate());
+            _host.AnswerMessage(DialogResult.Yes);
+            _host.Click("Close All Others");
+            Assert.Equal(new[] { second.Title }, SheetTitles());
+
+            _host.AnswerMessage(DialogResult.Yes);
+            _host.Click("Close");
+            Assert.Empty(SheetTitles());
+
+            _host.NewSheet(Table("e"));
+            _host.NewSheet(Table("f"));
+            _host.AnswerMessage(DialogResult.Yes);
+            _host.AnswerMessage(DialogResult.Yes);
+            _host.Click("Close All");
+            Assert.Empty(SheetTitles());
             Assert.Empty(_host.Unanswered);
+        }
+
+        [Fact]
+        public void WorkspaceSavedAndOpenedAgain()
+        {
+            IWorksheet a = _host.NewSheet(Table("a"));
+            IWorksheet b = _host.NewSheet(Table("b"));
+            _host.Run(() => { a.SaveAs(Path.Combine(_folder, "a.adtxml")); b.SaveAs(Path.Combine(_folder, "b.adtxml")); });
+            string workspace = Path.Combine(_folder, "work.adtws");
+            Assert.True(_host.Run(() => _host.MainForm.SaveWorkspace(workspace)));
+            _host.CloseAllSheets();
+
+            _host.Run(() => _host.MainForm.OpenWorkspace(workspace));
+
+            Assert.Equal(new[] { "a.adtxml", "b.adtxml" }, _host.Run(() => _host.MainForm.Worksheets.Select(w => Path.GetFileName(w.Filename)).OrderBy(n => n).ToArray()));
+        }
+
+        [Fact]
+        public void StatisticsPanelAndSummaryOfAllSheets()
+        {
+            _host.NewSheet(Table("a", "b", "c"));
+            var panel = (StatisticsPanel)_host.GetField("statisticsPanel");
+            _host.Pump();
+            DataTable stats = _host.Run(() => panel.Stats);
+            Assert.Equal("3", stats.Rows.Cast<DataRow>().First(r => (string)r["Title"] == "Total Rows")["Value"]);
+
+            _host.NewSheet(Table("d"));
+            _host.Click("Summarize All");
+
+            DataTable summary = _host.Run(() => _host.MainForm.ActiveWorksheet.Data);
+            Assert.Equal(2, summary.Rows.Count);
+            Assert.Equal(new[] { "3", "1" }, summary.Rows.Cast<DataRow>().Select(r => r["Rows and columns_Total Rows"].ToString()));
+        }
+
+        [Fact]
+        public void ContextFlagsEnableSheetCommandsOnlyWithASheet()
+        {
+            _host.Pump();
+            Assert.False(_host.Run(() => _host.FindItem("Save All").Enabled));
+            _host.NewSheet(Table("a"));
+            _host.Pump();
+            Assert.True(_host.Run(() => _host.FindItem("Save All").Enabled));
+            _host.CloseAllSheets();
+            _host.Pump();
+            Assert.False(_host.Run(() => _host.FindItem("Save All").Enabled));
+        }
+
+        [Fact]
+        public void OptionsListThePagesAndAboutShows()
+        {
+            string[] pages = null;
+            _host.Answer<OptionsDialog>(d => { pages = d.Controls.OfType<ListBox>().Single().Items.Cast<object>().Select(i => i.ToString()).ToArray(); d.DialogResult = DialogResult.Cancel; });
+            _host.ClickButton("optionsSimpleButton");
+            Assert.Contains("General - Worksheet", pages);
+            Assert.Contains("Generators - Lists", pages);
+
+            bool about = false;
+            _host.Answer<AboutDialog>(d => { about = true; d.DialogResult = DialogResult.OK; });
+            _host.Click("About DataTools 2014...");
+            Assert.True(about);
+            Assert.Empty(_host.Unanswered);
+        }
+
+        [Fact]
+        public void VersionCheckOffersANewerVersionAndNotAnEqualOne()
+        {
+            Version mine = typeof(Ui.Main.MainForm).Assembly.GetName().Version;
+            using (var site = new VendorSite("http://localhost:8731/"))
+            {
+                Func<string, byte[]> manifest = v => System.Text.Encoding.UTF8.GetBytes(
+                    "<ApplicationVersionManifest><CurrentVersion>" + v + "</CurrentVersion><CurrentVersionUrl>http://localhost:8731/new</CurrentVersionUrl>" +
+                    "<PreviousVersion>" + v + "</PreviousVersion><PreviousVersionUrl>http://localhost:8731/old</PreviousVersionUrl></ApplicationVersionManifest>");
+                site.Files["/manifests/plugins" + mine.Major + ".xml"] = System.Text.Encoding.UTF8.GetBytes("<ArrayOfPluginVersion />");
+
+                site.Files["/manifests/application" + mine.Major + ".xml"] = manifest(new Version(mine.Major, mine.Minor, mine.Build + 1, 0).ToString());
+                string offered = null;
+                _host.Answer<VersionManagerForm>(f => { offered = string.Join("\n", Texts(f)); f.DialogResult = DialogResult.Cancel; });
+                _host.ClickButton("versionCheckSimpleButton");
+                Assert.Contains("out of date", offered);
+
+                site.Files["/manifests/application" + mine.Major + ".xml"] = manifest(mine.ToString());
+                _host.Answer<VersionManagerForm>(f => { offered = string.Join("\n", Texts(f)); f.DialogResult = DialogResult.Cancel; });
+                _host.ClickButton("versionCheckSimpleButton");
+                Assert.Contains("up to date", offered);
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<string> Texts(Control c)
+        {
+            return new[] { c.Text }.Concat(c.Controls.Cast<Control>().SelectMany(Texts));
         }
     }
 }

@@ -105,7 +105,7 @@ namespace SyneLia.DataTools.Tests
         /// <summary>Calls one of MainForm's own methods by name (on the calling thread: use inside Run).</summary>
         public object Call(string method, params object[] args)
         {
-            try { return typeof(MainForm).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(MainForm, args); }
+            try { return typeof(MainForm).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).First(m => m.Name == method && m.GetParameters().Length == args.Length && m.GetParameters().Zip(args, (p, a) => a == null || p.ParameterType.IsInstanceOfType(a)).All(ok => ok)).Invoke(MainForm, args); }
             catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); throw; }
         }
         private Delegate Handler(Type type, string method) { return Delegate.CreateDelegate(type, MainForm, method); }
@@ -163,8 +163,10 @@ namespace SyneLia.DataTools.Tests
         {
             lock (_answers) _answers.Add(new KeyValuePair<Func<Form, bool>, Func<Form, bool>>(f => Owner(f) is FileDialog, f =>
             {
-                ((FileDialog)Owner(f)).FileName = fileName;
-                f.DialogResult = DialogResult.OK;
+                // Mono's file dialog: the name typed into its box, then its Open/Save button.
+                var dialog = (FileDialog)Owner(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = fileName;
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
                 return true;
             }));
         }
@@ -269,27 +271,49 @@ namespace SyneLia.DataTools.Tests
                 foreach (object l in all) Walk(l, items, seen);
         }
 
-        /// <summary>The bar item whose caption or Tag (a plug-in's UniqueName, a web link key) is the text given; fails when there is none.</summary>
+        /// <summary>The bar item whose caption, Tag (a plug-in's UniqueName, a web link key) or designer Name is the text given; fails when there is none.</summary>
         public BarItem FindItem(string captionOrTag)
         {
-            BarItem item = Run(() => AllBarItems().FirstOrDefault(i => i.Caption == captionOrTag || (i.Tag as string) == captionOrTag));
+            BarItem item = Run(() => AllBarItems().FirstOrDefault(i => i.Caption.Replace("&", "") == captionOrTag.Replace("&", "") || TagName(i.Tag) == captionOrTag || i.Name == captionOrTag));
             Assert.True(item != null, "No bar item \"" + captionOrTag + "\"");
             return item;
         }
 
-        /// <summary>Clicks the item as the user would (PerformClick on the UI thread), then lets the queued work run.</summary>
+        private static string TagName(object tag)
+        {
+            var plugin = tag as SyneLia.DataTools.Engine.Plugins.PluginReference;
+            return plugin != null ? ((SyneLia.DataTools.Interfaces.BasePluginAttribute)plugin.Attribute).UniqueName : tag as string;
+        }
+
+        /// <summary>
+        /// Clicks the item as the user would (PerformClick on the UI thread), then lets the queued
+        /// work run. The Idle handler first brings the items' context flags up to date.
+        /// </summary>
         public void Click(string captionOrTag)
         {
+            Pump(50);
             BarItem item = FindItem(captionOrTag);
             Run(() => item.PerformClick());
             Pump(50);
         }
         #endregion
 
+        /// <summary>
+        /// Clicks a button of the main window by its field name (e.g. "optionsSimpleButton" in the
+        /// application menu), raising its Click even while its menu is closed (PerformClick would not).
+        /// </summary>
+        public void ClickButton(string field)
+        {
+            var button = (Control)GetField(field);
+            Run(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty }));
+            Pump(50);
+        }
+
         public void Dispose()
         {
             try { Run(() => { foreach (Form child in MainForm.MdiChildren) { if (child is IWorksheet sheet) sheet.Modified = false; } Application.ExitThread(); }); }
             catch (Exception) { }
+            _thread.Join(5000);
         }
     }
 }

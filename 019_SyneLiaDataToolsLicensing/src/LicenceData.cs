@@ -18,5 +18,13 @@ namespace SyneLia.DataTools.Licensing
             get { return (string)this["LicenceInfo"]; }
             set { this["LicenceInfo"] = value; }
         }
+
+        /// <summary>The activation service's address: this machine, where the stand-in refuses every request.</summary>
+        [ApplicationScopedSetting]
+        [DefaultSettingValue("http://localhost:1511/WebServices/Activation.asmx")]
+        public string ActivationUrl
+        {
+            get { return (string)this["ActivationUrl"]; }
+        }
     }
 }

@@ -29,7 +29,7 @@ namespace SyneLia.DataTools.Licensing
             {
                 string strReturn = string.Empty;
 
-                strReturn = "http://localhost:1511/WebServices/Activation.asmx";
+                strReturn = LicenceData.Default.ActivationUrl;
 
                 return strReturn;
             }

@@ -17,6 +17,8 @@ namespace SyneLia.DataTools.Ui.Bases
         public BaseChildForm()
         {
             InitializeComponent();
+            // Every child opens inside the main window (null while a designer or a test has none).
+            MdiParent = SyneLia.DataTools.Interfaces.EngineApi.MdiParent;
         }
 
         private void InitializeComponent()

@@ -179,7 +179,9 @@ namespace DevExpress.XtraTabbedMdi
         void OnChildActivate(object sender, EventArgs e)
         {
             var page = _pages.FirstOrDefault(p => p.MdiChild == _parent.ActiveMdiChild);
-            if (page == null || _tabs.SelectedTab == page.View) return;
+            if (page == null) return;
+            // A tab selected before its child became active (the first one) changes page now.
+            if (_tabs.SelectedTab == page.View) { SelectedPageChanged?.Invoke(this, EventArgs.Empty); return; }
             _syncing = true;
             try { _tabs.SelectedTab = page.View; } finally { _syncing = false; }
         }
