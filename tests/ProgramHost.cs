@@ -122,9 +122,14 @@ namespace SyneLia.DataTools.Tests
 
         public T Run<T>(Func<T> func)
         {
+            if (!MainForm.InvokeRequired) return func();
             T result = default(T);
             Exception error = null;
-            MainForm.Invoke((MethodInvoker)(() => { try { result = func(); } catch (Exception ex) { error = ex; } }));
+            IAsyncResult call = MainForm.BeginInvoke((MethodInvoker)(() => { try { result = func(); } catch (Exception ex) { error = ex; } }));
+            // A window nothing answers would hold the test for ever: fail instead, naming the open windows.
+            if (!call.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(60)))
+                throw new TimeoutException("The UI thread did not finish within 60 s; open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Modal ? " (modal)" : ""))) + "; closed unanswered: " + string.Join("; ", Unanswered));
+            MainForm.EndInvoke(call);
             if (error != null) throw new InvalidOperationException(error.Message, error);
             return result;
         }
@@ -163,10 +168,11 @@ namespace SyneLia.DataTools.Tests
         {
             lock (_answers) _answers.Add(new KeyValuePair<Func<Form, bool>, Func<Form, bool>>(f => Owner(f) is FileDialog, f =>
             {
-                // Mono's file dialog: the name typed into its box, then its Open/Save button.
+                // Mono's file dialog: the chosen name, closed with OK (not taken as a cancel on closing).
                 var dialog = (FileDialog)Owner(f);
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = fileName;
-                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                typeof(FileDialog).GetField("disable_form_closed_event", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dialog, true);
+                typeof(FileDialog).GetField("fileNames", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dialog, new[] { fileName });
+                f.DialogResult = DialogResult.OK;
                 return true;
             }));
         }
@@ -208,8 +214,13 @@ namespace SyneLia.DataTools.Tests
                 }
                 if (answer.Key != null)
                 {
-                    try { answer.Value(form); }
-                    catch (Exception ex) { Unanswered.Add(form.GetType().Name + ": answer failed: " + ex.Message); form.DialogResult = DialogResult.Cancel; }
+                    // Posted, so the timer goes on ticking while the answer opens a window of its own.
+                    var pick = answer.Value;
+                    form.BeginInvoke((MethodInvoker)(() =>
+                    {
+                        try { pick(form); }
+                        catch (Exception ex) { Unanswered.Add(form.GetType().Name + ": answer failed: " + ex.Message); form.DialogResult = DialogResult.Cancel; }
+                    }));
                     continue;
                 }
                 var exceptionDialog = form as ExceptionInfoDialog;

@@ -247,8 +247,8 @@ namespace SyneLia.DataTools.Ui.Worksheets
         {
             _ignoredWords = new List<string>();
 
-            var dictionaryDirectory = string.Format("{0}\\Dictionaries\\", Path.GetDirectoryName(Application.ExecutablePath));
-            // The Dictionaries folder next to the executable must exist, or GetFiles throws.
+            var dictionaryDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dictionaries") + Path.DirectorySeparatorChar;
+            // The Dictionaries folder next to the program must exist, or GetFiles throws.
             var files = Directory.GetFiles(dictionaryDirectory, "*.dic");
 
             foreach (var dictFilename in files)
