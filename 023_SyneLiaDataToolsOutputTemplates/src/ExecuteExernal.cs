@@ -6,7 +6,6 @@ using SyneLia.DataTools.Interfaces.Exporters;
 using SyneLia.DataTools.Interfaces.Processes;
 using SyneLia.DataTools.OutputTemplates.TemplateSections;
 using SyneLia.DataTools.Ui.Bases;
-using SyneLia.DataTools.OutputTemplates.DataSources;
 using SyneLia.DataTools.OutputTemplates.ExecuteExternal;
 
 namespace SyneLia.DataTools.OutputTemplates

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using SyneLia.DataTools.Interfaces;
 using SyneLia.DataTools.OutputTemplates.Properties;
 using SyneLia.DataTools.Ui.Bases;
-using SyneLia.DataTools.Interfaces.Utility;
 
 namespace SyneLia.DataTools.OutputTemplates.ExecuteExternal
 {
