@@ -40,7 +40,7 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool HotTrackItems { get; set; }
         public HotTrackSelectMode HotTrackSelectMode { get; set; } = HotTrackSelectMode.SelectItemOnClick;
-        public int ItemCount => Items.Count;
+        public int ItemCount { get { SyncBoundList(false); return Items.Count; } }
         public SortOrder SortOrder { get => Sorted ? SortOrder.Ascending : SortOrder.None; set => Sorted = value != SortOrder.None; }
         /// <summary>The horizontal scroll offset in pixels (read from the window on Windows; 0 elsewhere).</summary>
         public int LeftCoord => Environment.OSVersion.Platform == PlatformID.Win32NT && IsHandleCreated ? GetScrollPos(Handle, 0) : 0;
