@@ -87,6 +87,7 @@ namespace SyneLia.DataTools.SchemaTemplates
             this.templateListBoxControl.Size = new System.Drawing.Size(560, 425);
             this.templateListBoxControl.TabIndex = 0;
             this.templateListBoxControl.DoubleClick += new System.EventHandler(this.templateListBoxControl_DoubleClick);
+            this.templateListBoxControl.SelectedIndexChanged += new System.EventHandler(this.templateListBoxControl_SelectedIndexChanged);
             // 
             // openFromXmlSimpleButton
             // 

@@ -110,6 +110,11 @@ namespace SyneLia.DataTools.SchemaTemplates
             SelectTemplate();
         }
 
+        private void templateListBoxControl_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            UpdateContexts();
+        }
+
         private void openFromXmlSimpleButton_Click(object sender, EventArgs e)
         {
             OpenFromXmlFile();

@@ -17,6 +17,8 @@ namespace SyneLia.DataTools.Ui.Bases
         public BaseChildForm()
         {
             InitializeComponent();
+            // A child of the main window, which sets EngineApi.MdiParent before anything is made.
+            MdiParent = Interfaces.EngineApi.MdiParent;
         }
 
         private void InitializeComponent()
