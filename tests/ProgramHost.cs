@@ -158,13 +158,14 @@ namespace SyneLia.DataTools.Tests
             }));
         }
 
-        /// <summary>Answers the next open or save file dialog with the given file name (OK).</summary>
+        /// <summary>Answers the next open or save file dialog with the given file name, typed in and OK clicked (Mono's dialog takes no other OK).</summary>
         public void AnswerFile(string fileName)
         {
             lock (_answers) _answers.Add(new KeyValuePair<Func<Form, bool>, Func<Form, bool>>(f => Owner(f) is FileDialog, f =>
             {
-                ((FileDialog)Owner(f)).FileName = fileName;
-                f.DialogResult = DialogResult.OK;
+                var dialog = (FileDialog)Owner(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = fileName;
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
                 return true;
             }));
         }
