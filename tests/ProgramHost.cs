@@ -158,14 +158,15 @@ namespace SyneLia.DataTools.Tests
             }));
         }
 
-        /// <summary>Answers the next open or save file dialog with the given file name, typed in and OK clicked (Mono's dialog takes no other OK).</summary>
+        /// <summary>Answers the next open or save file dialog with the given file name (OK).</summary>
         public void AnswerFile(string fileName)
         {
             lock (_answers) _answers.Add(new KeyValuePair<Func<Form, bool>, Func<Form, bool>>(f => Owner(f) is FileDialog, f =>
             {
-                var dialog = (FileDialog)Owner(f);
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = fileName;
-                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                ((FileDialog)Owner(f)).FileName = fileName;
+                // Mono's dialog turns any close but its own OK into Cancel unless told this close is its own.
+                typeof(FileDialog).GetField("disable_form_closed_event", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(Owner(f), true);
+                f.DialogResult = DialogResult.OK;
                 return true;
             }));
         }

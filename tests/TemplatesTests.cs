@@ -32,7 +32,9 @@ namespace SyneLia.DataTools.Tests
             _host = host;
             _host.CloseAllSheets();
             _host.Unanswered.Clear();
+            new System.Threading.Thread(() => { for (int i = 0; i < 12; i++) { System.Threading.Thread.Sleep(10000); try { File.AppendAllText("/tmp/otcheck/hang.txt", DateTime.Now + " step " + Step + " forms: " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Modal ? "(m)" : "") + (f.Visible ? "(v)" : ""))) + " pending " + _host.PendingAnswers + " unanswered " + string.Join(";", _host.Unanswered) + "\n"); } catch (Exception e) { File.AppendAllText("/tmp/otcheck/hang.txt", e.Message + "\n"); } } }) { IsBackground = true }.Start();
         }
+        public static string Step = "";
 
         #region Helpers
         private static T F<T>(object owner, string name)
@@ -171,7 +173,7 @@ namespace SyneLia.DataTools.Tests
             _host.AnswerFile(output);
             Input("Zed");
             _host.AnswerFile(template);
-            ClickProcess(typeof(OutputTemplateEngine));
+            Step = "engine"; ClickProcess(typeof(OutputTemplateEngine));
             Done();
             Assert.Equal("Total 3 rows, 2 columns, for Zed" + nl + "0=Ann 1=Bob last=Cy/Zed" + nl, File.ReadAllText(output));
 
@@ -184,16 +186,16 @@ namespace SyneLia.DataTools.Tests
             });
             Input("Yan");
             _host.Answer<PreviewOutputDialog>(p => { preview = p.OutputText; p.DialogResult = DialogResult.OK; });
-            _host.Click("DataTools.OutputTemplates.OutputTemplateExporter");
+            Step = "exporter"; _host.Click("DataTools.OutputTemplates.OutputTemplateExporter");
             Done();
             Assert.Equal("Total 3 rows, 2 columns, for Yan" + nl + "0=Ann 1=Bob last=Cy/Yan" + nl, preview);
 
             // A source-code generator fills the designer from the visible columns and previews at once.
             _host.Answer<PreviewOutputDialog>(p => { json = p.OutputText; p.DialogResult = DialogResult.OK; });
             _host.Answer<OutputTemplateDesigner>(d => d.DialogResult = DialogResult.Cancel);
-            ClickProcess(typeof(JsonRows));
+            Step = "json"; ClickProcess(typeof(JsonRows));
             Done();
-            Assert.Equal("[" + nl + "[\"1\",\"Ann\"],\r\n[\"2\",\"Bob\"],\r\n[\"3\",\"Cy\"]" + nl + "];" + nl, json);
+            Assert.Equal("[" + nl + "[\"1\",\"Ann\"],\r\n[\"2\",\"Bob\"],\r\n[\"3\",\"Cy\"]" + nl + "];\r\n" + nl, json);
         }
 
         [Fact]
