@@ -17,8 +17,8 @@ namespace SyneLia.DataTools.Ui.Bases
         public BaseChildForm()
         {
             InitializeComponent();
-            // A child of the main window, which sets EngineApi.MdiParent before anything is made.
-            MdiParent = Interfaces.EngineApi.MdiParent;
+            // Every child opens inside the main window (null while a designer or a test has none).
+            MdiParent = SyneLia.DataTools.Interfaces.EngineApi.MdiParent;
         }
 
         private void InitializeComponent()
