@@ -7,12 +7,9 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using SyneLia.DataTools.DataConversion;
-using SyneLia.DataTools.Engine.Plugins;
-using SyneLia.DataTools.GenericFiles;
 using SyneLia.DataTools.GenericFiles.Other;
 using SyneLia.DataTools.Interfaces.HostApplication;
 using SyneLia.DataTools.OutputTemplates;
-using SyneLia.DataTools.OutputTemplates.ProgrammingLanguages;
 using SyneLia.DataTools.SchemaTemplates;
 using SyneLia.DataTools.Ui.Bases;
 using SyneLia.DataTools.Ui.Misc;
@@ -32,9 +29,7 @@ namespace SyneLia.DataTools.Tests
             _host = host;
             _host.CloseAllSheets();
             _host.Unanswered.Clear();
-            new System.Threading.Thread(() => { for (int i = 0; i < 12; i++) { System.Threading.Thread.Sleep(10000); try { File.AppendAllText("/tmp/otcheck/hang.txt", DateTime.Now + " step " + Step + " forms: " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Modal ? "(m)" : "") + (f.Visible ? "(v)" : ""))) + " pending " + _host.PendingAnswers + " unanswered " + string.Join(";", _host.Unanswered) + "\n"); } catch (Exception e) { File.AppendAllText("/tmp/otcheck/hang.txt", e.Message + "\n"); } } }) { IsBackground = true }.Start();
         }
-        public static string Step = "";
 
         #region Helpers
         private static T F<T>(object owner, string name)
@@ -64,15 +59,6 @@ namespace SyneLia.DataTools.Tests
         private void Input(string text)
         {
             _host.Answer<StringInputDialog>(d => { F<TextEdit>(d, "valueTextEdit").Text = text; Press(d, "okSimpleButton"); });
-        }
-
-        /// <summary>Clicks the active sheet's ribbon button of a process.</summary>
-        private void ClickProcess(Type process)
-        {
-            BarItem item = _host.Run(() => _host.AllBarItems().FirstOrDefault(i => (i.Tag as PluginReference)?.PluginType == process));
-            Assert.True(item != null, "No ribbon button for " + process.Name);
-            _host.Run(() => item.PerformClick());
-            _host.Pump(50);
         }
 
         private void Done()
@@ -173,7 +159,7 @@ namespace SyneLia.DataTools.Tests
             _host.AnswerFile(output);
             Input("Zed");
             _host.AnswerFile(template);
-            Step = "engine"; ClickProcess(typeof(OutputTemplateEngine));
+            _host.Click("DataTools.OutputTemplates.OutputTemplateEngine");
             Done();
             Assert.Equal("Total 3 rows, 2 columns, for Zed" + nl + "0=Ann 1=Bob last=Cy/Zed" + nl, File.ReadAllText(output));
 
@@ -186,14 +172,14 @@ namespace SyneLia.DataTools.Tests
             });
             Input("Yan");
             _host.Answer<PreviewOutputDialog>(p => { preview = p.OutputText; p.DialogResult = DialogResult.OK; });
-            Step = "exporter"; _host.Click("DataTools.OutputTemplates.OutputTemplateExporter");
+            _host.Click("DataTools.OutputTemplates.OutputTemplateExporter");
             Done();
             Assert.Equal("Total 3 rows, 2 columns, for Yan" + nl + "0=Ann 1=Bob last=Cy/Yan" + nl, preview);
 
             // A source-code generator fills the designer from the visible columns and previews at once.
             _host.Answer<PreviewOutputDialog>(p => { json = p.OutputText; p.DialogResult = DialogResult.OK; });
             _host.Answer<OutputTemplateDesigner>(d => d.DialogResult = DialogResult.Cancel);
-            Step = "json"; ClickProcess(typeof(JsonRows));
+            _host.Click("DataTools.OutputTemplates.JsonRows");
             Done();
             Assert.Equal("[" + nl + "[\"1\",\"Ann\"],\r\n[\"2\",\"Bob\"],\r\n[\"3\",\"Cy\"]" + nl + "];\r\n" + nl, json);
         }
@@ -214,7 +200,7 @@ namespace SyneLia.DataTools.Tests
                 Press(d, "okSimpleButton");
             });
             Input(name);
-            ClickProcess(typeof(SchemaTemplateExporterProcess));
+            _host.Click("DataTools.GenericFiles.SchemaTemplateExporterProcess");
             Done();
             Assert.True(manager.TemplateExists(name + ".adttemplate"));
 
