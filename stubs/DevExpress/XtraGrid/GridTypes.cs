@@ -189,7 +189,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         private bool _multiSelect;
         private GridMultiSelectMode _multiSelectMode;
-        public bool MultiSelect { get => _multiSelect; set { Set(ref _multiSelect, value); View?.OnSelectionModeChanged(); } }
+        public bool MultiSelect { get => _multiSelect; set { if (_multiSelect == value) return; Set(ref _multiSelect, value); View?.OnSelectionModeChanged(); } }
         public GridMultiSelectMode MultiSelectMode { get => _multiSelectMode; set => Set(ref _multiSelectMode, value); }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
