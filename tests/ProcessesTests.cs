@@ -43,12 +43,12 @@ namespace SyneLia.DataTools.Tests
 
         private IWorksheet Sheet(DataTable table)
         {
-            IWorksheet ws = _host.Run(() => { var f = (Form)_host.MainForm.NewSheet(table, false); f.MdiParent = _host.MainForm; f.Show(); return (IWorksheet)f; }); // TEMP until hub sets MdiParent
+            IWorksheet ws = _host.NewSheet(table);
             _host.Pump(50);
             return ws;
         }
 
-        /// <summary>Selects the cells given as {row, column} in cell-selection mode.</summary>
+        /// <summary>Selects the cells given as {row, column} in cell-selection mode; the first is focused, as a click leaves it.</summary>
         private void Select(IWorksheet ws, params int[][] cells)
         {
             _host.Run(() =>
@@ -56,6 +56,7 @@ namespace SyneLia.DataTools.Tests
                 ws.SelectionMode = SelectionModeEnum.CellSelect;
                 ws.MainView.ClearSelection();
                 foreach (int[] c in cells) ws.MainView.SelectCell(c[0], ws.MainView.Columns[c[1]]);
+                if (cells.Length > 0) ws.MainView.FocusedRowHandle = cells[0][0];
             });
             _host.Pump(50);
         }
@@ -378,6 +379,7 @@ namespace SyneLia.DataTools.Tests
                 Field<BarItem>(f, "newBarButtonItem").PerformClick();
                 var a = (TextEdit)f.Controls.Find("A", true).Single();
                 a.Text = "new";
+                a.DataBindings["Text"].WriteValue();   // as leaving the box does
                 Field<BindingSource>(f, "bindingSource").EndEdit();
                 Field<BarItem>(f, "saveBarButtonItem").PerformClick();
                 Field<BarItem>(f, "closeBarButtonItem").PerformClick();

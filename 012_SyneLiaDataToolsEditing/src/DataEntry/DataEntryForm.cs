@@ -146,7 +146,8 @@ namespace SyneLia.DataTools.Editing.DataEntry
 
         private void newBarButtonItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            bindingSource.AddNew();
+            // Moves to the new record itself, as Mono's AddNew stays on the current one.
+            bindingSource.Position = bindingSource.IndexOf(bindingSource.AddNew());
         }
 
         private void DataEntryForm_Load(object sender, EventArgs e)
