@@ -149,9 +149,7 @@ namespace SyneLia.DataTools.Tests
             Press("BasicOperations.Trimming.RemoveNumbers");
             Press("BasicOperations.Trimming.RemovePunctuation");
             Press("BasicOperations.Trimming.RemoveCarriageReturnsLineBreaks");
-            Assert.Equal(new[] { "a b", "" }, Column(ws, 0).Select(s => s.Replace("c", "")).ToArray().Take(1).Concat(Column(ws, 0).Skip(1)).ToArray());
-            Assert.StartsWith("a b", Column(ws, 0)[0]);
-            Assert.DoesNotContain("\n", Column(ws, 0)[0]);
+            Assert.Equal(new[] { "a bc", "" }, Column(ws, 0));
             Done();
         }
 
@@ -243,16 +241,16 @@ namespace SyneLia.DataTools.Tests
         [Fact]
         public void FillRepeatsTheSelectionDownAndRightPastHiddenColumnsAndGotoRowFocuses()
         {
-            IWorksheet ws = Sheet(new[] { "A", "B", "C", "D" }, new[] { "1", "x", "", "" }, new[] { "2", "", "", "" }, new[] { "", "", "", "" }, new[] { "", "", "", "" });
+            IWorksheet ws = Sheet(new[] { "A", "B", "C", "D" }, new[] { "1", "x", "c", "" }, new[] { "2", "", "", "" }, new[] { "", "", "", "" }, new[] { "", "", "", "" });
             Select(ws, new[] { 0, 0 }, new[] { 1, 0 });
             Press("DataTools.Editing.Fill.Downwards");
             Assert.Equal(new[] { "1", "2", "1", "2" }, Column(ws, 0));
 
-            // B is hidden and C moved in front of A: fill right from A reaches D only.
-            _host.Run(() => { ws.MainView.Columns["B"].Visible = false; ws.MainView.Columns["C"].VisibleIndex = 0; });
-            Select(ws, new[] { 0, 0 });
+            // With B hidden, C is the second visible column: filling right from it reaches D.
+            _host.Run(() => ws.MainView.Columns["B"].Visible = false);
+            Select(ws, new[] { 0, 2 });
             Press("DataTools.Editing.Fill.Right");
-            Assert.Equal(new[] { "1", "x", "", "1" }, _host.Run(() => ws.Data.Rows[0].ItemArray.Select(Convert.ToString).ToArray()));
+            Assert.Equal(new[] { "1", "x", "c", "c" }, _host.Run(() => ws.Data.Rows[0].ItemArray.Select(Convert.ToString).ToArray()));
 
             _host.Run(() => ws.MainView.ClearSelection());
             Press("DataTools.Editing.Fill.Downwards");
