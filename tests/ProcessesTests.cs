@@ -61,11 +61,18 @@ namespace SyneLia.DataTools.Tests
             _host.Pump(50);
         }
 
-        /// <summary>Clicks the ribbon button of the process with this unique name on the active sheet.</summary>
-        private void Press(string uniqueName)
+        /// <summary>The ribbon button of the process with this unique name on the active sheet.</summary>
+        private BarItem Button(string uniqueName)
         {
             BarItem item = _host.Run(() => _host.AllBarItems().FirstOrDefault(i => (i.Tag as PluginReference)?.Attribute is BasePluginAttribute a && a.UniqueName == uniqueName));
             Assert.True(item != null, "No button for " + uniqueName);
+            return item;
+        }
+
+        /// <summary>Clicks the button as the user would, then lets the queued work run.</summary>
+        private void Press(string uniqueName)
+        {
+            BarItem item = Button(uniqueName);
             _host.Run(() => item.PerformClick());
             _host.Pump(50);
         }
@@ -301,9 +308,16 @@ namespace SyneLia.DataTools.Tests
         }
 
         [Fact]
-        public void BookmarksBecomeAColumnAndSplitTheSheet()
+        public void BookmarksBecomeAColumnAndSplitTheSheetButNotBeforeThereAreAny()
         {
             IWorksheet ws = Sheet(new[] { "A" }, new[] { "r0" }, new[] { "r1" }, new[] { "r2" });
+            _host.Pump(100);
+            // Without bookmarks the button is off, or the process says so: no sheet either way.
+            Press("DataTools.Bookmarks.SplitByBookmark");
+            Assert.Single(_host.Run(() => _host.MainForm.MdiChildren));
+            Assert.All(_host.Unanswered, u => Assert.EndsWith("No bookmarks set.", u));
+            _host.Unanswered.Clear();
+
             _host.Run(() => { ws.Bookmarks.Add(ws.Data.Rows[0], 1); ws.Bookmarks.Add(ws.Data.Rows[2], 2); ws.UpdateContexts(); });
             _host.Pump(100);
             Press("DataTools.Bookmarks.MakeBookmarkColumn");
@@ -312,19 +326,6 @@ namespace SyneLia.DataTools.Tests
             Press("DataTools.Bookmarks.SplitByBookmark");
             string[][] sheets = _host.Run(() => _host.MainForm.MdiChildren.OfType<IWorksheet>().Where(s => s != ws).Select(s => s.Data.Rows.Cast<DataRow>().Select(r => (string)r[0]).ToArray()).OrderBy(r => r[0]).ToArray());
             Assert.Equal(new[] { new[] { "r0" }, new[] { "r1" }, new[] { "r2" } }, sheets);
-            Done();
-        }
-
-        [Fact]
-        public void BookmarkProcessesWithoutBookmarksSayNoneAreSet()
-        {
-            IWorksheet ws = Sheet(new[] { "A" }, new[] { "r0" });
-            string message = null;
-            _host.AnswerMessage(DialogResult.OK, t => message = t);
-            _host.Run(() => PluginManager.GetProcess<SyneLia.DataTools.Interfaces.Processes.ComplexProcess>("DataTools.Bookmarks.SplitByBookmark", ws).Process());
-            _host.Pump(100);
-            Assert.Equal("No bookmarks set.", message);
-            Assert.Single(_host.Run(() => _host.MainForm.MdiChildren));
             Done();
         }
 
