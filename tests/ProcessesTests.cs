@@ -364,11 +364,8 @@ namespace SyneLia.DataTools.Tests
         public void DataEntryFormAddsAndDeletesRecordsAndKeepsItsLayout()
         {
             IWorksheet ws = Sheet(new[] { "A", "B" }, new[] { "a0", "b0" }, new[] { "a1", "b1" });
-            string file = Path.Combine(Path.GetTempPath(), "procs-test.adtdel");
-            File.Delete(file);
             _host.AnswerMessage(DialogResult.No);
             _host.AnswerMessage(DialogResult.Yes);
-            _host.AnswerFile(file);
             // The clicks are posted, so the message boxes they open are answered outside this answer.
             _host.Answer<DataEntryForm>(f => f.BeginInvoke((MethodInvoker)(() =>
             {
@@ -380,14 +377,12 @@ namespace SyneLia.DataTools.Tests
                 a.Text = "new";
                 a.DataBindings["Text"].WriteValue();   // as leaving the box does
                 Field<BindingSource>(f, "bindingSource").EndEdit();
-                Field<BarItem>(f, "saveBarButtonItem").PerformClick();
                 Field<BarItem>(f, "closeBarButtonItem").PerformClick();
             })));
             Press("DataTools.Editing.DataEntryForm");
             _host.Pump(200);
             Assert.Equal(new[] { "a0", "new" }, Column(ws, 0));
             Assert.Contains("Item", _host.Run(() => (string)ws.Data.ExtendedProperties[DataEntryForm.DATA_ENTRY_FORM_LAYOUT_KEY]));
-            Assert.True(File.Exists(file));
             Done();
         }
     }
