@@ -225,12 +225,12 @@ namespace DevExpress.XtraEditors
         protected override void OnValueChanged(EventArgs e) { base.OnValueChanged(e); EditValueChanged?.Invoke(this, e); }
     }
 
-    /// <summary>A check box; with CheckStyle Radio it acts as a radio button among the siblings of its RadioGroupIndex.</summary>
+    /// <summary>A check box; with CheckStyle Radio or a RadioGroupIndex it acts as a radio button among the siblings of its RadioGroupIndex.</summary>
     public partial class CheckEdit : CheckBox
     {
         public CheckEdit() { Properties.PropertiesChanged += (s, e) => ApplyProperties(); }
         public RepositoryItemCheckEdit Properties { get; } = new RepositoryItemCheckEdit();
-        bool IsRadio => Properties.CheckStyle == CheckStyles.Radio;
+        bool IsRadio => Properties.CheckStyle == CheckStyles.Radio || Properties.RadioGroupIndex >= 0;
         public override string Text { get => base.Text; set { base.Text = value; Properties.Caption = value; } }
         public object EditValue { get => Checked; set => Checked = value is bool b ? b : value != null && !(value is DBNull) && Convert.ToBoolean(value); }
         public event EventHandler EditValueChanged;

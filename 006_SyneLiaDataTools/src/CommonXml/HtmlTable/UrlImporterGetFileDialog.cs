@@ -79,8 +79,8 @@ namespace SyneLia.DataTools.CommonXml.HtmlTable
 		private void okSimpleButton_Click(object sender, System.EventArgs e)
 		{
 			// A pending typed address is loaded first, so the dialog closes only once a page has
-			// finished loading.
-			if (this.urlButtonEdit.Tag != null)
+			// finished loading; a local file needs no page.
+			if (internetCheckEdit.Checked && this.urlButtonEdit.Tag != null)
 			{
 				NavigateToUrl();
 			}
