@@ -233,6 +233,7 @@ namespace SyneLia.DataTools.Tests
             Export("DataTools.GenericFiles.Pdf.Export", pdf);
             var reader = new iTextSharp.text.pdf.PdfReader(pdf);
             string content = Encoding.GetEncoding("ISO-8859-1").GetString(reader.GetPageContent(1));
+            reader.Close();
             foreach (string text in new[] { "Name", "Age", "Ann", "31", "Cy" }) Assert.Contains("(" + text + ")", content);
 
             foreach (var format in new[] { new[] { "DataTools.CommonFormats.Html.Export", "p.html" }, new[] { "DataTools.CommonFormats.Mht.Export", "p.mht" } })
