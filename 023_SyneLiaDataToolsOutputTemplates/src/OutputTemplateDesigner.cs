@@ -46,7 +46,7 @@ namespace SyneLia.DataTools.OutputTemplates
         private bool _autoRun = false;
 
         private BaseSection _currentSection = null;
-        Regex _regex;
+        System.Text.RegularExpressions.Regex _regex;
         private int _rowcounter = 0;
         private int _totalRowCount = -1;
 
@@ -139,7 +139,7 @@ namespace SyneLia.DataTools.OutputTemplates
             if (innerGroup.Value.StartsWith(STR_DATE))
             {
                 // get the format string for the date/time conversion.
-                Match match = Regex.Match(innerGroup.Value, @":(.*)");
+                Match match = System.Text.RegularExpressions.Regex.Match(innerGroup.Value, @":(.*)");
                 if (match.Success)
                     inputString = inputString.Insert(outerGroup.Index, DateTime.Now.ToString(match.Groups[1].Value));
             }
@@ -175,7 +175,7 @@ namespace SyneLia.DataTools.OutputTemplates
             }
             else if (innerGroup.Value.StartsWith("PROMPT:"))
             {
-                Match match = Regex.Match(innerGroup.Value, ":(.*)");
+                Match match = System.Text.RegularExpressions.Regex.Match(innerGroup.Value, ":(.*)");
                 if (match.Success)
                 {
                     Prompt lookup = _template.Prompts.Find(p => p.PromptName == match.Groups[1].Value);
@@ -229,7 +229,7 @@ namespace SyneLia.DataTools.OutputTemplates
 
         private string GenerateOutput()
         {
-            _regex = new Regex(STR_REGEX_TAG_PATTERN);
+            _regex = new System.Text.RegularExpressions.Regex(STR_REGEX_TAG_PATTERN);
             // The row total is taken once per run, so every ROWCOUNT tag in every section shows
             // the same value.
             _totalRowCount = Worksheet.AllRows.Count<IRow>();
@@ -419,7 +419,7 @@ namespace SyneLia.DataTools.OutputTemplates
         {
             string temp = buttonCaption;
             // create a tag, which is the field name within brackets
-            Match matchDelim = Regex.Match(temp, @"\{([\d\w\s]*)\}");
+            Match matchDelim = System.Text.RegularExpressions.Regex.Match(temp, @"\{([\d\w\s]*)\}");
             // The text inside the first {...} of the menu caption becomes the field reference. For
             // example "{3}  - Amount" gives "{|FIELD:3|}" and "{Amount}" gives "{|FIELD:Amount|}".
             // A name holding characters other than letters, digits, '_' or spaces fails to match

@@ -177,7 +177,7 @@ namespace SyneLia.DataTools.SchemaTemplates
             if (filename == null || filename.Trim() == string.Empty)
                 return "No template name specified";
             // Filenames may only contain letters, numbers and spaces.
-            Regex regex = new Regex("^[ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789 ]*$");
+            System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex("^[ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789 ]*$");
             // The explicit character list admits only ASCII letters, so accented letters are
             // rejected.
             if (!regex.IsMatch(filename))

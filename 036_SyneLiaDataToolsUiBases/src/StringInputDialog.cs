@@ -109,7 +109,7 @@ namespace SyneLia.DataTools.Ui.Bases
                 return string.Format("Enter at least {0} character(s).", _minLength);
             if (_maxLength > 0 && _maxLength >= _minLength && text.Length > _maxLength)
                 return string.Format("Enter no more than {0} character(s).", _maxLength);
-            if (!string.IsNullOrEmpty(_mask) && !Regex.IsMatch(text, "^(?:" + _mask + ")$"))
+            if (!string.IsNullOrEmpty(_mask) && !System.Text.RegularExpressions.Regex.IsMatch(text, "^(?:" + _mask + ")$"))
                 return "The text does not have the expected format.";
             return _validator == null ? null : _validator(text);
         }

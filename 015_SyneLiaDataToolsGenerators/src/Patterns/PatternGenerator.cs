@@ -136,7 +136,7 @@ namespace SyneLia.DataTools.Generators.Patterns
                             // A lookahead is tested on all output from the recorded position
                             // onward. IsMatch is unanchored, so a match anywhere in that tail
                             // counts.
-                            foundMatch = !Regex.IsMatch(_nextPattern.Substring(c.Start), c.Value);
+                            foundMatch = !System.Text.RegularExpressions.Regex.IsMatch(_nextPattern.Substring(c.Start), c.Value);
                             break;
 
                         case ElementTypeEnum.NegativeLookBehind:
@@ -144,15 +144,15 @@ namespace SyneLia.DataTools.Generators.Patterns
                             // as many as its regex text is long, so (?<=ab) checks two characters.
                             // If less output precedes the position, Substring throws and no retry
                             // happens.
-                            foundMatch = !Regex.IsMatch(_nextPattern.Substring(c.Start - c.Value.Length, c.Value.Length), c.Value);
+                            foundMatch = !System.Text.RegularExpressions.Regex.IsMatch(_nextPattern.Substring(c.Start - c.Value.Length, c.Value.Length), c.Value);
                             break;
 
                         case ElementTypeEnum.PositiveLookAhead:
-                            foundMatch = Regex.IsMatch(_nextPattern.Substring(c.Start), c.Value);
+                            foundMatch = System.Text.RegularExpressions.Regex.IsMatch(_nextPattern.Substring(c.Start), c.Value);
                             break;
 
                         case ElementTypeEnum.PositiveLookBehind:
-                            foundMatch = Regex.IsMatch(_nextPattern.Substring(c.Start - c.Value.Length, c.Value.Length), c.Value);
+                            foundMatch = System.Text.RegularExpressions.Regex.IsMatch(_nextPattern.Substring(c.Start - c.Value.Length, c.Value.Length), c.Value);
                             break;
                     }
                     if (!foundMatch)

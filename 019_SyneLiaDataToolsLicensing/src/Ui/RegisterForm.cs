@@ -705,7 +705,7 @@ namespace SyneLia.DataTools.Licensing.Ui
             // field".
             if (!String.IsNullOrEmpty(emailTextEdit.Text))
             {
-                Regex rx = new Regex(@"^[_a-zA-Z0-9-]+(\.[_a-zA-Z0-9-]+)*@[a-zA-Z0-9-]+(\.[a-zA-Z0-9-]+)*\.(([0-9]{1,3})|([a-zA-Z]{2,3})|(aero|coop|info|museum|name))$");
+                System.Text.RegularExpressions.Regex rx = new System.Text.RegularExpressions.Regex(@"^[_a-zA-Z0-9-]+(\.[_a-zA-Z0-9-]+)*@[a-zA-Z0-9-]+(\.[a-zA-Z0-9-]+)*\.(([0-9]{1,3})|([a-zA-Z]{2,3})|(aero|coop|info|museum|name))$");
                 if (!rx.IsMatch(emailTextEdit.Text))
                 {
                     errorProvider.SetError(emailTextEdit, "This email address is not valid");

@@ -59,7 +59,7 @@ namespace SyneLia.DataTools.MicrosoftOffice.Access
 			if (tablename == null || tablename.Trim() == String.Empty)
 				return "No table name specified";
 			var regex =
-				new Regex("^[ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789 ]*$");
+				new System.Text.RegularExpressions.Regex("^[ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789 ]*$");
 			if (!regex.IsMatch(tablename))
 				return "Table name invalid: Only letters, numbers and spaces can be used.";
 			return null;

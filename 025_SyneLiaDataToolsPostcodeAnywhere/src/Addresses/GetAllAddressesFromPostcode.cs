@@ -30,7 +30,7 @@ namespace SyneLia.DataTools.PostcodeAnywhere.Addresses {
 
             // Only an upper-case postcode with a single space matching this pattern is offered as
             // the default; anything else starts the prompt empty.
-            var regex = new Regex(@"[A-Z]{1,2}[0-9R][0-9A-Z]? [0-9][ABD-HJLNP-UW-Z]{2}");
+            var regex = new System.Text.RegularExpressions.Regex(@"[A-Z]{1,2}[0-9R][0-9A-Z]? [0-9][ABD-HJLNP-UW-Z]{2}");
             if (!regex.IsMatch(pc)) pc = string.Empty;
 
             // The prompt takes between 1 and 10 characters; a blank or cancelled answer ends the

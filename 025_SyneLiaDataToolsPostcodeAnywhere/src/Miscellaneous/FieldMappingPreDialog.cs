@@ -39,7 +39,7 @@ namespace SyneLia.DataTools.PostcodeAnywhere.Miscellaneous
             foreach (var field in sources.Concat(destinations))
             {
                 var names = field.Split(' ');
-                Controls.Add(new LabelControl { Text = Regex.Replace(names[0], "(?<=[a-z])(?=[A-Z])", " "), Location = new Point(12, y + 3), AutoSize = true });
+                Controls.Add(new LabelControl { Text = System.Text.RegularExpressions.Regex.Replace(names[0], "(?<=[a-z])(?=[A-Z])", " "), Location = new Point(12, y + 3), AutoSize = true });
                 var combo = new ComboBoxEdit { Location = new Point(180, y), Size = new Size(220, 20), Tag = names };
                 combo.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
                 Controls.Add(_combos[names[0]] = combo);
@@ -106,7 +106,7 @@ namespace SyneLia.DataTools.PostcodeAnywhere.Miscellaneous
                 if (column == STRING_NEW)
                 {
                     // A new column takes the field's name; "TypeString" gives "Type".
-                    column = Regex.Replace(pair.Key, "String$", "");
+                    column = System.Text.RegularExpressions.Regex.Replace(pair.Key, "String$", "");
                     Worksheet.AddColumn(column, typeof(string));
                 }
                 _fields[pair.Key] = column;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Data;
-using SyneLia.DataTools.Ui.Bases.Helpers;
 using SyneLia.DataTools.Interfaces.HostApplication;
 using SyneLia.DataTools.Interfaces;
 using SyneLia.DataTools.Interfaces.Processes;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Data;
 using SyneLia.DataTools.Interfaces;
 using SyneLia.DataTools.Interfaces.HostApplication;
 using SyneLia.DataTools.Interfaces.Processes;

@@ -39,7 +39,7 @@ namespace SyneLia.DataTools.BasicOperations.HtmlXml
             // and then "Hi".
             selectedCell.Content = cleanContent.Trim();
         }
-        private Regex _regex = new Regex(@"</?\w+((\s+\w+(\s*=\s*(?:"".*?""|'.*?'|[^'"">\s]+))?)+\s*|\s*)/?>");
+        private System.Text.RegularExpressions.Regex _regex = new System.Text.RegularExpressions.Regex(@"</?\w+((\s+\w+(\s*=\s*(?:"".*?""|'.*?'|[^'"">\s]+))?)+\s*|\s*)/?>");
 
         public override void AfterProcess()
         {
