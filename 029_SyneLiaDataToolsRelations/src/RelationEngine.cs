@@ -403,15 +403,19 @@ namespace SyneLia.DataTools.Relations
         }
 
         /// <summary>
-        /// The result is the decimal text of each key value's string hash code, joined in column
-        /// order. For example, hash codes 12 and -7 give "12-7". Because the order of columns
+        /// The result is the text of each key value, prefixed by its length and a colon, joined in
+        /// column order. For example, "ab" and "c" give "2:ab1:c", and "a" and "bc" give "1:a2:bc".
+        /// Without caseSensitive the values are upper-cased first. Because the order of columns
         /// matters, both tables' key arrays must list their keys in corresponding order.
         /// </summary>
         protected string CalculateRowHash(DataRow row, string[] columns, bool caseSensitive)
         {
             string hash = string.Empty;
-            foreach (string columnName in columns) //Traverse the specified columns to calculate the hash
-                hash += (caseSensitive ? Convert.ToString(row[columnName]).ToUpper() : Convert.ToString(row[columnName])).GetHashCode().ToString();
+            foreach (string columnName in columns) //Traverse the specified columns to build the key
+            {
+                string value = caseSensitive ? Convert.ToString(row[columnName]) : Convert.ToString(row[columnName]).ToUpperInvariant();
+                hash += value.Length + ":" + value;
+            }
             return hash;
         }
 

@@ -21,14 +21,15 @@ namespace SyneLia.DataTools.Queries.Duplicates
         /// </summary>
         public static DataRow[] FindDuplicates(DataColumn[] matchColumns, bool caseSensitive, bool includeOriginals, DataTable dataTable)
         {
-            // Maps a key's hash to the first row that produced it. That first row stays the
-            // original for every later row with the same key.
-            Dictionary<Int32, DataRow> dupeHash = new Dictionary<Int32, DataRow>();
+            // Maps a row's key text to the first row that produced it. That first row stays the
+            // original for every later row with the same key. The comparer makes the match
+            // case-sensitive or not.
+            Dictionary<string, DataRow> dupeHash = new Dictionary<string, DataRow>(caseSensitive ? StringComparer.Ordinal : StringComparer.OrdinalIgnoreCase);
             DataRowCollection dataRows = dataTable.Rows;
             StringBuilder sb = new StringBuilder();
             // A set, so an original that matches several later rows is added only once.
             HashSet<DataRow> dupeRows = new HashSet<DataRow>();
-            Int32 dupeIndex;
+            string dupeIndex;
             DataRow dataRow;
             DataColumn dataColumn;
 
@@ -45,14 +46,13 @@ namespace SyneLia.DataTools.Queries.Duplicates
                     foreach (var current2 in matchColumns)
                     {
                         dataColumn = current2;
-                        // Values are joined with no separator, and Convert.ToString turns DBNull
-                        // into an empty string. For example, "ab" + "c" and "a" + "bc" both build
-                        // "abc".
-                        sb.Append(Convert.ToString(dataRow[dataColumn]));
+                        // Each value is prefixed by its length, so "ab" + "c" ("2:ab1:c") and
+                        // "a" + "bc" ("1:a2:bc") differ. Convert.ToString turns DBNull into an
+                        // empty string.
+                        sb.Append(Convert.ToString(dataRow[dataColumn]).Length).Append(':').Append(Convert.ToString(dataRow[dataColumn]));
                     }
 
-                    // When caseSensitive is true, the key text is upper-cased before hashing.
-                    dupeIndex = (caseSensitive ? sb.ToString().ToUpper() : sb.ToString()).GetHashCode();
+                    dupeIndex = sb.ToString();
                     if (dupeHash.ContainsKey(dupeIndex))
                     {
                         dupeRows.Add(dataRow);
@@ -76,10 +76,10 @@ namespace SyneLia.DataTools.Queries.Duplicates
                     foreach (var current2 in matchColumns)
                     {
                         dataColumn = current2;
-                        sb.Append(Convert.ToString(dataRow[dataColumn]));
+                        sb.Append(Convert.ToString(dataRow[dataColumn]).Length).Append(':').Append(Convert.ToString(dataRow[dataColumn]));
                     }
 
-                    dupeIndex = (caseSensitive ? sb.ToString().ToUpper() : sb.ToString()).GetHashCode();
+                    dupeIndex = sb.ToString();
                     if (dupeHash.ContainsKey(dupeIndex))
                     {
                         dupeRows.Add(dataRow);

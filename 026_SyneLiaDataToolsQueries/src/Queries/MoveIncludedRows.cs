@@ -12,7 +12,7 @@ namespace SyneLia.DataTools.Queries.Queries
     public class MoveIncludedRows : ComplexProcess
     {
         /// <summary>
-        /// Interactive calls ask for confirmation first, because the move makes the filter
+        /// Interactive calls ask for confirmation first, because the move makes the reverse filter
         /// permanent. Calls with parameters skip both the message and the question.
         /// </summary>
         public override void Process(params object[] parameters)
@@ -24,7 +24,7 @@ namespace SyneLia.DataTools.Queries.Queries
                     this.Host.ShowMessage(Strings.NoFilterActive);
                     return;
                 }
-                if (!this.Host.YesNo(Strings.MakeFilterPermanentWarning))
+                if (!this.Host.YesNo(Strings.MakeReverseFilterPermanentWarning))
                     return;
                 DoProcess();
             }
@@ -51,8 +51,8 @@ namespace SyneLia.DataTools.Queries.Queries
                     if (handles.ContainsKey(r))
                         newData.ImportRow(r);
                 // This runs after the copy, so the included rows are read while the filter still
-                // applies to the grid.
-                MakeFilterPermanent f = new MakeFilterPermanent() { Host = this.Host, Worksheet = this.Worksheet };
+                // applies to the grid. Only the excluded rows stay in this worksheet.
+                MakeReverseFilterPermanent f = new MakeReverseFilterPermanent() { Host = this.Host, Worksheet = this.Worksheet };
                 f.DoProcess();
             }
             finally

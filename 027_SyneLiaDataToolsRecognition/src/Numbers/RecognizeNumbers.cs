@@ -80,13 +80,13 @@ namespace SyneLia.DataTools.Recognition.Numbers
                             // becomes 2.36.
                             number = decimal.Round(number, decimalPlaces, System.MidpointRounding.ToEven);
                             // Simple mode replaces any advanced format string. For 2 places with a
-                            // separator it builds "#,#.##", so 1234.5 prints as "1,234.5" and zero
-                            // prints as an empty string.
-                            advancedFormatString = thousandsSeparator ? "#,#" : "#";
+                            // separator it builds "#,0.##", so 1234.5 prints as "1,234.5" and zero
+                            // prints as "0". The prefix and suffix go around the number.
+                            advancedFormatString = thousandsSeparator ? "#,0" : "0";
                             if (decimalPlaces > 0) advancedFormatString += "." + new string('#', decimalPlaces);
                         }
 
-                        row.DRow[destination] = number.ToString(advancedFormatString);
+                        row.DRow[destination] = simpleMode ? prefixString + number.ToString(advancedFormatString) + suffixString : number.ToString(advancedFormatString);
                     }
                     else
                     {
