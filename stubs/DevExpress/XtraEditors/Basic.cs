@@ -150,7 +150,9 @@ namespace DevExpress.XtraEditors
     {
         string _committed = "";
         public FilterControl() { Multiline = true; ScrollBars = ScrollBars.Vertical; }
-        public string FilterString { get => Text; set { Text = value ?? ""; _committed = Text; } }
+        public string FilterString { get => Text; set { base.Text = value ?? ""; _committed = Text; } }
+        /// <summary>The criteria are no caption: a Text the designer sets (the control's name) is ignored.</summary>
+        public override string Text { get => base.Text; set { } }
         /// <summary>What the columns come from: a DataTable or a grid control.</summary>
         public object SourceControl { get; set; }
         public bool ShowGroupCommandsIcon { get; set; }

@@ -275,17 +275,20 @@ namespace DevExpress.XtraEditors
                 EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
+        /// <summary>A value set before its item is added (designer order) selects that item once it is.</summary>
         public object EditValue
         {
             get => _selected >= 0 && _selected < Properties.Items.Count ? Properties.Items[_selected].Value : null;
-            set => SelectedIndex = Properties.Items.ToList().FindIndex(i => Equals(i.Value, value));
+            set { _pending = value; SelectedIndex = Properties.Items.ToList().FindIndex(i => Equals(i.Value, value)); }
         }
+        object _pending;
         public event EventHandler SelectedIndexChanged;
         public event EventHandler EditValueChanged;
         protected override void OnResize(EventArgs e) { base.OnResize(e); Rebuild(); }
         void Rebuild()
         {
             var items = Properties.Items;
+            if (_selected < 0 && _pending != null) _selected = items.ToList().FindIndex(i => Equals(i.Value, _pending));
             Properties.Appearance.ApplyTo(this);
             BorderStyle = Properties.BorderStyle == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
             SuspendLayout();
