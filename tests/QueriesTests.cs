@@ -73,7 +73,10 @@ namespace SyneLia.DataTools.Tests
             _host.Answer<T>(d => d.BeginInvoke((MethodInvoker)(() =>
             {
                 try { script(d); }
-                catch (Exception ex) { _failures.Add(ex.ToString()); d.DialogResult = DialogResult.Cancel; }
+                catch (Exception ex) { _failures.Add(ex.ToString()); }
+                if (d.DialogResult != DialogResult.None) return;
+                _failures.Add(typeof(T).Name + " left open");
+                d.DialogResult = DialogResult.Cancel;
             })));
         }
 
@@ -148,16 +151,13 @@ namespace SyneLia.DataTools.Tests
         [Fact]
         public void VLookupFillsMappedColumnsByTrimmedKeyIgnoringCase()
         {
-            IWorksheet source = _host.NewSheet(Table("Code,Price", "a1,10", "B2,20"));
-
             // One sheet open: there is nothing to look up in.
-            _host.CloseAllSheets();
             IWorksheet alone = _host.NewSheet(Table("Key,Price", " A1 ,", "b2,", "c3,x"));
             Error();
             Click("DataTools.Queries.Functions.VLookup");
             Assert.Equal("VLookup needs at least two open worksheets: this one and the one to look values up in.", _messages.Last());
 
-            source = _host.NewSheet(Table("Code,Price", "a1,10", "B2,20"));
+            IWorksheet source = _host.NewSheet(Table("Code,Price", "a1,10", "B2,20"));
             _host.Run(() => alone.MakeActive());
             Script<VLookupDialog>(d =>
             {
