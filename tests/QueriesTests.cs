@@ -377,13 +377,14 @@ namespace SyneLia.DataTools.Tests
         [InlineData("DataTools.Relations.AintersectB", "b,2,3")]
         [InlineData("DataTools.Relations.AnotB", "a,1")]
         [InlineData("DataTools.Relations.BnotA", "c,4")]
-        [InlineData("DataTools.Relations.AxorB", "a,1, c,,4")]
+        [InlineData("DataTools.Relations.AxorB", "c,,4 a,1,")]
         public void RelationsOfTwoSheetsByKeyIgnoringCase(string relation, string expected)
         {
             IWorksheet a = _host.NewSheet(Table("K,V", "a,1", "b,2"));
             a.Data.TableName = "A";
             IWorksheet b = _host.NewSheet(Table("K,W", "B,3", "c,4"));
-            _host.Run(() => (relation == "DataTools.Relations.BnotA" ? b : a).MakeActive());
+            // From sheet A's ribbon: "B not A" takes it as the sheet to leave out.
+            _host.Run(() => a.MakeActive());
             Script<RelationWizard>(w =>
             {
                 var wizard = Get<DevExpress.XtraWizard.WizardControl>(w, "wizardControl");
@@ -391,11 +392,11 @@ namespace SyneLia.DataTools.Tests
                 // The same sheet for A and B is refused.
                 var sheetA = Get<ComboBoxEdit>(w, "worksheetAComboBoxEdit");
                 var sheetB = Get<ComboBoxEdit>(w, "worksheetBComboBoxEdit");
-                sheetA.SelectedItem = sheetB.SelectedItem = b;
+                sheetA.SelectedItem = sheetB.SelectedItem = a;
                 _host.AnswerMessage(DialogResult.OK, text => _messages.Add(text));
                 wizard.Next();
                 Assert.Equal("You must select different worksheets.", _messages.Last());
-                sheetA.SelectedItem = a;
+                (relation == "DataTools.Relations.BnotA" ? sheetA : sheetB).SelectedItem = b;
                 wizard.Next();
                 Get<CheckEdit>(w, "keyFieldMatchCheckEdit").Checked = true;
                 Choose(Get<ComboBoxEdit>(w, "worksheetAKeyFieldComboBoxEdit"), "K");
