@@ -25,8 +25,9 @@ namespace SyneLia.DataTools.BulkSendTo.Sms
 
         /// <summary>
         /// The gateway's scripts are posted to below this address; by default its local replacement on this machine.
+        /// Application-scoped: Mono saved the user-scoped default as blank, which broke every later call.
         /// </summary>
-        [UserScopedSetting, DefaultSettingValue("http://localhost:8733/")]
+        [ApplicationScopedSetting, DefaultSettingValue("http://localhost:8733/")]
         public string GatewayUrl { get { return (string)this["GatewayUrl"]; } set { this["GatewayUrl"] = value; } }
     }
 }

@@ -21,8 +21,9 @@ namespace SyneLia.DataTools.PostcodeAnywhere
 
         /// <summary>
         /// Every SOAP client posts here; by default the service's local replacement on this machine.
+        /// Application-scoped: Mono saved the user-scoped default as blank, which broke every later call.
         /// </summary>
-        [UserScopedSetting, DefaultSettingValue("http://localhost:8732/PostcodeAnywhere/")]
+        [ApplicationScopedSetting, DefaultSettingValue("http://localhost:8732/PostcodeAnywhere/")]
         public string ServiceUrl { get { return (string)this["ServiceUrl"]; } set { this["ServiceUrl"] = value; } }
     }
 

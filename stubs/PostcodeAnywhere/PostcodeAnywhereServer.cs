@@ -62,8 +62,6 @@ namespace Stubs.PostcodeAnywhere
             }
             var body = Encoding.UTF8.GetBytes(new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "s", Soap), new XElement(Soap + "Body", reply)).ToString(SaveOptions.DisableFormatting));
             context.Response.ContentType = "text/xml; charset=utf-8";
-            // One connection per call: a kept-alive connection now and then left a call unanswered under Mono.
-            context.Response.KeepAlive = false;
             context.Response.ContentLength64 = body.Length;
             context.Response.OutputStream.Write(body, 0, body.Length);
             context.Response.Close();
