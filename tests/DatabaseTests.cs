@@ -160,8 +160,6 @@ namespace SyneLia.DataTools.Tests
     {
         private readonly ProgramHost _host;
         private readonly DatabaseServers _servers;
-        /// <summary>Passes when run, but at times the builder dialog opened after the name dialog inside the manager waits 60 s for the host's answer (Mono's nested loop) and the test times out.</summary>
-        private const string Flaky = "At times the connection builder dialog after the name dialog is not answered for 60 s under Mono; to be fixed in ProgramHost's answering of nested dialogs";
 
         public DatabaseTests(ProgramHost host, DatabaseServers servers)
         {
@@ -223,8 +221,8 @@ namespace SyneLia.DataTools.Tests
         }
 
         [Theory]
-        [InlineData("MySQL", Skip = Flaky)]
-        [InlineData("PostgreSQL", Skip = Flaky)]
+        [InlineData("MySQL")]
+        [InlineData("PostgreSQL")]
         public void SaveTestImportTwoTablesAndRunAQuery(string provider)
         {
             string connectionString = Server(provider), name = provider + " shop " + Guid.NewGuid().ToString("N").Substring(0, 6);
@@ -308,7 +306,7 @@ namespace SyneLia.DataTools.Tests
             Assert.DoesNotContain(placeholders, p => p.Contains("PostgreSQL") || p.Contains("MySQL"));
         }
 
-        [Fact(Skip = Flaky)]
+        [Fact]
         public void AWrongPasswordIsReportedAsUnableToConnect()
         {
             string connectionString = Server("MySQL").Replace("Pwd=" + DatabaseServers.Password, "Pwd=wrong");

@@ -188,7 +188,7 @@ namespace SyneLia.DataTools.Tests
             Assert.False(_host.Run(() => _host.FindItem("Save All").Enabled));
         }
 
-        [Fact(Skip = "Times out in the full run after the other UI tests (passes alone); open in issue 6")]
+        [Fact]
         public void OptionsListThePagesAndAboutShows()
         {
             string[] pages = null;

@@ -199,11 +199,16 @@ namespace SyneLia.DataTools.Tests
         /// <summary>Not yet answered answers.</summary>
         public int PendingAnswers { get { lock (_answers) return _answers.Count; } }
 
+        private static readonly FieldInfo ShownRaised = typeof(Form).GetField("shown_raised", BindingFlags.Instance | BindingFlags.NonPublic);
+
         private void AnswerOpenForms()
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            List<Form> open = Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList();
+            foreach (Form form in open)
             {
-                if (!form.Visible || !form.Modal || _seen.Contains(form)) continue;
+                if (_seen.Contains(form)) continue;
+                // Mono raises Shown after the window is visible: the top window waits for what Shown fills in (lists, buttons).
+                if (form == open.Last() && ShownRaised != null && !(bool)ShownRaised.GetValue(form)) continue;
                 _seen.Add(form);
                 form.FormClosed += (s, e) => _seen.Remove(form);
                 KeyValuePair<Func<Form, bool>, Func<Form, bool>> answer;
@@ -234,11 +239,16 @@ namespace SyneLia.DataTools.Tests
         /// <summary>Opens a new sheet over the table (IHost.NewSheet) and returns it.</summary>
         public IWorksheet NewSheet(DataTable table) { return Run(() => MainForm.NewSheet(table)); }
 
-        /// <summary>Closes every sheet, discarding changes.</summary>
+        /// <summary>
+        /// Closes every sheet, discarding changes, and empties the clipboard: while this process owns
+        /// it, Mono's X11 clipboard waits 4 s per format for an answer each time the Idle handler
+        /// asks whether it holds data (ClipboardHasData), which stalls the next test's windows.
+        /// </summary>
         public void CloseAllSheets()
         {
             Run(() =>
             {
+                Clipboard.Clear();
                 foreach (Form child in MainForm.MdiChildren)
                 {
                     var sheet = child as IWorksheet;

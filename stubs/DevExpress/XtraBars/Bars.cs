@@ -102,8 +102,8 @@ namespace DevExpress.XtraBars
         public Image Glyph { get => _glyph; set { _glyph = value; RefreshViews(); } }
         public Image LargeGlyph { get => _large; set { _large = value; RefreshViews(); } }
         public string Description { get; set; }
-        public bool Enabled { get => _enabled; set { _enabled = value; RefreshViews(); } }
-        public BarItemVisibility Visibility { get => _visibility; set { _visibility = value; RefreshViews(); } }
+        public bool Enabled { get => _enabled; set { if (_enabled == value) return; _enabled = value; RefreshViews(); } }
+        public BarItemVisibility Visibility { get => _visibility; set { if (_visibility == value) return; _visibility = value; RefreshViews(); } }
         public object Tag { get; set; }
         public SuperToolTip SuperTip { get => _tip; set { _tip = value; RefreshViews(); } }
         public RibbonItemStyles RibbonStyle { get; set; }
