@@ -33,7 +33,7 @@ namespace Stubs.PostcodeAnywhere
                 listener.Prefixes.Add(prefix);
                 listener.Start();
                 var l = listener;
-                new Thread(() => { while (l.IsListening) try { var c = l.GetContext(); ThreadPool.QueueUserWorkItem(_ => Answer(c)); } catch (Exception) { } }) { IsBackground = true }.Start();
+                new Thread(() => { while (listener == l) try { var c = l.GetContext(); ThreadPool.QueueUserWorkItem(_ => Answer(c)); } catch (Exception) { } }) { IsBackground = true }.Start();
             }
         }
 
@@ -62,7 +62,7 @@ namespace Stubs.PostcodeAnywhere
             }
             var body = Encoding.UTF8.GetBytes(new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "s", Soap), new XElement(Soap + "Body", reply)).ToString(SaveOptions.DisableFormatting));
             context.Response.ContentType = "text/xml; charset=utf-8";
-            // One connection per call: Mono's client now and then parks a call on a kept-alive connection and never sends it.
+            // One connection per call.
             context.Response.KeepAlive = false;
             context.Response.ContentLength64 = body.Length;
             context.Response.OutputStream.Write(body, 0, body.Length);

@@ -36,7 +36,7 @@ namespace Stubs.SmsGateway
                 listener.Prefixes.Add(prefix);
                 listener.Start();
                 var l = listener;
-                new Thread(() => { while (l.IsListening) try { var c = l.GetContext(); ThreadPool.QueueUserWorkItem(_ => Answer(c)); } catch (Exception) { } }) { IsBackground = true }.Start();
+                new Thread(() => { while (listener == l) try { var c = l.GetContext(); ThreadPool.QueueUserWorkItem(_ => Answer(c)); } catch (Exception) { } }) { IsBackground = true }.Start();
             }
         }
 

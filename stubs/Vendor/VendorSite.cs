@@ -29,10 +29,13 @@ namespace Stubs.Vendor
         {
             _listener.Prefixes.Add(prefix);
             _listener.Start();
-            new Thread(() => { while (_listener.IsListening) try { var c = _listener.GetContext(); ThreadPool.QueueUserWorkItem(_ => Answer(c)); } catch (Exception) { } }) { IsBackground = true }.Start();
+            // Mono's listener still says it is listening once closed, so the loop ends on the site's own flag.
+            new Thread(() => { while (!_closed) try { var c = _listener.GetContext(); ThreadPool.QueueUserWorkItem(_ => Answer(c)); } catch (Exception) { } }) { IsBackground = true }.Start();
         }
 
-        public void Dispose() { _listener.Close(); }
+        private volatile bool _closed;
+
+        public void Dispose() { _closed = true; _listener.Close(); }
 
         private void Answer(HttpListenerContext context)
         {
