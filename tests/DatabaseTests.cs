@@ -185,9 +185,6 @@ namespace SyneLia.DataTools.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
         }
 
-        /// <summary>Posts the step to the dialog's own loop: after a nested dialog, Mono's loop would not see a DialogResult set in the same call.</summary>
-        private static void Later(Form dialog, MethodInvoker step) { dialog.BeginInvoke(step); }
-
         /// <summary>Closes the dialog with Cancel (a posted WM_CLOSE as well: the exception dialog's web view can leave the flag unseen).</summary>
         private static void Cancel(Form dialog)
         {
@@ -232,7 +229,7 @@ namespace SyneLia.DataTools.Tests
             _host.Answer<ConnectionStringDialog>(d =>
             {
                 NewAndTest(d, name);
-                Later(d, () => Click(Field<Control>(d, "selectSimpleButton")));
+                ProgramHost.Later(d, () => Click(Field<Control>(d, "selectSimpleButton")));
             });
             string[] listed = null;
             _host.Answer<DirectImportDialog>(d =>
@@ -317,7 +314,7 @@ namespace SyneLia.DataTools.Tests
             _host.Answer<ConnectionStringDialog>(d =>
             {
                 NewAndTest(d, name);
-                Later(d, () => Cancel(d));
+                ProgramHost.Later(d, () => Cancel(d));
             });
 
             _host.Click("MySQL");

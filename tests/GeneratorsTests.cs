@@ -47,8 +47,6 @@ namespace SyneLia.DataTools.Tests
 
         public void Dispose() { _host.CloseAllSheets(); }
 
-        private static T Find<T>(Form form, string name) where T : Control { return (T)form.Controls.Find(name, true).Single(); }
-
         private static void Pick(ComboBoxEdit combo, string column)
         {
             combo.SelectedItem = combo.Properties.Items.OfType<IColumn>().First(i => i.DataColumn.ColumnName == column);
@@ -66,7 +64,7 @@ namespace SyneLia.DataTools.Tests
                 ComboBoxEdit destination = d.Controls.Find("destinationFieldComboBoxEdit", true).OfType<ComboBoxEdit>().FirstOrDefault();
                 if (destination != null) Pick(destination, "A");
                 fill?.Invoke(d);
-                Find<SimpleButton>(d, "okSimpleButton").PerformClick();
+                ProgramHost.Find<SimpleButton>(d, "okSimpleButton").PerformClick();
                 if (d.DialogResult != DialogResult.OK) d.DialogResult = DialogResult.Cancel;
             });
             _host.Click(uniqueName);
@@ -126,8 +124,8 @@ namespace SyneLia.DataTools.Tests
             {
                 string[] fruit = Generate("DataTools.Generators.Custom.List", d =>
                 {
-                    Find<ComboBoxEdit>(d, "listComboBoxEdit").SelectedItem = "Fruit";
-                    Find<CheckEdit>(d, "upperCaseCheckEdit").Checked = true;
+                    ProgramHost.Find<ComboBoxEdit>(d, "listComboBoxEdit").SelectedItem = "Fruit";
+                    ProgramHost.Find<CheckEdit>(d, "upperCaseCheckEdit").Checked = true;
                 });
                 Assert.All(fruit, v => Assert.Contains(v, new[] { "APPLE", "PEAR" }));
             }
@@ -136,16 +134,16 @@ namespace SyneLia.DataTools.Tests
             // A pattern made with New in the dialog, holding a comma, then chosen and run.
             _host.Answer<GenericPatternEditorDialog>(e =>
             {
-                Find<TextEdit>(e, "nameTextEdit").Text = "Code";
-                Find<MemoEdit>(e, "memoEdit").Text = "[A-Z]{2},[0-9]{3}";
-                Find<SimpleButton>(e, "okSimpleButton").PerformClick();
+                ProgramHost.Find<TextEdit>(e, "nameTextEdit").Text = "Code";
+                ProgramHost.Find<MemoEdit>(e, "memoEdit").Text = "[A-Z]{2},[0-9]{3}";
+                ProgramHost.Find<SimpleButton>(e, "okSimpleButton").PerformClick();
             });
             try
             {
                 string[] codes = Generate("DataTools.Generators.Custom.Pattern", d =>
                 {
-                    Find<SimpleButton>(d, "newSimpleButton").PerformClick();
-                    Find<ComboBoxEdit>(d, "patternComboBoxEdit").SelectedItem = "Code";
+                    ProgramHost.Find<SimpleButton>(d, "newSimpleButton").PerformClick();
+                    ProgramHost.Find<ComboBoxEdit>(d, "patternComboBoxEdit").SelectedItem = "Code";
                 });
                 AllMatch(codes, @"^[A-Z]{2},[0-9]{3}$");
             }
@@ -158,13 +156,13 @@ namespace SyneLia.DataTools.Tests
             DateTime from = new DateTime(2001, 2, 3), to = new DateTime(2001, 3, 4);
             string[] dates = Generate("DataTools.Generators.DatesAndTimes.Date", d =>
             {
-                Find<DateEdit>(d, "lowerLimitDateEdit").DateTime = from;
-                Find<DateEdit>(d, "upperLimitDateEdit").DateTime = to;
+                ProgramHost.Find<DateEdit>(d, "lowerLimitDateEdit").DateTime = from;
+                ProgramHost.Find<DateEdit>(d, "upperLimitDateEdit").DateTime = to;
             });
             Assert.All(dates, v => Assert.InRange(DateTime.Parse(v, CultureInfo.CurrentCulture), from, to));
 
             // No lower limit on its own: every time of day up to the upper one.
-            string[] times = Generate("DataTools.Generators.DatesAndTimes.Times", d => Find<CheckEdit>(d, "lowerNoLimitCheckEdit").Checked = true);
+            string[] times = Generate("DataTools.Generators.DatesAndTimes.Times", d => ProgramHost.Find<CheckEdit>(d, "lowerNoLimitCheckEdit").Checked = true);
             Assert.All(times, v => Assert.True(DateTime.TryParse(v, CultureInfo.CurrentCulture, DateTimeStyles.None, out DateTime _), v));
 
             string[] days = CultureInfo.CurrentCulture.DateTimeFormat.DayNames, months = CultureInfo.CurrentCulture.DateTimeFormat.MonthNames;
@@ -198,8 +196,8 @@ namespace SyneLia.DataTools.Tests
         [Fact]
         public void Inventory()
         {
-            AllMatch(Generate("DataTools.Generators.Inventory.BarCodes", d => Find<TextEdit>(d, "patternTextEdit").Text = "9999999999999"), @"^[0-9]{13}$");
-            AllMatch(Generate("DataTools.Generators.Inventory.Sku", d => Find<TextEdit>(d, "patternTextEdit").Text = "ZZZ-9999"), @"^[A-Z]{3}-[0-9]{4}$");
+            AllMatch(Generate("DataTools.Generators.Inventory.BarCodes", d => ProgramHost.Find<TextEdit>(d, "patternTextEdit").Text = "9999999999999"), @"^[0-9]{13}$");
+            AllMatch(Generate("DataTools.Generators.Inventory.Sku", d => ProgramHost.Find<TextEdit>(d, "patternTextEdit").Text = "ZZZ-9999"), @"^[A-Z]{3}-[0-9]{4}$");
             AllIn(Generate("DataTools.Generators.Inventory.ProductName"), List("InventorySettings", "ProductNames"));
         }
 
@@ -210,13 +208,13 @@ namespace SyneLia.DataTools.Tests
             AllIn(Generate("DataTools.Generators.Misc.Colours"), List("MiscellaneousSettings", "Colours"));
             Assert.All(Generate("DataTools.Generators.Misc.ConstantString", d =>
             {
-                Find<CheckEdit>(d, "simpleModeCheckEdit").Checked = true;
-                Find<TextEdit>(d, "patternTextEdit").Text = "\"N/A\"";
+                ProgramHost.Find<CheckEdit>(d, "simpleModeCheckEdit").Checked = true;
+                ProgramHost.Find<TextEdit>(d, "patternTextEdit").Text = "\"N/A\"";
             }), v => Assert.Equal("N/A", v));
             AllMatch(Generate("DataTools.Generators.Misc.RandomStrings", d =>
             {
-                Find<CheckEdit>(d, "advancedModeCheckEdit").Checked = true;
-                Find<TextEdit>(d, "patternTextEdit").Text = "[a-z]{4,6}";
+                ProgramHost.Find<CheckEdit>(d, "advancedModeCheckEdit").Checked = true;
+                ProgramHost.Find<TextEdit>(d, "patternTextEdit").Text = "[a-z]{4,6}";
             }), @"^[a-z]{4,6}$");
             AllMatch(Generate("DataTools.Generators.Misc.Passwords"), @"^\S{4,}$");
             var words = List("MiscellaneousSettings", "RandomWords").Cast<string>().Select(w => w.TrimStart('*')).ToList();
@@ -233,10 +231,10 @@ namespace SyneLia.DataTools.Tests
             // People's names over four columns: title, first, middle and last names.
             Generate("DataTools.Generators.Names.PeoplesNames", d =>
             {
-                Pick(Find<ComboBoxEdit>(d, "titleDestinationFieldComboBoxEdit"), "A");
-                Pick(Find<ComboBoxEdit>(d, "firstNameDestinationFieldComboBoxEdit"), "B");
-                Pick(Find<ComboBoxEdit>(d, "middleNamesDestinationFieldComboBoxEdit"), "C");
-                Pick(Find<ComboBoxEdit>(d, "lastNameDestinationFieldComboBoxEdit"), "D");
+                Pick(ProgramHost.Find<ComboBoxEdit>(d, "titleDestinationFieldComboBoxEdit"), "A");
+                Pick(ProgramHost.Find<ComboBoxEdit>(d, "firstNameDestinationFieldComboBoxEdit"), "B");
+                Pick(ProgramHost.Find<ComboBoxEdit>(d, "middleNamesDestinationFieldComboBoxEdit"), "C");
+                Pick(ProgramHost.Find<ComboBoxEdit>(d, "lastNameDestinationFieldComboBoxEdit"), "D");
             });
             AllIn(Values("A"), Join(List("NameSettings", "MaleTitles"), List("NameSettings", "FemaleTitles")));
             // First names come whole or as initials, as the dialog's format says.
@@ -261,26 +259,26 @@ namespace SyneLia.DataTools.Tests
             _host.AnswerMessage(DialogResult.OK, m => error = m);
             string[] ints = Generate("DataTools.Generators.Numbers.Integers", d =>
             {
-                Find<CheckEdit>(d, "lowerNoLimitCheckEdit").Checked = false;
-                Find<CheckEdit>(d, "upperNoLimitCheckEdit").Checked = false;
-                Find<SpinEdit>(d, "lowerLimitSpinEdit").Value = 20;
-                Find<SpinEdit>(d, "upperLimitSpinEdit").Value = 10;
-                Find<SimpleButton>(d, "okSimpleButton").PerformClick();
+                ProgramHost.Find<CheckEdit>(d, "lowerNoLimitCheckEdit").Checked = false;
+                ProgramHost.Find<CheckEdit>(d, "upperNoLimitCheckEdit").Checked = false;
+                ProgramHost.Find<SpinEdit>(d, "lowerLimitSpinEdit").Value = 20;
+                ProgramHost.Find<SpinEdit>(d, "upperLimitSpinEdit").Value = 10;
+                ProgramHost.Find<SimpleButton>(d, "okSimpleButton").PerformClick();
                 Assert.NotEqual(DialogResult.OK, d.DialogResult);
-                Find<SpinEdit>(d, "lowerLimitSpinEdit").Value = 10;
-                Find<SpinEdit>(d, "upperLimitSpinEdit").Value = 20;
-                Find<CheckEdit>(d, "randomCheckEdit").Checked = true;
+                ProgramHost.Find<SpinEdit>(d, "lowerLimitSpinEdit").Value = 10;
+                ProgramHost.Find<SpinEdit>(d, "upperLimitSpinEdit").Value = 20;
+                ProgramHost.Find<CheckEdit>(d, "randomCheckEdit").Checked = true;
             });
             Assert.Equal("The lower limit must not exceed the upper limit.", error);
             Assert.All(ints, v => Assert.InRange(int.Parse(v), 10, 20));
 
             string[] decimals = Generate("DataTools.Generators.Numbers.Decimals", d =>
             {
-                Find<CheckEdit>(d, "lowerNoLimitCheckEdit").Checked = false;
-                Find<CheckEdit>(d, "upperNoLimitCheckEdit").Checked = false;
-                Find<SpinEdit>(d, "lowerLimitSpinEdit").Value = 1.5m;
-                Find<SpinEdit>(d, "upperLimitSpinEdit").Value = 2.5m;
-                Find<CheckEdit>(d, "randomCheckEdit").Checked = true;
+                ProgramHost.Find<CheckEdit>(d, "lowerNoLimitCheckEdit").Checked = false;
+                ProgramHost.Find<CheckEdit>(d, "upperNoLimitCheckEdit").Checked = false;
+                ProgramHost.Find<SpinEdit>(d, "lowerLimitSpinEdit").Value = 1.5m;
+                ProgramHost.Find<SpinEdit>(d, "upperLimitSpinEdit").Value = 2.5m;
+                ProgramHost.Find<CheckEdit>(d, "randomCheckEdit").Checked = true;
             });
             Assert.All(decimals, v => Assert.InRange(decimal.Parse(v), 1.5m, 2.5m));
 
@@ -294,8 +292,8 @@ namespace SyneLia.DataTools.Tests
         {
             AllMatch(Generate("DataTools.Generators.GenericLists.Generic", d =>
             {
-                Find<CheckEdit>(d, "advancedModeCheckEdit").Checked = true;
-                Find<TextEdit>(d, "patternTextEdit").Text = "[A-F]{3}-(x|yz)[0-9]{2}";
+                ProgramHost.Find<CheckEdit>(d, "advancedModeCheckEdit").Checked = true;
+                ProgramHost.Find<TextEdit>(d, "patternTextEdit").Text = "[A-F]{3}-(x|yz)[0-9]{2}";
             }), @"^[A-F]{3}-(x|yz)[0-9]{2}$");
         }
 
@@ -316,7 +314,7 @@ namespace SyneLia.DataTools.Tests
 
         private static void Select(Control page, Func<object, bool> item)
         {
-            var box = Find<ListBoxControl>(page.FindForm(), "customListBoxControl");
+            var box = ProgramHost.Find<ListBoxControl>(page.FindForm(), "customListBoxControl");
             box.SelectedIndex = box.Items.Cast<object>().ToList().FindIndex(i => item(i));
         }
 
@@ -324,9 +322,9 @@ namespace SyneLia.DataTools.Tests
         {
             _host.Answer<GenericListEditorDialog>(e =>
             {
-                if (name != null) Find<TextEdit>(e, "nameTextEdit").Text = name;
-                Find<MemoEdit>(e, "memoEdit").Text = lines;
-                Find<SimpleButton>(e, "okSimpleButton").PerformClick();
+                if (name != null) ProgramHost.Find<TextEdit>(e, "nameTextEdit").Text = name;
+                ProgramHost.Find<MemoEdit>(e, "memoEdit").Text = lines;
+                ProgramHost.Find<SimpleButton>(e, "okSimpleButton").PerformClick();
             });
         }
 
@@ -344,10 +342,10 @@ namespace SyneLia.DataTools.Tests
                 OnListsPage(page =>
                 {
                     Select(page, i => i.ToString() == "Departments");
-                    Find<SimpleButton>(page.FindForm(), "editSimpleButton").PerformClick();
-                    Find<SimpleButton>(page.FindForm(), "newSimpleButton").PerformClick();
+                    ProgramHost.Find<SimpleButton>(page.FindForm(), "editSimpleButton").PerformClick();
+                    ProgramHost.Find<SimpleButton>(page.FindForm(), "newSimpleButton").PerformClick();
                     Select(page, i => i as string == "Pets");
-                    Find<SimpleButton>(page.FindForm(), "editSimpleButton").PerformClick();
+                    ProgramHost.Find<SimpleButton>(page.FindForm(), "editSimpleButton").PerformClick();
                 });
                 Assert.Equal(new[] { "Sales", "Audit" }, List("NameSettings", "Departments").Cast<string>());
                 AllIn(Generate("DataTools.Generators.Names.Departments"), List("NameSettings", "Departments"));
@@ -356,7 +354,7 @@ namespace SyneLia.DataTools.Tests
                 OnListsPage(page =>
                 {
                     Select(page, i => i as string == "Pets");
-                    Find<SimpleButton>(page.FindForm(), "deleteSimpleButton").PerformClick();
+                    ProgramHost.Find<SimpleButton>(page.FindForm(), "deleteSimpleButton").PerformClick();
                 });
                 Assert.DoesNotContain("Pets", ((StringCollection)Call("CustomListSettings", "Names")).Cast<string>());
             }

@@ -42,12 +42,6 @@ namespace SyneLia.DataTools.Tests
             return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
-        /// <summary>Runs the action from the dialog's own message loop, after the answer has returned (for clicks that open a message box).</summary>
-        private static void Later(Form dialog, Action action)
-        {
-            dialog.BeginInvoke(action);
-        }
-
         private static DataTable People()
         {
             var table = new DataTable("People");
@@ -165,7 +159,7 @@ namespace SyneLia.DataTools.Tests
                 Field<TextEdit>(dialog, "searchMaskTextEdit").Text = "*.txt";
                 Field<CheckEdit>(dialog, "extendedPropertiesCheckEdit").Checked = true;
                 _host.AnswerMessage(DialogResult.Yes);
-                Later(dialog, () => Field<SimpleButton>(dialog, "okSimpleButton").PerformClick());
+                ProgramHost.Later(dialog, () => Field<SimpleButton>(dialog, "okSimpleButton").PerformClick());
             });
             DataTable files = Import("Network.FileSystem.Import");
 
@@ -267,13 +261,13 @@ namespace SyneLia.DataTools.Tests
             _host.Answer<FileSystemImporterDialog>(dialog =>
             {
                 Field<ButtonEdit>(dialog, "folderButtonEdit").Text = Path.Combine(_dir, "missing");
-                Later(dialog, () => { Field<SimpleButton>(dialog, "okSimpleButton").PerformClick(); dialog.DialogResult = DialogResult.Cancel; });
+                ProgramHost.Later(dialog, () => { Field<SimpleButton>(dialog, "okSimpleButton").PerformClick(); dialog.DialogResult = DialogResult.Cancel; });
             });
             _host.AnswerMessage(DialogResult.OK, messages.Add);
             Assert.Null(Import("Network.FileSystem.Import"));
 
             _host.Answer<EventLogImporterDialog>(dialog =>
-                Later(dialog, () => { Field<SimpleButton>(dialog, "okSimpleButton").PerformClick(); dialog.DialogResult = DialogResult.Cancel; }));
+                ProgramHost.Later(dialog, () => { Field<SimpleButton>(dialog, "okSimpleButton").PerformClick(); dialog.DialogResult = DialogResult.Cancel; }));
             _host.AnswerMessage(DialogResult.OK, messages.Add);
             Assert.Null(Import("Network.EventLog.Import"));
 
@@ -284,7 +278,7 @@ namespace SyneLia.DataTools.Tests
                 var login = Field<GoogleDocs.GoogleLoginUserControl>(dialog, "loginUserControl");
                 login.Controls.Cast<Control>().Single(c => c.Name == "userNameTextEdit").Text = "bob@example.org";
                 login.Controls.Cast<Control>().Single(c => c.Name == "passwordTextEdit").Text = "wrong";
-                Later(dialog, () =>
+                ProgramHost.Later(dialog, () =>
                 {
                     Field<SimpleButton>(dialog, "signInSimpleButton").PerformClick();
                     listed = Field<CheckedListBoxControl>(dialog, "worksheetsCheckedListBoxControl").Items.Count;
@@ -308,7 +302,7 @@ namespace SyneLia.DataTools.Tests
             string message = null;
             Form browser = null;
             _host.Answer<Network.Wmi.WmiBrowserDialog>(dialog => browser = dialog);
-            _host.AnswerMessage(DialogResult.OK, text => { message = text; Later(browser, () => browser.DialogResult = DialogResult.Cancel); });
+            _host.AnswerMessage(DialogResult.OK, text => { message = text; ProgramHost.Later(browser, () => browser.DialogResult = DialogResult.Cancel); });
             Assert.Null(Import("Network.WMI.Import"));
             Assert.Equal("Windows Management Instrumentation (WMI) is not available on this system.", message);
         }

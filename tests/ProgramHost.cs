@@ -152,6 +152,12 @@ namespace SyneLia.DataTools.Tests
             lock (_answers) _answers.Add(new KeyValuePair<Func<Form, bool>, Func<Form, bool>>(f => f is T, f => { answer((T)f); return true; }));
         }
 
+        /// <summary>The control of that name anywhere on the form.</summary>
+        public static T Find<T>(Form form, string name) where T : Control { return (T)form.Controls.Find(name, true).Single(); }
+
+        /// <summary>Runs the steps later from the dialog's own message loop (after the answer has returned), so the windows they open are answered too.</summary>
+        public static void Later(Form form, Action steps) { form.BeginInvoke((MethodInvoker)(() => steps())); }
+
         /// <summary>Answers the next message box (MessageBox, XtraMessageBox, host YesNo) with the given button; its text goes to the callback.</summary>
         public void AnswerMessage(DialogResult button, Action<string> text = null)
         {

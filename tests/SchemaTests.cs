@@ -72,12 +72,7 @@ namespace SyneLia.DataTools.Tests
 
         private object[] Column(IWorksheet sheet, string column) { return _host.Run(() => sheet.Data.Rows.Cast<DataRow>().Select(r => r[column]).ToArray()); }
 
-        private static T Find<T>(Form form, string name) where T : Control { return (T)form.Controls.Find(name, true).Single(); }
-
-        /// <summary>Runs the steps from the dialog's own message loop, so that a message box they open is answered too.</summary>
-        private static void Later(Form form, Action steps) { form.BeginInvoke((MethodInvoker)(() => steps())); }
-
-        private static void Ok(Form form) { Find<SimpleButton>(form, "okSimpleButton").PerformClick(); }
+        private static void Ok(Form form) { ProgramHost.Find<SimpleButton>(form, "okSimpleButton").PerformClick(); }
 
         /// <summary>Answers the next string prompt: types each text and presses OK until one is taken; the error shown for the first goes to the callback.</summary>
         private void AnswerString(Action<string> error, params string[] texts)
@@ -86,10 +81,10 @@ namespace SyneLia.DataTools.Tests
             {
                 foreach (string text in texts)
                 {
-                    Find<TextEdit>(d, "valueTextEdit").Text = text;
+                    ProgramHost.Find<TextEdit>(d, "valueTextEdit").Text = text;
                     Ok(d);
                     if (d.DialogResult == DialogResult.OK) return;
-                    error?.Invoke(Find<LabelControl>(d, "errorLabelControl").Text);
+                    error?.Invoke(ProgramHost.Find<LabelControl>(d, "errorLabelControl").Text);
                     error = null;
                 }
             });
@@ -102,13 +97,13 @@ namespace SyneLia.DataTools.Tests
             string invalid = null, duplicate = null;
             _host.Answer<AddColumnDialog>(d =>
             {
-                var names = Find<MemoEdit>(d, "namesMemoEdit");
+                var names = ProgramHost.Find<MemoEdit>(d, "namesMemoEdit");
                 names.Text = "Bad[Name]";
                 Ok(d);
-                invalid = Find<LabelControl>(d, "errorLabelControl").Text;
+                invalid = ProgramHost.Find<LabelControl>(d, "errorLabelControl").Text;
                 names.Text = "Zip\r\ncity";
                 Ok(d);
-                duplicate = Find<LabelControl>(d, "errorLabelControl").Text;
+                duplicate = ProgramHost.Find<LabelControl>(d, "errorLabelControl").Text;
                 names.Text = "Zip\r\n\r\nPhone";
                 Ok(d);
             });
@@ -116,7 +111,7 @@ namespace SyneLia.DataTools.Tests
             Assert.Equal("One or more column names contain invalid characters.", invalid);
             Assert.Equal("The column \"city\" already exists.", duplicate);
 
-            _host.Answer<AddColumnDialog>(d => { Find<MemoEdit>(d, "namesMemoEdit").Text = "Qty"; Ok(d); });
+            _host.Answer<AddColumnDialog>(d => { ProgramHost.Find<MemoEdit>(d, "namesMemoEdit").Text = "Qty"; Ok(d); });
             Click("DataTools.Schema.Columns.AddDecimalColumn");
             Click("DataTools.Schema.Columns.QuickAdd");
             Assert.Equal(new[] { "Name", "City", "Amount", "Zip", "Phone", "Qty", "Column1" }, Names(sheet));
@@ -199,7 +194,7 @@ namespace SyneLia.DataTools.Tests
             IWorksheet sheet = Sheet();
             Focus(sheet, "Name", 0);
             Click("DataTools.Schema.Rows.Add");
-            _host.Answer<IntegerInputDialog>(d => { Find<SpinEdit>(d, "valueSpinEdit").Value = 2; Ok(d); });
+            _host.Answer<IntegerInputDialog>(d => { ProgramHost.Find<SpinEdit>(d, "valueSpinEdit").Value = 2; Ok(d); });
             Click("DataTools.Schema.Rows.Create");
             Assert.Equal(6, _host.Run(() => sheet.Data.Rows.Count));
             Click("DataTools.Schema.Rows.RemoveBlank");
@@ -232,12 +227,12 @@ namespace SyneLia.DataTools.Tests
             Focus(sheet, "Amount");
             string noColumn = null;
             _host.AnswerMessage(DialogResult.OK, m => noColumn = m);
-            _host.Answer<TextToColumnsDialog>(d => Later(d, () =>
+            _host.Answer<TextToColumnsDialog>(d => ProgramHost.Later(d, () =>
             {
                 Ok(d);
-                var source = Find<ComboBoxEdit>(d, "sourceColumnComboBoxEdit");
+                var source = ProgramHost.Find<ComboBoxEdit>(d, "sourceColumnComboBoxEdit");
                 source.SelectedItem = source.Properties.Items.Cast<IColumn>().Single(c => c.ToString() == "City");
-                Find<MemoEdit>(d, "delimitersMemoEdit").Text = ";";
+                ProgramHost.Find<MemoEdit>(d, "delimitersMemoEdit").Text = ";";
                 Ok(d);
             }));
             Click("DataTools.Schema.SplitCombine.TextToColumns");
@@ -246,27 +241,27 @@ namespace SyneLia.DataTools.Tests
             Assert.Equal(new object[] { "b", DBNull.Value, DBNull.Value }, Column(sheet, "CitySplit1"));
 
             Focus(sheet, "Name");
-            _host.Answer<SplitColumnDialog>(d => { Find<SpinEdit>(d, "absolutePositionSpinEdit").Value = 1; Ok(d); });
+            _host.Answer<SplitColumnDialog>(d => { ProgramHost.Find<SpinEdit>(d, "absolutePositionSpinEdit").Value = 1; Ok(d); });
             Click("DataTools.Schema.SplitCombine.Absolute");
             Assert.Equal(new object[] { "A", "B", "C" }, Column(sheet, "Name"));
             Assert.Equal(new object[] { "nn", "ob", "y" }, Column(sheet, "SplitCol"));
             Focus(sheet, "CitySplit");
-            _host.Answer<SplitColumnDialog>(d => { Find<TextEdit>(d, "firstOccurrenceTextEdit").Text = "o"; Find<CheckEdit>(d, "deleteFromResultsCheckEdit").Checked = true; Ok(d); });
+            _host.Answer<SplitColumnDialog>(d => { ProgramHost.Find<TextEdit>(d, "firstOccurrenceTextEdit").Text = "o"; ProgramHost.Find<CheckEdit>(d, "deleteFromResultsCheckEdit").Checked = true; Ok(d); });
             Click("DataTools.Schema.SplitCombine.CharPosition");
             Assert.Equal(new object[] { "a", DBNull.Value, "Y" }, Column(sheet, "CitySplit"));
             Assert.Equal(new object[] { DBNull.Value, DBNull.Value, "rk" }, Column(sheet, "SplitCol1"));
 
             _host.Answer<CombineColumnsDialog>(d =>
             {
-                Find<ColumnSelectorControl>(d, "columnSelectorControl").SelectedColumns = new[] { sheet.Data.Columns["Name"], sheet.Data.Columns["SplitCol"] };
-                Find<TextEdit>(d, "delimeterStringTextEdit").Text = "-";
+                ProgramHost.Find<ColumnSelectorControl>(d, "columnSelectorControl").SelectedColumns = new[] { sheet.Data.Columns["Name"], sheet.Data.Columns["SplitCol"] };
+                ProgramHost.Find<TextEdit>(d, "delimeterStringTextEdit").Text = "-";
                 Ok(d);
             });
             Click("DataTools.Schema.SplitCombine.Combine");
             Assert.Equal(new object[] { "A-nn", "B-ob", "C-y" }, Column(sheet, "Combined"));
             _host.Answer<MergeColumnsDialog>(d =>
             {
-                Find<ColumnSelectorControl>(d, "columnSelectorControl").SelectedColumns = new[] { sheet.Data.Columns["City"], sheet.Data.Columns["Combined"] };
+                ProgramHost.Find<ColumnSelectorControl>(d, "columnSelectorControl").SelectedColumns = new[] { sheet.Data.Columns["City"], sheet.Data.Columns["Combined"] };
                 Ok(d);
             });
             Click("DataTools.Schema.SplitCombine.Merge");
@@ -302,7 +297,7 @@ namespace SyneLia.DataTools.Tests
             Assert.Equal(new[] { "Ann;Leeds;1.5 / Bob;;2 / Cy;York;" }, Others(sheet));
             _host.Answer<WorksheetSelectorDialog>(d =>
             {
-                var selector = Find<WorksheetSelectorControl>(d, "worksheetSelectorControl");
+                var selector = ProgramHost.Find<WorksheetSelectorControl>(d, "worksheetSelectorControl");
                 selector.SelectedWorksheets = Application.OpenForms.OfType<IWorksheet>().ToArray();
                 Ok(d);
             });
@@ -310,11 +305,11 @@ namespace SyneLia.DataTools.Tests
             Assert.Contains("Ann;Leeds;1.5 / Bob;;2 / Cy;York; / Ann;Leeds;1.5 / Bob;;2 / Cy;York;", Others(sheet));
             CloseOthers(sheet);
 
-            _host.Answer<IntegerInputDialog>(d => { Find<SpinEdit>(d, "valueSpinEdit").Value = 2; Ok(d); });
+            _host.Answer<IntegerInputDialog>(d => { ProgramHost.Find<SpinEdit>(d, "valueSpinEdit").Value = 2; Ok(d); });
             Click("DataTools.Schema.Table.SplitIntoNewFixed");
             Assert.Equal(new[] { "Ann;Leeds;1.5 / Bob;;2", "Cy;York;" }, Others(sheet).OrderBy(s => s));
             CloseOthers(sheet);
-            _host.Answer<IntegerInputDialog>(d => { Find<SpinEdit>(d, "valueSpinEdit").Value = 3; Ok(d); });
+            _host.Answer<IntegerInputDialog>(d => { ProgramHost.Find<SpinEdit>(d, "valueSpinEdit").Value = 3; Ok(d); });
             Click("DataTools.Schema.Table.SplitIntoNWorksheets");
             Assert.Equal(3, Others(sheet).Count);
             CloseOthers(sheet);
@@ -323,9 +318,9 @@ namespace SyneLia.DataTools.Tests
             Focus(sheet, "Amount");
             string noColumn = null;
             _host.AnswerMessage(DialogResult.OK, m => noColumn = m);
-            _host.Answer<SplitIntoNewTableByValueDialog>(d => Later(d, () =>
+            _host.Answer<SplitIntoNewTableByValueDialog>(d => ProgramHost.Later(d, () =>
             {
-                var column = Find<ComboBoxEdit>(d, "columnComboBoxEdit");
+                var column = ProgramHost.Find<ComboBoxEdit>(d, "columnComboBoxEdit");
                 column.SelectedItem = null;
                 Ok(d);
                 column.SelectedItem = column.Properties.Items.Cast<IColumn>().Single(c => c.ToString() == "City");

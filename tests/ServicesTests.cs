@@ -39,7 +39,6 @@ namespace SyneLia.DataTools.Tests
         }
 
         #region Helpers
-        private static T Find<T>(Form form, string name) where T : Control { return (T)form.Controls.Find(name, true).Single(); }
 
         /// <summary>Clicks the form's button with this caption.</summary>
         private static void Press(Form form, string caption)
@@ -49,8 +48,6 @@ namespace SyneLia.DataTools.Tests
             ((Button)find(form)).PerformClick();
         }
 
-        /// <summary>Runs the steps from the dialog's own message loop, so that the windows they open are answered too.</summary>
-        private static void Later(Form form, Action steps) { form.BeginInvoke((MethodInvoker)(() => steps())); }
 
         private static DataTable Table(string[] columns, params string[][] rows)
         {
@@ -111,10 +108,10 @@ namespace SyneLia.DataTools.Tests
             int before = SmsGatewayServer.Delivered.Count;
             Sheet(Table(new[] { "Mobile", "Text" }, new[] { "447700900001", "Hello Ann" }, new[] { "447700900002", "Hello Bob" }));
             string warning = null, done = null;
-            _host.Answer<SendMessagesDialog>(d => Later(d, () =>
+            _host.Answer<SendMessagesDialog>(d => ProgramHost.Later(d, () =>
             {
-                Find<ComboBoxEdit>(d, "destinationFieldComboBoxEdit").SelectedIndex = 0;
-                Find<ComboBoxEdit>(d, "messageFieldComboBoxEdit").SelectedIndex = 1;
+                ProgramHost.Find<ComboBoxEdit>(d, "destinationFieldComboBoxEdit").SelectedIndex = 0;
+                ProgramHost.Find<ComboBoxEdit>(d, "messageFieldComboBoxEdit").SelectedIndex = 1;
                 Press(d, "Send Now");
             }));
             _host.AnswerMessage(DialogResult.Yes, t => warning = t);
@@ -136,12 +133,12 @@ namespace SyneLia.DataTools.Tests
         {
             PostcodeAnywhereSettings.Default.StandardKey = PostcodeAnywhereSettings.Default.PafKey = "";
             Sheet(Table(new[] { "A" }));
-            _host.Answer<MyAccountDialog>(d => Later(d, () => { Press(d, "Register..."); Press(d, "OK"); }));
+            _host.Answer<MyAccountDialog>(d => ProgramHost.Later(d, () => { Press(d, "Register..."); Press(d, "OK"); }));
             _host.Answer<RegisterAccountDialog>(d =>
             {
                 foreach (var f in new[] { "forename:Ann", "surname:Lee", "emailAddress:ann@test.example", "password:secret1", "confirmPassword:secret1" })
-                    Find<TextEdit>(d, f.Split(':')[0] + "TextEdit").Text = f.Split(':')[1];
-                Find<CheckEdit>(d, "agreeCheckEdit").Checked = true;
+                    ProgramHost.Find<TextEdit>(d, f.Split(':')[0] + "TextEdit").Text = f.Split(':')[1];
+                ProgramHost.Find<CheckEdit>(d, "agreeCheckEdit").Checked = true;
                 Press(d, "OK");
             });
             _host.Click("DataTools.PostcodeAnywhere.Management.MyAccount");
@@ -167,7 +164,7 @@ namespace SyneLia.DataTools.Tests
             _host.Click("DataTools.PostcodeAnywhere.Addresses.GetAllAddressesFromPostcode");
             Assert.Equal(new[] { "Prime Minister's Office, 10 Downing Street|LONDON|SW1A 2AA" }, ActiveData().Rows.Cast<DataRow>().Select(r => r["StreetAddress"] + "|" + r["Place"] + "|" + r["Postcode"]));
 
-            _host.Answer<StringInputDialog>(d => { Find<TextEdit>(d, "valueTextEdit").Text = "te57 1ab"; Press(d, "OK"); });
+            _host.Answer<StringInputDialog>(d => { ProgramHost.Find<TextEdit>(d, "valueTextEdit").Text = "te57 1ab"; Press(d, "OK"); });
             _host.Click("DataTools.PostcodeAnywhere.Addresses.GetAllAddressesFromPostcodeImporter");
             Assert.Empty(_host.Unanswered);
             Assert.Equal(2, ActiveData().Rows.Count);
@@ -188,7 +185,7 @@ namespace SyneLia.DataTools.Tests
             // Full address: each row's address is picked in the choose-address dialog.
             _host.Answer<ChooseAddressPreDialog>(d => Press(d, "OK"));
             for (int i = 0; i < 2; i++)
-                _host.Answer<ChooseAddressDialog>(d => { Find<ListBoxControl>(d, "addressListBoxControl").SelectedIndex = 0; Press(d, "Select"); });
+                _host.Answer<ChooseAddressDialog>(d => { ProgramHost.Find<ListBoxControl>(d, "addressListBoxControl").SelectedIndex = 0; Press(d, "Select"); });
             _host.Click("DataTools.PostcodeAnywhere.Addresses.GetFullAddressFromPostcode");
             data = _host.Run(() => sheet.Data);
             Assert.Equal(new[] { "LONDON England Commercial", "EDINBURGH Scotland Commercial" }, data.Rows.Cast<DataRow>().Select(r => r["PostTown"] + " " + r["Country"] + " " + r["Type"]));
