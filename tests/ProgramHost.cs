@@ -80,6 +80,7 @@ namespace SyneLia.DataTools.Tests
 
         private void Start()
         {
+            UiSynchronizationContext.InstallOnMono();
             MainForm = new MainForm(new[] { typeof(MainForm).Assembly.Location });
             typeof(Form).GetEvent("Shown").RemoveEventHandler(MainForm, Handler(typeof(EventHandler), "MainForm_Shown"));
             SetField("_licence", Licence);
