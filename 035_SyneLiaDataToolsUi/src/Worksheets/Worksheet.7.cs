@@ -292,7 +292,7 @@ namespace SyneLia.DataTools.Ui.Worksheets
           if (string.IsNullOrEmpty(text)) return null;
           // Trims the trailing CRLF so copied text does not end in an empty extra row.
           if (text.EndsWith("\r\n")) text = text.Remove(text.Length - 2, 2);
-          foreach (string line in text.Split('\n'))
+          foreach (string line in text.Replace("\r\n", "\n").Split('\n'))
           {
             string[] fields = line.Split('\t');
             while (ret.Columns.Count < fields.Length) ret.Columns.Add("Field" + ret.Columns.Count.ToString());
