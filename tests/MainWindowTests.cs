@@ -114,6 +114,62 @@ namespace SyneLia.DataTools.Tests
         }
 
         [Fact]
+        public void SaveSaveACopySaveAllAndARecentFileReopens()
+        {
+            string first = Path.Combine(_folder, "first.adtxml"), copy = Path.Combine(_folder, "copy.adtxml"), second = Path.Combine(_folder, "second.adtxml");
+            Func<string, string> names = file => { var saved = new DataTable(); saved.ReadXml(file); return string.Join(",", saved.Rows.Cast<DataRow>().Select(r => r[0])); };
+            IWorksheet one = _host.NewSheet(Table("Ann"));
+            _host.AnswerFile(first);
+            _host.Click("saveAsBarButtonItem");
+            _host.Run(() => one.Data.Rows[0][0] = "Amy");
+            _host.Click("saveBarButtonItem");
+            Assert.Equal("Amy", names(first));
+
+            _host.AnswerFile(copy);
+            _host.Click("saveAsCopyBarButtonItem");
+            Assert.Equal("Amy", names(copy));
+            Assert.Equal(first, _host.Run(() => one.Filename));
+
+            IWorksheet two = _host.Run(() => _host.MainForm.NewSheet(Table("Bob")));
+            _host.Run(() => two.SaveAs(second));
+            _host.Run(() => { one.Data.Rows[0][0] = "Ava"; two.Data.Rows[0][0] = "Ben"; });
+            _host.Click("saveAllBarButtonItem");
+            Assert.Equal(new[] { "Ava", "Ben" }, new[] { names(first), names(second) });
+
+            _host.CloseAllSheets();
+            RecentFile recent = _host.Run(() => Worksheet.RecentFiles.First(f => f.FileName == first));
+            _host.Run(() => _host.Call("recentFilesControl_RecentFileSelected", recent, EventArgs.Empty));
+            Assert.Equal(first, _host.Run(() => _host.MainForm.ActiveWorksheet.Filename));
+        }
+
+        [Fact]
+        public void CommentsPanelShowsTheActiveSheetsCommentsAndTheWelcomePanelOpensASheet()
+        {
+            var memo = (DevExpress.XtraEditors.MemoEdit)_host.GetField("commentsMemoEdit");
+            Assert.False(_host.Run(() => memo.Visible));
+            IWorksheet first = _host.NewSheet(Table("a"));
+            _host.Run(() => first.Comments = "about the first");
+            IWorksheet second = _host.NewSheet(Table("b"));
+            _host.Run(() => second.Comments = "about the second");
+            _host.Run(() => ((Form)first).Activate());
+            _host.Pump();
+            Assert.Equal("about the first", _host.Run(() => memo.Text));
+            _host.Run(() => ((Form)second).Activate());
+            _host.Pump();
+            Assert.Equal("about the second", _host.Run(() => memo.Text));
+
+            _host.CloseAllSheets();
+            var welcome = (WelcomeUserControl)_host.GetField("welcomeUserControl");
+            _host.Run(() => _host.Call("ShowWelcomeForm"));
+            _host.Run(() =>
+            {
+                var blank = ProgramHost.Find<DevExpress.XtraEditors.XtraScrollableControl>(_host.MainForm, "newWorksheetXtraScrollableControl").Controls.Cast<Control>().Single(c => (string)c.Tag == "");
+                welcome.GetType().GetMethod("newFromTemplate_LabelClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(welcome, new object[] { blank, EventArgs.Empty });
+            });
+            Assert.Single(SheetTitles());
+        }
+
+        [Fact]
         public void CloseCommandsCloseTheSheetsTheyName()
         {
             IWorksheet first = _host.NewSheet(Table("a"));
