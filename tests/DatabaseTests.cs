@@ -180,10 +180,7 @@ namespace SyneLia.DataTools.Tests
             return provider == "MySQL" ? _servers.MariaDb : _servers.Postgres;
         }
 
-        private static void Click(Control button)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
-        }
+        private static void Click(Control button) { ProgramHost.RaiseClick(button); }
 
         /// <summary>Closes the dialog with Cancel (a posted WM_CLOSE as well: the exception dialog's web view can leave the flag unseen).</summary>
         private static void Cancel(Form dialog)
@@ -192,24 +189,19 @@ namespace SyneLia.DataTools.Tests
             dialog.BeginInvoke((MethodInvoker)(() => { if (dialog.Visible) dialog.Close(); }));
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         /// <summary>Answers the builder dialog with the connection string and the name dialog with the name, as the user types them.</summary>
         private void AnswerNewConnection(string name, string connectionString)
         {
-            _host.Answer<ConnectionNameEditorDialog>(d => { Field<Control>(d, "nameTextEdit").Text = name; Click(Field<Control>(d, "okSimpleButton")); });
+            _host.Answer<ConnectionNameEditorDialog>(d => { ProgramHost.Field<Control>(d, "nameTextEdit").Text = name; Click(ProgramHost.Field<Control>(d, "okSimpleButton")); });
             _host.Answer<DbConnectionBuilderDialog>(d => { d.SetInitialConnectionString(connectionString); d.DialogResult = DialogResult.OK; });
         }
 
         /// <summary>Clicks New, then focuses the new connection (the grid keeps the row it had) and clicks Test.</summary>
         private static void NewAndTest(ConnectionStringDialog d, string name)
         {
-            Click(Field<Control>(d, "newSimpleButton"));
+            Click(ProgramHost.Field<Control>(d, "newSimpleButton"));
             d.FocusedConnectionString = d.ConnectionStringContainer[d.SelectedDataProvider.UniqueName].ConnectionStrings.Single(c => c.Name == name);
-            Click(Field<Control>(d, "testSimpleButton"));
+            Click(ProgramHost.Field<Control>(d, "testSimpleButton"));
         }
 
         private string[][] SheetRows(string title)
@@ -229,17 +221,17 @@ namespace SyneLia.DataTools.Tests
             _host.Answer<ConnectionStringDialog>(d =>
             {
                 NewAndTest(d, name);
-                ProgramHost.Later(d, () => Click(Field<Control>(d, "selectSimpleButton")));
+                ProgramHost.Later(d, () => Click(ProgramHost.Field<Control>(d, "selectSimpleButton")));
             });
             string[] listed = null;
             _host.Answer<DirectImportDialog>(d =>
             {
-                var list = Field<CheckedListBox>(d, "objectsCheckedListBox");
+                var list = ProgramHost.Field<CheckedListBox>(d, "objectsCheckedListBox");
                 listed = list.Items.Cast<object>().Select(i => i.ToString()).ToArray();
                 for (int i = 0; i < list.Items.Count; i++)
                     if (list.Items[i].ToString().EndsWith("customers") || list.Items[i].ToString().EndsWith("orders")) list.SetItemChecked(i, true);
                 d.UpdateContexts();
-                Click(Field<Control>(d, "okSimpleButton"));
+                Click(ProgramHost.Field<Control>(d, "okSimpleButton"));
             });
 
             _host.Click(provider);
@@ -256,11 +248,11 @@ namespace SyneLia.DataTools.Tests
 
             // The query builder picks the connection just saved (the dialog shows the last choice).
             const string query = "SELECT c.name, SUM(o.amount) AS total FROM customers c JOIN orders o ON o.customer_id = c.id GROUP BY c.name ORDER BY c.name";
-            _host.Answer<ConnectionStringDialog>(d => Click(Field<Control>(d, "selectSimpleButton")));
+            _host.Answer<ConnectionStringDialog>(d => Click(ProgramHost.Field<Control>(d, "selectSimpleButton")));
             _host.Answer<QueryBuilderForm>(d =>
             {
-                Field<TextBox>(d, "queryTextBox").Text = query;
-                Click(Field<Control>(d, "okSimpleButton"));
+                ProgramHost.Field<TextBox>(d, "queryTextBox").Text = query;
+                Click(ProgramHost.Field<Control>(d, "okSimpleButton"));
             });
             _host.Click("DataTools.DataQueryBuilder.Importer");
 
@@ -288,7 +280,7 @@ namespace SyneLia.DataTools.Tests
             string[] providers = null, placeholders = null;
             _host.Answer<ConnectionStringDialog>(d =>
             {
-                NavBarItem[] items = Field<NavBarGroup>(d, "navBarGroup").ItemLinks.Cast<NavBarItemLink>().Select(l => l.Item).ToArray();
+                NavBarItem[] items = ProgramHost.Field<NavBarGroup>(d, "navBarGroup").ItemLinks.Cast<NavBarItemLink>().Select(l => l.Item).ToArray();
                 providers = items.Where(i => i.Tag is IDataSourceProvider).Select(i => i.Caption).ToArray();
                 placeholders = items.Where(i => i.Tag is IDataSourceProviderPlaceholder).Select(i => i.Caption).ToArray();
                 d.DialogResult = DialogResult.Cancel;

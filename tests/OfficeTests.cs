@@ -37,11 +37,6 @@ namespace SyneLia.DataTools.Tests
             Directory.Delete(_dir, true);
         }
 
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
         private static DataTable People()
         {
             var table = new DataTable("People");
@@ -154,12 +149,12 @@ namespace SyneLia.DataTools.Tests
             File.WriteAllText(Path.Combine(_dir, "c.csv"), "");
             _host.Answer<FileSystemImporterDialog>(dialog =>
             {
-                Field<ButtonEdit>(dialog, "folderButtonEdit").Text = _dir;
-                Field<CheckEdit>(dialog, "includeSubdirectoriesCheckEdit").Checked = true;
-                Field<TextEdit>(dialog, "searchMaskTextEdit").Text = "*.txt";
-                Field<CheckEdit>(dialog, "extendedPropertiesCheckEdit").Checked = true;
+                ProgramHost.Field<ButtonEdit>(dialog, "folderButtonEdit").Text = _dir;
+                ProgramHost.Field<CheckEdit>(dialog, "includeSubdirectoriesCheckEdit").Checked = true;
+                ProgramHost.Field<TextEdit>(dialog, "searchMaskTextEdit").Text = "*.txt";
+                ProgramHost.Field<CheckEdit>(dialog, "extendedPropertiesCheckEdit").Checked = true;
                 _host.AnswerMessage(DialogResult.Yes);
-                ProgramHost.Later(dialog, () => Field<SimpleButton>(dialog, "okSimpleButton").PerformClick());
+                ProgramHost.Later(dialog, () => ProgramHost.Field<SimpleButton>(dialog, "okSimpleButton").PerformClick());
             });
             DataTable files = Import("Network.FileSystem.Import");
 
@@ -184,9 +179,9 @@ namespace SyneLia.DataTools.Tests
                 EventLog.WriteEntry("OfficeTests", "Disk\r\nfull", EventLogEntryType.Warning, 7);
                 _host.Answer<EventLogImporterDialog>(dialog =>
                 {
-                    var logs = Field<ListBoxControl>(dialog, "eventLogListBoxControl");
+                    var logs = ProgramHost.Field<ListBoxControl>(dialog, "eventLogListBoxControl");
                     logs.SelectedItem = "Application";
-                    Field<SimpleButton>(dialog, "okSimpleButton").PerformClick();
+                    ProgramHost.Field<SimpleButton>(dialog, "okSimpleButton").PerformClick();
                 });
                 DataTable entries = Import("Network.EventLog.Import");
 
@@ -211,13 +206,13 @@ namespace SyneLia.DataTools.Tests
             SpreadsheetService.Add("ann@example.org", "secret", spreadsheet);
             _host.Answer<GoogleSpreadsheetImporterDialog>(dialog =>
             {
-                Field<GoogleDocs.GoogleLoginUserControl>(dialog, "loginUserControl").Controls.Cast<Control>().Single(c => c.Name == "userNameTextEdit").Text = "ann@example.org";
-                Field<GoogleDocs.GoogleLoginUserControl>(dialog, "loginUserControl").Controls.Cast<Control>().Single(c => c.Name == "passwordTextEdit").Text = "secret";
-                Field<SimpleButton>(dialog, "signInSimpleButton").PerformClick();
-                var worksheets = Field<CheckedListBoxControl>(dialog, "worksheetsCheckedListBoxControl");
+                ProgramHost.Field<GoogleDocs.GoogleLoginUserControl>(dialog, "loginUserControl").Controls.Cast<Control>().Single(c => c.Name == "userNameTextEdit").Text = "ann@example.org";
+                ProgramHost.Field<GoogleDocs.GoogleLoginUserControl>(dialog, "loginUserControl").Controls.Cast<Control>().Single(c => c.Name == "passwordTextEdit").Text = "secret";
+                ProgramHost.Field<SimpleButton>(dialog, "signInSimpleButton").PerformClick();
+                var worksheets = ProgramHost.Field<CheckedListBoxControl>(dialog, "worksheetsCheckedListBoxControl");
                 Assert.Equal(new[] { "Budget - People", "Budget - Empty" }, worksheets.Items.Select(i => i.ToString()));
                 worksheets.SetItemChecked(0, true);
-                Field<SimpleButton>(dialog, "okSimpleButton").PerformClick();
+                ProgramHost.Field<SimpleButton>(dialog, "okSimpleButton").PerformClick();
             });
             DataTable imported = Import("DataTools.GoogleDocs.SpreadsheetImporter");
 
@@ -260,14 +255,14 @@ namespace SyneLia.DataTools.Tests
             var messages = new System.Collections.Generic.List<string>();
             _host.Answer<FileSystemImporterDialog>(dialog =>
             {
-                Field<ButtonEdit>(dialog, "folderButtonEdit").Text = Path.Combine(_dir, "missing");
-                ProgramHost.Later(dialog, () => { Field<SimpleButton>(dialog, "okSimpleButton").PerformClick(); dialog.DialogResult = DialogResult.Cancel; });
+                ProgramHost.Field<ButtonEdit>(dialog, "folderButtonEdit").Text = Path.Combine(_dir, "missing");
+                ProgramHost.Later(dialog, () => { ProgramHost.Field<SimpleButton>(dialog, "okSimpleButton").PerformClick(); dialog.DialogResult = DialogResult.Cancel; });
             });
             _host.AnswerMessage(DialogResult.OK, messages.Add);
             Assert.Null(Import("Network.FileSystem.Import"));
 
             _host.Answer<EventLogImporterDialog>(dialog =>
-                ProgramHost.Later(dialog, () => { Field<SimpleButton>(dialog, "okSimpleButton").PerformClick(); dialog.DialogResult = DialogResult.Cancel; }));
+                ProgramHost.Later(dialog, () => { ProgramHost.Field<SimpleButton>(dialog, "okSimpleButton").PerformClick(); dialog.DialogResult = DialogResult.Cancel; }));
             _host.AnswerMessage(DialogResult.OK, messages.Add);
             Assert.Null(Import("Network.EventLog.Import"));
 
@@ -275,14 +270,14 @@ namespace SyneLia.DataTools.Tests
             int listed = -1;
             _host.Answer<GoogleSpreadsheetImporterDialog>(dialog =>
             {
-                var login = Field<GoogleDocs.GoogleLoginUserControl>(dialog, "loginUserControl");
+                var login = ProgramHost.Field<GoogleDocs.GoogleLoginUserControl>(dialog, "loginUserControl");
                 login.Controls.Cast<Control>().Single(c => c.Name == "userNameTextEdit").Text = "bob@example.org";
                 login.Controls.Cast<Control>().Single(c => c.Name == "passwordTextEdit").Text = "wrong";
                 ProgramHost.Later(dialog, () =>
                 {
-                    Field<SimpleButton>(dialog, "signInSimpleButton").PerformClick();
-                    listed = Field<CheckedListBoxControl>(dialog, "worksheetsCheckedListBoxControl").Items.Count;
-                    Field<SimpleButton>(dialog, "okSimpleButton").PerformClick();
+                    ProgramHost.Field<SimpleButton>(dialog, "signInSimpleButton").PerformClick();
+                    listed = ProgramHost.Field<CheckedListBoxControl>(dialog, "worksheetsCheckedListBoxControl").Items.Count;
+                    ProgramHost.Field<SimpleButton>(dialog, "okSimpleButton").PerformClick();
                     dialog.DialogResult = DialogResult.Cancel;
                 });
             });

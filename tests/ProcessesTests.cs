@@ -81,22 +81,11 @@ namespace SyneLia.DataTools.Tests
 
         private int[][] SelectedCells(IWorksheet ws) { return _host.Run(() => ws.SelectedCells.Select(c => new[] { c.RowHandle, c.Column.Ordinal }).OrderBy(c => c[0]).ThenBy(c => c[1]).ToArray()); }
 
-        /// <summary>A designer field (control, bar item) of a form.</summary>
-        private static T Field<T>(object form, string name) where T : class
-        {
-            for (Type t = form.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(form);
-            }
-            throw new MissingFieldException(form.GetType().Name, name);
-        }
+        private static void Ok(Form form) { ProgramHost.Field<SimpleButton>(form, "okSimpleButton").PerformClick(); }
 
-        private static void Ok(Form form) { Field<SimpleButton>(form, "okSimpleButton").PerformClick(); }
+        private void AnswerInteger(int value) { _host.Answer<IntegerInputDialog>(f => { ProgramHost.Field<SpinEdit>(f, "valueSpinEdit").Value = value; Ok(f); }); }
 
-        private void AnswerInteger(int value) { _host.Answer<IntegerInputDialog>(f => { Field<SpinEdit>(f, "valueSpinEdit").Value = value; Ok(f); }); }
-
-        private void AnswerString(string value) { _host.Answer<StringInputDialog>(f => { Field<TextEdit>(f, "valueTextEdit").Text = value; Ok(f); }); }
+        private void AnswerString(string value) { _host.Answer<StringInputDialog>(f => { ProgramHost.Field<TextEdit>(f, "valueTextEdit").Text = value; Ok(f); }); }
 
         private void Done()
         {
@@ -188,8 +177,8 @@ namespace SyneLia.DataTools.Tests
             Select(ws, new[] { 0, 0 }, new[] { 1, 0 }, new[] { 2, 0 });
             _host.Answer<SubstringDialog>(f =>
             {
-                Field<SpinEdit>(f, "startPositionSpinEdit").Value = 3;
-                Field<SpinEdit>(f, "charactersToTakeSpinEdit").Value = 2;
+                ProgramHost.Field<SpinEdit>(f, "startPositionSpinEdit").Value = 3;
+                ProgramHost.Field<SpinEdit>(f, "charactersToTakeSpinEdit").Value = 2;
                 Ok(f);
             });
             Press("BasicOperations.Trimming.Substring");
@@ -221,9 +210,9 @@ namespace SyneLia.DataTools.Tests
             Select(ws, new[] { 0, 0 }, new[] { 1, 0 });
             _host.Answer<EnquoteOptionsDialog>(f =>
             {
-                Field<ComboBoxEdit>(f, "leftComboBoxEdit").Text = "\"";
-                Field<ComboBoxEdit>(f, "rightComboBoxEdit").Text = "\"";
-                Field<CheckEdit>(f, "dontDoubleQuoteCheckEdit").Checked = true;
+                ProgramHost.Field<ComboBoxEdit>(f, "leftComboBoxEdit").Text = "\"";
+                ProgramHost.Field<ComboBoxEdit>(f, "rightComboBoxEdit").Text = "\"";
+                ProgramHost.Field<CheckEdit>(f, "dontDoubleQuoteCheckEdit").Checked = true;
                 Ok(f);
             });
             Press("BasicOperations.Padding.Enquote");
@@ -296,7 +285,7 @@ namespace SyneLia.DataTools.Tests
         {
             IWorksheet ws = Sheet(new[] { "A", "B", "C" }, new[] { "a fairly long text in a cell", "b", "c" });
             _host.Run(() => { ws.MainView.Columns["A"].Width = 20; ws.MainView.Columns["B"].GroupIndex = 0; });
-            _host.Run(() => Field<BarItem>(ws, "bestFitBarButtonItem").PerformClick());
+            _host.Run(() => ProgramHost.Field<BarItem>(ws, "bestFitBarButtonItem").PerformClick());
             Assert.True(_host.Run(() => ws.MainView.Columns["A"].Width) > 20);
 
             Press("DataTools.View.GroupsAndLayout.FixFirstAndLast");
@@ -350,8 +339,8 @@ namespace SyneLia.DataTools.Tests
             IWorksheet ws = Sheet(new[] { "D1", "D2" }, new[] { "2020-01-02", "2020-01-01" }, new[] { "2020-01-02", "2020-01-02" }, new[] { "2020-01-02", "2021-05-05" }, new[] { "not a date", "2020-01-01" });
             _host.Answer<CompareDatesDialog>(f =>
             {
-                Field<ComboBoxEdit>(f, "dateColumn1ComboBoxEdit").SelectedIndex = 0;
-                Field<ComboBoxEdit>(f, "dateColumn2ComboBoxEdit").SelectedIndex = 1;
+                ProgramHost.Field<ComboBoxEdit>(f, "dateColumn1ComboBoxEdit").SelectedIndex = 0;
+                ProgramHost.Field<ComboBoxEdit>(f, "dateColumn2ComboBoxEdit").SelectedIndex = 1;
                 Ok(f);
             });
             Press("OtherOperations.DateCalculations.CompareDates");
@@ -369,15 +358,15 @@ namespace SyneLia.DataTools.Tests
             // The clicks are posted, so the message boxes they open are answered outside this answer.
             _host.Answer<DataEntryForm>(f => f.BeginInvoke((MethodInvoker)(() =>
             {
-                Field<BarItem>(f, "lastBarButtonItem").PerformClick();
-                Field<BarItem>(f, "deleteBarButtonItem").PerformClick();   // answered No: kept
-                Field<BarItem>(f, "deleteBarButtonItem").PerformClick();   // answered Yes: a1 goes
-                Field<BarItem>(f, "newBarButtonItem").PerformClick();
+                ProgramHost.Field<BarItem>(f, "lastBarButtonItem").PerformClick();
+                ProgramHost.Field<BarItem>(f, "deleteBarButtonItem").PerformClick();   // answered No: kept
+                ProgramHost.Field<BarItem>(f, "deleteBarButtonItem").PerformClick();   // answered Yes: a1 goes
+                ProgramHost.Field<BarItem>(f, "newBarButtonItem").PerformClick();
                 var a = (TextEdit)f.Controls.Find("A", true).Single();
                 a.Text = "new";
                 a.DataBindings["Text"].WriteValue();   // as leaving the box does
-                Field<BindingSource>(f, "bindingSource").EndEdit();
-                Field<BarItem>(f, "closeBarButtonItem").PerformClick();
+                ProgramHost.Field<BindingSource>(f, "bindingSource").EndEdit();
+                ProgramHost.Field<BarItem>(f, "closeBarButtonItem").PerformClick();
             })));
             Press("DataTools.Editing.DataEntryForm");
             _host.Pump(200);

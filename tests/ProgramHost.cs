@@ -156,6 +156,17 @@ namespace SyneLia.DataTools.Tests
         /// <summary>The control of that name anywhere on the form.</summary>
         public static T Find<T>(Form form, string name) where T : Control { return (T)form.Controls.Find(name, true).Single(); }
 
+        /// <summary>A field of a form, control or panel (its designer controls and bar items), looked up through its base types.</summary>
+        public static T Field<T>(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
         /// <summary>Runs the steps later from the dialog's own message loop (after the answer has returned), so the windows they open are answered too.</summary>
         public static void Later(Form form, Action steps) { form.BeginInvoke((MethodInvoker)(() => steps())); }
 
@@ -333,8 +344,14 @@ namespace SyneLia.DataTools.Tests
         public void ClickButton(string field)
         {
             var button = (Control)GetField(field);
-            Run(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty }));
+            Run(() => RaiseClick(button));
             Pump(50);
+        }
+
+        /// <summary>Raises a control's Click (on the calling thread), even where PerformClick would not, e.g. a hidden menu's button.</summary>
+        public static void RaiseClick(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
 
         public void Dispose()

@@ -53,16 +53,6 @@ namespace SyneLia.DataTools.Tests
             return string.Join(" ", sheet.Data.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
         }
 
-        private static T Get<T>(object form, string field)
-        {
-            for (Type t = form.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(form);
-            }
-            throw new MissingFieldException(form.GetType().Name, field);
-        }
-
         /// <summary>
         /// Works the next dialog of type T as the user would. The script runs once the dialog is up
         /// (posted to its message loop), so that windows it opens in turn are answered too; a failure
@@ -138,7 +128,7 @@ namespace SyneLia.DataTools.Tests
             // By column B alone "X,y" repeats "x,y" and moves to a new sheet.
             Script<DuplicateRowColumnSelectorDialog>(d =>
             {
-                Get<ColumnSelectorControl>(d, "columnSelectorControl").SelectedColumns = new[] { sheet.Data.Columns["B"] };
+                ProgramHost.Field<ColumnSelectorControl>(d, "columnSelectorControl").SelectedColumns = new[] { sheet.Data.Columns["B"] };
                 d.DialogResult = DialogResult.OK;
             });
             Message(DialogResult.Yes);
@@ -161,18 +151,18 @@ namespace SyneLia.DataTools.Tests
             _host.Run(() => alone.MakeActive());
             Script<VLookupDialog>(d =>
             {
-                Choose(Get<ComboBoxEdit>(d, "keyFieldComboBoxEdit"), "Key");
-                Get<ComboBoxEdit>(d, "sourceWorksheetComboBoxEdit").SelectedItem = source;
-                var sourceKey = Get<ComboBoxEdit>(d, "sourceKeyFieldComboBoxEdit");
+                Choose(ProgramHost.Field<ComboBoxEdit>(d, "keyFieldComboBoxEdit"), "Key");
+                ProgramHost.Field<ComboBoxEdit>(d, "sourceWorksheetComboBoxEdit").SelectedItem = source;
+                var sourceKey = ProgramHost.Field<ComboBoxEdit>(d, "sourceKeyFieldComboBoxEdit");
                 typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sourceKey, new object[] { EventArgs.Empty });
                 Choose(sourceKey, "Code");
-                Choose(Get<ComboBoxEdit>(d, "sourceFieldComboBoxEdit"), "Price");
+                Choose(ProgramHost.Field<ComboBoxEdit>(d, "sourceFieldComboBoxEdit"), "Price");
                 // The key column cannot be filled from the lookup.
-                Choose(Get<ComboBoxEdit>(d, "destinationFieldComboBoxEdit"), "Key");
-                Get<SimpleButton>(d, "addMapSimpleButton").PerformClick();
-                Choose(Get<ComboBoxEdit>(d, "destinationFieldComboBoxEdit"), "Price");
-                Get<SimpleButton>(d, "addMapSimpleButton").PerformClick();
-                Get<SimpleButton>(d, "okSimpleButton").PerformClick();
+                Choose(ProgramHost.Field<ComboBoxEdit>(d, "destinationFieldComboBoxEdit"), "Key");
+                ProgramHost.Field<SimpleButton>(d, "addMapSimpleButton").PerformClick();
+                Choose(ProgramHost.Field<ComboBoxEdit>(d, "destinationFieldComboBoxEdit"), "Price");
+                ProgramHost.Field<SimpleButton>(d, "addMapSimpleButton").PerformClick();
+                ProgramHost.Field<SimpleButton>(d, "okSimpleButton").PerformClick();
             });
             Message();
             Click("DataTools.Queries.Functions.VLookup");
@@ -191,12 +181,12 @@ namespace SyneLia.DataTools.Tests
             Assert.Same(sheet, _host.MainForm.ActiveWorksheet);
 
             // More rows asked for than the sheet has: all of them.
-            Script<IntegerInputDialog>(d => { Get<SpinEdit>(d, "valueSpinEdit").Value = 9; Get<SimpleButton>(d, "okSimpleButton").PerformClick(); });
+            Script<IntegerInputDialog>(d => { ProgramHost.Field<SpinEdit>(d, "valueSpinEdit").Value = 9; ProgramHost.Field<SimpleButton>(d, "okSimpleButton").PerformClick(); });
             Click("DataTools.Subsets.TopNRows");
             Assert.Equal("x y x z", Rows(_host.MainForm.ActiveWorksheet));
 
             _host.Run(() => sheet.MakeActive());
-            Script<IntegerInputDialog>(d => { Get<SpinEdit>(d, "valueSpinEdit").Value = 2; Get<SimpleButton>(d, "okSimpleButton").PerformClick(); });
+            Script<IntegerInputDialog>(d => { ProgramHost.Field<SpinEdit>(d, "valueSpinEdit").Value = 2; ProgramHost.Field<SimpleButton>(d, "okSimpleButton").PerformClick(); });
             Click("DataTools.Subsets.BottomNRows");
             Assert.Equal("x z", Rows(_host.MainForm.ActiveWorksheet));
         }
@@ -217,7 +207,7 @@ namespace SyneLia.DataTools.Tests
             Script<FilterDialog>(d =>
             {
                 _host.AnswerFile(file);
-                Get<SimpleButton>(d, "loadSimpleButton").PerformClick();
+                ProgramHost.Field<SimpleButton>(d, "loadSimpleButton").PerformClick();
                 Assert.True("[A] = 'x'" == d.FilterString.Trim(), d.FilterString + "/" + string.Join(";", _host.Unanswered) + _host.PendingAnswers);
                 d.DialogResult = DialogResult.OK;
             });
@@ -239,12 +229,12 @@ namespace SyneLia.DataTools.Tests
             IWorksheet sheet = _host.NewSheet(Table("When", "31/12/2020", "not a date"));
             Script<RecognizeDatesDialog>(d =>
             {
-                Assert.Equal("You must select a source column.", Press(Get<SimpleButton>(d, "okSimpleButton")));
-                Choose(Get<ComboBoxEdit>(d, "sourceColumnComboBoxEdit"), "When");
-                Get<ComboBoxEdit>(d, "sourceCultureComboBoxEdit").SelectedItem = Get<ComboBoxEdit>(d, "sourceCultureComboBoxEdit").Properties.Items.Cast<CultureHelper>().First(c => c.Culture.Name == "en-GB");
-                Get<ComboBoxEdit>(d, "destinationCultureComboBoxEdit").SelectedItem = Get<ComboBoxEdit>(d, "destinationCultureComboBoxEdit").Properties.Items.Cast<CultureHelper>().First(c => c.Culture.Name == "en-US");
-                Get<ComboBoxEdit>(d, "outputFormatComboBoxEdit").Text = "yyyy-MM-dd";
-                Get<SimpleButton>(d, "okSimpleButton").PerformClick();
+                Assert.Equal("You must select a source column.", Press(ProgramHost.Field<SimpleButton>(d, "okSimpleButton")));
+                Choose(ProgramHost.Field<ComboBoxEdit>(d, "sourceColumnComboBoxEdit"), "When");
+                ProgramHost.Field<ComboBoxEdit>(d, "sourceCultureComboBoxEdit").SelectedItem = ProgramHost.Field<ComboBoxEdit>(d, "sourceCultureComboBoxEdit").Properties.Items.Cast<CultureHelper>().First(c => c.Culture.Name == "en-GB");
+                ProgramHost.Field<ComboBoxEdit>(d, "destinationCultureComboBoxEdit").SelectedItem = ProgramHost.Field<ComboBoxEdit>(d, "destinationCultureComboBoxEdit").Properties.Items.Cast<CultureHelper>().First(c => c.Culture.Name == "en-US");
+                ProgramHost.Field<ComboBoxEdit>(d, "outputFormatComboBoxEdit").Text = "yyyy-MM-dd";
+                ProgramHost.Field<SimpleButton>(d, "okSimpleButton").PerformClick();
             });
             Click("DataTools.Recognition.Dates");
             DataColumn made = sheet.Data.Columns[1];
@@ -259,11 +249,11 @@ namespace SyneLia.DataTools.Tests
             IWorksheet sheet = _host.NewSheet(Table("N", "1234.567", "0", "abc"));
             Script<RecognizeNumbersDialog>(d =>
             {
-                Get<ComboBoxEdit>(d, "sourceColumnComboBoxEdit").SelectedItem = null;
-                Assert.Equal("You must select a source column.", Press(Get<SimpleButton>(d, "okSimpleButton")));
-                Choose(Get<ComboBoxEdit>(d, "sourceColumnComboBoxEdit"), "N");
-                Get<TextEdit>(d, "prefixTextEdit").Text = "£";
-                Get<SimpleButton>(d, "okSimpleButton").PerformClick();
+                ProgramHost.Field<ComboBoxEdit>(d, "sourceColumnComboBoxEdit").SelectedItem = null;
+                Assert.Equal("You must select a source column.", Press(ProgramHost.Field<SimpleButton>(d, "okSimpleButton")));
+                Choose(ProgramHost.Field<ComboBoxEdit>(d, "sourceColumnComboBoxEdit"), "N");
+                ProgramHost.Field<TextEdit>(d, "prefixTextEdit").Text = "£";
+                ProgramHost.Field<SimpleButton>(d, "okSimpleButton").PerformClick();
             });
             Click("DataTools.Recognition.RecognizeNumbers");
             Assert.Equal("£1,234.57 £0 ", string.Join(" ", sheet.Data.Rows.Cast<DataRow>().Select(r => r[1])));
@@ -276,10 +266,10 @@ namespace SyneLia.DataTools.Tests
             IWorksheet sheet = _host.NewSheet(Table("Sort", "010203", "12-34-56", "12345"));
             Script<RecognizeUKBankSortCodesDialog>(d =>
             {
-                Get<ComboBoxEdit>(d, "sourceColumnComboBoxEdit").SelectedItem = null;
-                Assert.Equal("You must select a source column.", Press(Get<SimpleButton>(d, "okSimpleButton")));
-                Choose(Get<ComboBoxEdit>(d, "sourceColumnComboBoxEdit"), "Sort");
-                Get<SimpleButton>(d, "okSimpleButton").PerformClick();
+                ProgramHost.Field<ComboBoxEdit>(d, "sourceColumnComboBoxEdit").SelectedItem = null;
+                Assert.Equal("You must select a source column.", Press(ProgramHost.Field<SimpleButton>(d, "okSimpleButton")));
+                Choose(ProgramHost.Field<ComboBoxEdit>(d, "sourceColumnComboBoxEdit"), "Sort");
+                ProgramHost.Field<SimpleButton>(d, "okSimpleButton").PerformClick();
             });
             Click("DataTools.Recognition.UK.BankSortCodes");
             Assert.Equal("01-02-03 12-34-56 12345", Rows(sheet));
@@ -294,11 +284,11 @@ namespace SyneLia.DataTools.Tests
             Script<SplitFullNameDialog>(d =>
             {
                 foreach (string c in new[] { "title", "firstName", "middleNames", "lastName" })
-                    Choose(Get<ComboBoxEdit>(d, c + "ColumnComboBoxEdit"), "<Ignore>");
-                Assert.Equal("You must specify at least one output column.", Press(Get<SimpleButton>(d, "okSimpleButton")));
-                Choose(Get<ComboBoxEdit>(d, "firstNameColumnComboBoxEdit"), "Create New Column...");
-                Choose(Get<ComboBoxEdit>(d, "lastNameColumnComboBoxEdit"), "Create New Column...");
-                Get<SimpleButton>(d, "okSimpleButton").PerformClick();
+                    Choose(ProgramHost.Field<ComboBoxEdit>(d, c + "ColumnComboBoxEdit"), "<Ignore>");
+                Assert.Equal("You must specify at least one output column.", Press(ProgramHost.Field<SimpleButton>(d, "okSimpleButton")));
+                Choose(ProgramHost.Field<ComboBoxEdit>(d, "firstNameColumnComboBoxEdit"), "Create New Column...");
+                Choose(ProgramHost.Field<ComboBoxEdit>(d, "lastNameColumnComboBoxEdit"), "Create New Column...");
+                ProgramHost.Field<SimpleButton>(d, "okSimpleButton").PerformClick();
             });
             Click("DataTools.Recognition.PeoplesNames.Split");
             Assert.Equal("Mr Bob David Smith,Bob,Smith", Rows(sheet));
@@ -311,12 +301,12 @@ namespace SyneLia.DataTools.Tests
             _host.Run(() => sheet.SelectRows(sheet.Data.Rows.Cast<DataRow>().ToArray()));
             Script<ReformatFullNameDialog>(d =>
             {
-                Choose(Get<ComboBoxEdit>(d, "sourceColumnComboBoxEdit"), "Name");
-                Choose(Get<ComboBoxEdit>(d, "destinationColumnComboBoxEdit"), "<Ignore>");
-                Assert.Equal("You must specify an output column.", Press(Get<SimpleButton>(d, "okSimpleButton")));
-                Choose(Get<ComboBoxEdit>(d, "destinationColumnComboBoxEdit"), "Name");
-                Choose(Get<ComboBoxEdit>(d, "formatComboBoxEdit"), "Mr Smith, Bob D");
-                Get<SimpleButton>(d, "okSimpleButton").PerformClick();
+                Choose(ProgramHost.Field<ComboBoxEdit>(d, "sourceColumnComboBoxEdit"), "Name");
+                Choose(ProgramHost.Field<ComboBoxEdit>(d, "destinationColumnComboBoxEdit"), "<Ignore>");
+                Assert.Equal("You must specify an output column.", Press(ProgramHost.Field<SimpleButton>(d, "okSimpleButton")));
+                Choose(ProgramHost.Field<ComboBoxEdit>(d, "destinationColumnComboBoxEdit"), "Name");
+                Choose(ProgramHost.Field<ComboBoxEdit>(d, "formatComboBoxEdit"), "Mr Smith, Bob D");
+                ProgramHost.Field<SimpleButton>(d, "okSimpleButton").PerformClick();
             });
             Click("DataTools.Recognition.PeoplesNames.Reformat");
             Assert.Equal("Mr Smith, Bob D", Rows(sheet));
@@ -331,19 +321,19 @@ namespace SyneLia.DataTools.Tests
             {
                 foreach (var (name, values) in new[] { ("Positive", "yes\r\ny"), ("Negative", "no\r\nn") })
                 {
-                    _host.Answer<StringInputDialog>(i => { Get<TextEdit>(i, "valueTextEdit").Text = name; Get<SimpleButton>(i, "okSimpleButton").PerformClick(); });
-                    Get<SimpleButton>(d, "addSimpleButton").PerformClick();
-                    Get<ListBoxControl>(d, "translateToListBoxControl").SelectedIndex = d.Categories.Length - 1;
-                    var memo = Get<MemoEdit>(d, "translateFromMemoEdit");
+                    _host.Answer<StringInputDialog>(i => { ProgramHost.Field<TextEdit>(i, "valueTextEdit").Text = name; ProgramHost.Field<SimpleButton>(i, "okSimpleButton").PerformClick(); });
+                    ProgramHost.Field<SimpleButton>(d, "addSimpleButton").PerformClick();
+                    ProgramHost.Field<ListBoxControl>(d, "translateToListBoxControl").SelectedIndex = d.Categories.Length - 1;
+                    var memo = ProgramHost.Field<MemoEdit>(d, "translateFromMemoEdit");
                     memo.Text = values;
                     typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(memo, new object[] { EventArgs.Empty });
                 }
                 d.IgnoreCase = d.Trim = true;
                 d.BlankMode = Category.BlankHandlingModeEnum.ReplaceWithCategory;
-                Assert.Equal("You must specify a category to replace blanks with.", Press(Get<SimpleButton>(d, "okSimpleButton")));
+                Assert.Equal("You must specify a category to replace blanks with.", Press(ProgramHost.Field<SimpleButton>(d, "okSimpleButton")));
                 d.BlankMode = Category.BlankHandlingModeEnum.LeaveBlank;
                 d.ErrorMode = Category.ErrorModeEnum.ReplaceWithError;
-                Get<SimpleButton>(d, "okSimpleButton").PerformClick();
+                ProgramHost.Field<SimpleButton>(d, "okSimpleButton").PerformClick();
             });
             Click("DataTools.Recognition.Categorizer");
             Assert.Equal("Positive Negative  ERROR", Rows(sheet));
@@ -356,17 +346,17 @@ namespace SyneLia.DataTools.Tests
             _host.Run(() => sheet.MainView.SelectAll());
             Script<RegexValidationDialog>(d =>
             {
-                var pattern = Get<MemoEdit>(d, "patternMemoEdit");
-                Get<MemoEdit>(d, "testPadMemoEdit").Text = "456";
+                var pattern = ProgramHost.Field<MemoEdit>(d, "patternMemoEdit");
+                ProgramHost.Field<MemoEdit>(d, "testPadMemoEdit").Text = "456";
                 pattern.Text = "^(\\d{3}$";
-                Assert.True(Get<LabelControl>(d, "errorLabelControl").Visible);
-                Assert.Equal("The regular expression you specified has some errors.", Press(Get<SimpleButton>(d, "okSimpleButton")));
+                Assert.True(ProgramHost.Field<LabelControl>(d, "errorLabelControl").Visible);
+                Assert.Equal("The regular expression you specified has some errors.", Press(ProgramHost.Field<SimpleButton>(d, "okSimpleButton")));
                 pattern.Text = "^\\d{3}$";
-                Assert.True(Get<LabelControl>(d, "matchLabelControl").Visible);
-                Assert.False(Get<LabelControl>(d, "noMatchLabelControl").Visible);
-                Get<ComboBoxEdit>(d, "notMatchedOptionsComboBoxEdit").SelectedIndex = 4;
-                Get<TextEdit>(d, "notMatchedOptionsTextEdit").Text = "bad";
-                Get<SimpleButton>(d, "okSimpleButton").PerformClick();
+                Assert.True(ProgramHost.Field<LabelControl>(d, "matchLabelControl").Visible);
+                Assert.False(ProgramHost.Field<LabelControl>(d, "noMatchLabelControl").Visible);
+                ProgramHost.Field<ComboBoxEdit>(d, "notMatchedOptionsComboBoxEdit").SelectedIndex = 4;
+                ProgramHost.Field<TextEdit>(d, "notMatchedOptionsTextEdit").Text = "bad";
+                ProgramHost.Field<SimpleButton>(d, "okSimpleButton").PerformClick();
             });
             Click("DataTools.Regex.Validation");
             Assert.Equal("123 bad", Rows(sheet));
@@ -387,20 +377,20 @@ namespace SyneLia.DataTools.Tests
             _host.Run(() => a.MakeActive());
             Script<RelationWizard>(w =>
             {
-                var wizard = Get<DevExpress.XtraWizard.WizardControl>(w, "wizardControl");
+                var wizard = ProgramHost.Field<DevExpress.XtraWizard.WizardControl>(w, "wizardControl");
                 wizard.Next();
                 // The same sheet for A and B is refused.
-                var sheetA = Get<ComboBoxEdit>(w, "worksheetAComboBoxEdit");
-                var sheetB = Get<ComboBoxEdit>(w, "worksheetBComboBoxEdit");
+                var sheetA = ProgramHost.Field<ComboBoxEdit>(w, "worksheetAComboBoxEdit");
+                var sheetB = ProgramHost.Field<ComboBoxEdit>(w, "worksheetBComboBoxEdit");
                 sheetA.SelectedItem = sheetB.SelectedItem = a;
                 _host.AnswerMessage(DialogResult.OK, text => _messages.Add(text));
                 wizard.Next();
                 Assert.Equal("You must select different worksheets.", _messages.Last());
                 (relation == "DataTools.Relations.BnotA" ? sheetA : sheetB).SelectedItem = b;
                 wizard.Next();
-                Get<CheckEdit>(w, "keyFieldMatchCheckEdit").Checked = true;
-                Choose(Get<ComboBoxEdit>(w, "worksheetAKeyFieldComboBoxEdit"), "K");
-                Choose(Get<ComboBoxEdit>(w, "worksheetBKeyFieldComboBoxEdit"), "K");
+                ProgramHost.Field<CheckEdit>(w, "keyFieldMatchCheckEdit").Checked = true;
+                Choose(ProgramHost.Field<ComboBoxEdit>(w, "worksheetAKeyFieldComboBoxEdit"), "K");
+                Choose(ProgramHost.Field<ComboBoxEdit>(w, "worksheetBKeyFieldComboBoxEdit"), "K");
                 wizard.Next();
                 wizard.Next();
             });

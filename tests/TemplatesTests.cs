@@ -32,19 +32,9 @@ namespace SyneLia.DataTools.Tests
         }
 
         #region Helpers
-        private static T F<T>(object owner, string name)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
-        }
+        private static void Press(object owner, string button) { ProgramHost.Field<IButtonControl>(owner, button).PerformClick(); }
 
-        private static void Press(object owner, string button) { F<IButtonControl>(owner, button).PerformClick(); }
-
-        private static void Item(object owner, string item) { F<BarItem>(owner, item).PerformClick(); }
+        private static void Item(object owner, string item) { ProgramHost.Field<BarItem>(owner, item).PerformClick(); }
 
         /// <summary>Drives a modal window from its own message loop (so the windows it opens are answered too).</summary>
         private void Drive<T>(Action<T> steps) where T : Form
@@ -58,7 +48,7 @@ namespace SyneLia.DataTools.Tests
 
         private void Input(string text)
         {
-            _host.Answer<StringInputDialog>(d => { F<TextEdit>(d, "valueTextEdit").Text = text; Press(d, "okSimpleButton"); });
+            _host.Answer<StringInputDialog>(d => { ProgramHost.Field<TextEdit>(d, "valueTextEdit").Text = text; Press(d, "okSimpleButton"); });
         }
 
         private void Done()
@@ -104,20 +94,20 @@ namespace SyneLia.DataTools.Tests
             _host.AnswerMessage(DialogResult.OK, text => refusal = text);
             Drive<DataConversionWizard>(w =>
             {
-                var wizard = F<DevExpress.XtraWizard.WizardControl>(w, "wizardControl");
-                FindLink(F<PopupMenu>(w, "sourceDataPopupMenu").ItemLinks, "GenericFiles.Csv.Import").PerformClick();
+                var wizard = ProgramHost.Field<DevExpress.XtraWizard.WizardControl>(w, "wizardControl");
+                FindLink(ProgramHost.Field<PopupMenu>(w, "sourceDataPopupMenu").ItemLinks, "GenericFiles.Csv.Import").PerformClick();
                 // No destination yet: the first page refuses to go on.
                 wizard.Next();
-                FindLink(F<PopupMenu>(w, "destinationDataPopupMenu").ItemLinks, "ADT").PerformClick();
+                FindLink(ProgramHost.Field<PopupMenu>(w, "destinationDataPopupMenu").ItemLinks, "ADT").PerformClick();
                 wizard.Next();
-                result = F<LabelControl>(w, "infoLabelControl").Text;
+                result = ProgramHost.Field<LabelControl>(w, "infoLabelControl").Text;
                 wizard.Next();
             });
             Drive<BaseTextFileImportWizard>(w =>
             {
-                F<TextEdit>(w, "fileNameButtonEdit").Text = csv;
-                F<CheckEdit>(w, "headersFromTopLineCheckEdit").Checked = true;
-                var wizard = F<DevExpress.XtraWizard.WizardControl>(w, "wizardControl");
+                ProgramHost.Field<TextEdit>(w, "fileNameButtonEdit").Text = csv;
+                ProgramHost.Field<CheckEdit>(w, "headersFromTopLineCheckEdit").Checked = true;
+                var wizard = ProgramHost.Field<DevExpress.XtraWizard.WizardControl>(w, "wizardControl");
                 for (int page = 0; page < 3 && w.DialogResult == DialogResult.None; page++) wizard.Next();
             });
             _host.AnswerFile(adt);
@@ -146,10 +136,10 @@ namespace SyneLia.DataTools.Tests
             {
                 Item(d, "newPromptBarButtonItem");
                 Item(d, "staticTextBarButtonItem");
-                F<MemoEdit>(d, "sectionMemoEdit").Text = "Total {|ROWCOUNT|} rows, {|COLCOUNT|} columns, for {|PROMPT:WHO|}";
+                ProgramHost.Field<MemoEdit>(d, "sectionMemoEdit").Text = "Total {|ROWCOUNT|} rows, {|COLCOUNT|} columns, for {|PROMPT:WHO|}";
                 Item(d, "iteratorBarButtonItem");
-                F<MemoEdit>(d, "sectionMemoEdit").Text = "{|ROWNUMBER|}={|FIELD:Name|} ";
-                F<MemoEdit>(d, "lastMemoEdit").Text = "last={|FIELD:1|}/{|PROMPT:WHO|}";
+                ProgramHost.Field<MemoEdit>(d, "sectionMemoEdit").Text = "{|ROWNUMBER|}={|FIELD:Name|} ";
+                ProgramHost.Field<MemoEdit>(d, "lastMemoEdit").Text = "last={|FIELD:1|}/{|PROMPT:WHO|}";
                 Press(d, "outputToFileSimpleButton");
                 Press(d, "saveSimpleButton");
                 d.Close();
@@ -166,7 +156,7 @@ namespace SyneLia.DataTools.Tests
             // The exporter (Save As) opens the sheet's last template again; the prompt is asked again.
             Drive<OutputTemplateDesigner>(d =>
             {
-                Assert.Equal(2, F<ListBoxControl>(d, "sectionListBoxControl").ItemCount);
+                Assert.Equal(2, ProgramHost.Field<ListBoxControl>(d, "sectionListBoxControl").ItemCount);
                 Press(d, "outputToScreenSimpleButton");
                 d.Close();
             });
@@ -196,7 +186,7 @@ namespace SyneLia.DataTools.Tests
             // Create: the sheet's "Save Schema Only..." process.
             _host.Answer<WorksheetSelectorDialog>(d =>
             {
-                F<WorksheetSelectorControl>(d, "worksheetSelectorControl").SelectedWorksheets = new[] { sheet };
+                ProgramHost.Field<WorksheetSelectorControl>(d, "worksheetSelectorControl").SelectedWorksheets = new[] { sheet };
                 Press(d, "okSimpleButton");
             });
             Input(name);
@@ -207,7 +197,7 @@ namespace SyneLia.DataTools.Tests
             // New sheet from it: the structure without the rows.
             Drive<TemplateManagerDialog>(d =>
             {
-                F<ListBoxControl>(d, "templateListBoxControl").SelectedItem = name;
+                ProgramHost.Field<ListBoxControl>(d, "templateListBoxControl").SelectedItem = name;
                 Press(d, "okSimpleButton");
             });
             _host.Click("New Sheet from &Template...");
@@ -221,7 +211,7 @@ namespace SyneLia.DataTools.Tests
             // List, rename (a name with other characters is refused first) and delete in the manager.
             Drive<TemplateManagerDialog>(d =>
             {
-                var list = F<ListBoxControl>(d, "templateListBoxControl");
+                var list = ProgramHost.Field<ListBoxControl>(d, "templateListBoxControl");
                 listed = list.Items.Cast<string>().ToArray();
                 list.SelectedItem = name;
                 Press(d, "renameSimpleButton");
@@ -232,10 +222,10 @@ namespace SyneLia.DataTools.Tests
             });
             _host.Answer<StringInputDialog>(d =>
             {
-                F<TextEdit>(d, "valueTextEdit").Text = name + "!";
+                ProgramHost.Field<TextEdit>(d, "valueTextEdit").Text = name + "!";
                 Press(d, "okSimpleButton");
-                refused = F<LabelControl>(d, "errorLabelControl").Text;
-                F<TextEdit>(d, "valueTextEdit").Text = renamed;
+                refused = ProgramHost.Field<LabelControl>(d, "errorLabelControl").Text;
+                ProgramHost.Field<TextEdit>(d, "valueTextEdit").Text = renamed;
                 Press(d, "okSimpleButton");
             });
             _host.AnswerMessage(DialogResult.Yes);

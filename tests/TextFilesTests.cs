@@ -45,27 +45,14 @@ namespace SyneLia.DataTools.Tests
             return file;
         }
 
-        private static T Get<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(name);
-        }
+        private static void Check(Form d, string field) { ProgramHost.Field<CheckEdit>(d, field).Checked = true; }
 
-        private static void Check(Form d, string field) { Get<CheckEdit>(d, field).Checked = true; }
-
-        private static void Click(Form d, string field)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Get<Control>(d, field), new object[] { EventArgs.Empty });
-        }
+        private static void Click(Form d, string field) { ProgramHost.RaiseClick(ProgramHost.Field<Control>(d, field)); }
 
         /// <summary>Clicks Next until the wizard closes (Finish), or cancels it when a page refuses to move on.</summary>
         private static void Finish(Form d)
         {
-            var wizard = Get<WizardControl>(d, "wizardControl");
+            var wizard = ProgramHost.Field<WizardControl>(d, "wizardControl");
             for (int i = 0; i < 10 && d.DialogResult == DialogResult.None; i++)
             {
                 BaseWizardPage page = wizard.SelectedPage;
@@ -109,14 +96,14 @@ namespace SyneLia.DataTools.Tests
         public void DelimitedImportReadsQuotesTabsAndPipesPutsWarningsInTheCommentsAndRefusesAMissingFile()
         {
             string csv = Write("q.csv", "Name,Note", "\"Smith, Bob\",\"say \"\"hi\"\"\"");
-            _host.Answer<BaseTextFileImportWizard>(d => { Get<ButtonEdit>(d, "fileNameButtonEdit").Text = csv; Finish(d); });
+            _host.Answer<BaseTextFileImportWizard>(d => { ProgramHost.Field<ButtonEdit>(d, "fileNameButtonEdit").Text = csv; Finish(d); });
             DataTable data = Open("GenericFiles.Csv.Import").Single().Data;
             Assert.Equal(new[] { new object[] { "Smith, Bob", "say \"hi\"" } }, Rows(data));
 
             foreach (var format in new[] { new[] { "GenericFiles.Tab.Import", "\t" }, new[] { "GenericFiles.Pipe.Import", "|" } })
             {
                 string file = Write("t.txt", "A" + format[1] + "B", "1" + format[1] + "2");
-                _host.Answer<BaseTextFileImportWizard>(d => { Get<ButtonEdit>(d, "fileNameButtonEdit").Text = file; Finish(d); });
+                _host.Answer<BaseTextFileImportWizard>(d => { ProgramHost.Field<ButtonEdit>(d, "fileNameButtonEdit").Text = file; Finish(d); });
                 data = Open(format[0]).Single().Data;
                 Assert.Equal("B", data.Columns[1].ColumnName);
                 Assert.Equal(new[] { new object[] { "1", "2" } }, Rows(data));
@@ -126,9 +113,9 @@ namespace SyneLia.DataTools.Tests
             string told = null;
             _host.Answer<BaseTextFileImportWizard>(d =>
             {
-                Get<ButtonEdit>(d, "fileNameButtonEdit").Text = ragged;
+                ProgramHost.Field<ButtonEdit>(d, "fileNameButtonEdit").Text = ragged;
                 Check(d, "fieldDelimiterOtherCheckEdit");
-                Get<TextEdit>(d, "fieldDelimiterOtherTextEdit").Text = ";";
+                ProgramHost.Field<TextEdit>(d, "fieldDelimiterOtherTextEdit").Text = ";";
                 Finish(d);
             });
             _host.AnswerMessage(DialogResult.OK, t => told = t);
@@ -137,7 +124,7 @@ namespace SyneLia.DataTools.Tests
             Assert.StartsWith("Import warnings:", _host.Run(() => sheet.Comments));
             Assert.Equal(3, sheet.Data.Columns.Count);
 
-            _host.Answer<BaseTextFileImportWizard>(d => { Get<ButtonEdit>(d, "fileNameButtonEdit").Text = Path.Combine(_dir, "none.csv"); Finish(d); });
+            _host.Answer<BaseTextFileImportWizard>(d => { ProgramHost.Field<ButtonEdit>(d, "fileNameButtonEdit").Text = Path.Combine(_dir, "none.csv"); Finish(d); });
             _host.AnswerMessage(DialogResult.OK, t => told = t);
             Assert.Empty(Open("GenericFiles.Csv.Import"));
             Assert.Equal("The file you specified does not exist.", told);
@@ -150,9 +137,9 @@ namespace SyneLia.DataTools.Tests
             string file = Write("f.txt", "AB   1234  X", "CD   56    Y", "EFG  7890  Z");
             _host.Answer<FixedImportDialog>(d =>
             {
-                Get<ButtonEdit>(d, "filenameButtonEdit").Text = file;
-                Get<CheckEdit>(d, "headersFromTopLineCheckEdit").Checked = false;
-                Get<WizardControl>(d, "wizardControl").Next();
+                ProgramHost.Field<ButtonEdit>(d, "filenameButtonEdit").Text = file;
+                ProgramHost.Field<CheckEdit>(d, "headersFromTopLineCheckEdit").Checked = false;
+                ProgramHost.Field<WizardControl>(d, "wizardControl").Next();
                 Click(d, "autoDetectSimpleButton");
                 Finish(d);
             });
@@ -187,16 +174,16 @@ namespace SyneLia.DataTools.Tests
         {
             string csv = Path.Combine(_dir, "out.csv");
             _host.NewSheet(People());
-            _host.Answer<TextFileExportWizard>(d => { Get<ButtonEdit>(d, "fileNameButtonEdit").Text = csv; Finish(d); });
+            _host.Answer<TextFileExportWizard>(d => { ProgramHost.Field<ButtonEdit>(d, "fileNameButtonEdit").Text = csv; Finish(d); });
             _host.Click("DataTools.GenericFiles.Csv.Export");
             Assert.Equal(new[] { "\"Name\",\"Age\"", "\"Ann\",\"31\"", "\"Bob\",\"4\"", "\"Cy\",\"52\"" }, File.ReadAllLines(csv));
 
             string fixedFile = Path.Combine(_dir, "out.txt");
             _host.Answer<TextFileExportWizard>(d =>
             {
-                Get<ButtonEdit>(d, "fileNameButtonEdit").Text = fixedFile;
+                ProgramHost.Field<ButtonEdit>(d, "fileNameButtonEdit").Text = fixedFile;
                 Check(d, "splitCheckEdit");
-                Get<SpinEdit>(d, "splitSizeSpinEdit").Value = 2;
+                ProgramHost.Field<SpinEdit>(d, "splitSizeSpinEdit").Value = 2;
                 Check(d, "compressCheckEdit");
                 Finish(d);
             });
@@ -287,7 +274,7 @@ namespace SyneLia.DataTools.Tests
             _host.Answer<UrlImporterGetFileDialog>(d =>
             {
                 Check(d, "networkCheckEdit");
-                Get<ButtonEdit>(d, "filenameButtonEdit").Text = file;
+                ProgramHost.Field<ButtonEdit>(d, "filenameButtonEdit").Text = file;
                 Click(d, "okSimpleButton");
             });
             Assert.Empty(Open("DataTools.CommonXml.HtmlTableImporter"));
@@ -302,9 +289,9 @@ namespace SyneLia.DataTools.Tests
             _host.Answer<TextFileSplitMergeDialog>(d =>
             {
                 Check(d, "splitCheckEdit");
-                Get<ButtonEdit>(d, "splitFileNameButtonEdit").Text = source;
-                Get<SpinEdit>(d, "SplitHeaderLinesSpinEdit").Value = 1;
-                Get<SpinEdit>(d, "splitRowsPerFileSpinEdit").Value = 2;
+                ProgramHost.Field<ButtonEdit>(d, "splitFileNameButtonEdit").Text = source;
+                ProgramHost.Field<SpinEdit>(d, "SplitHeaderLinesSpinEdit").Value = 1;
+                ProgramHost.Field<SpinEdit>(d, "splitRowsPerFileSpinEdit").Value = 2;
                 Finish(d);
             });
             _host.Click("textFileSplitMergeBarButtonItem");
@@ -316,8 +303,8 @@ namespace SyneLia.DataTools.Tests
             {
                 Check(d, "mergeCheckEdit");
                 typeof(TextFileSplitMergeDialog).GetField("_mergeFiles", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(d, parts);
-                Get<ButtonEdit>(d, "mergeToFileNameButtonEdit").Text = merged;
-                Get<SpinEdit>(d, "mergeHeaderLinesSpinEdit").Value = 1;
+                ProgramHost.Field<ButtonEdit>(d, "mergeToFileNameButtonEdit").Text = merged;
+                ProgramHost.Field<SpinEdit>(d, "mergeHeaderLinesSpinEdit").Value = 1;
                 Finish(d);
             });
             _host.Click("textFileSplitMergeBarButtonItem");

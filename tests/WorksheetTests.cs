@@ -37,15 +37,13 @@ namespace SyneLia.DataTools.Tests
             if (Directory.Exists(_dir)) Directory.Delete(_dir, true);
         }
 
-        private static T Field<T>(object owner, string name) { return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner); }
-
         /// <summary>Calls a control's event handler of the sheet or panel, as its click would (on the UI thread).</summary>
-        private static void Handle(object owner, string handler) { owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { null, EventArgs.Empty }); }
+        private static void Handle(object owner, string handler, EventArgs args = null) { owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { null, args ?? EventArgs.Empty }); }
 
         /// <summary>Clicks one of the sheet's own ribbon items (several items of the main window and its panels share captions).</summary>
         private void ClickSheetItem(IWorksheet sheet, string field)
         {
-            BarItem item = _host.Run(() => Field<BarItem>(sheet, field));
+            BarItem item = _host.Run(() => ProgramHost.Field<BarItem>(sheet, field));
             _host.Run(() => item.PerformClick());
             _host.Pump(50);
         }
@@ -159,7 +157,7 @@ namespace SyneLia.DataTools.Tests
             _host.Run(() =>
             {
                 Handle(sheet, "setBookmarkPopupControlContainer_Popup");
-                Field<ImageListBoxControl>(sheet, "setBookmarkImageListBoxControl").SelectedIndex = 1;
+                ProgramHost.Field<ImageListBoxControl>(sheet, "setBookmarkImageListBoxControl").SelectedIndex = 1;
                 Handle(sheet, "setBookmarkImageListBoxControl_Click");
             });
             int mark = _host.Run(() => sheet.Bookmarks.GetBookmarkClass(sheet.Data.Rows[0]));
@@ -218,7 +216,7 @@ namespace SyneLia.DataTools.Tests
             Assert.Equal(DevExpress.XtraGrid.Columns.FixedStyle.Left, _host.Run(() => view.Columns[0].Fixed));
 
             // Zoom: the track bar's position picks the grid's font size (position 8 is 16 pt).
-            _host.Run(() => sheet.GetType().GetMethod("zoomTrackBarEditor_EditValueChanging", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sheet, new object[] { null, new DevExpress.XtraEditors.Controls.ChangingEventArgs(5, 8) }));
+            _host.Run(() => Handle(sheet, "zoomTrackBarEditor_EditValueChanging", new DevExpress.XtraEditors.Controls.ChangingEventArgs(5, 8)));
             Assert.Equal(16f, _host.Run(() => view.Appearance.Row.Font.Size));
 
             ClickSheetItem(sheet, "selectColumnBarButtonItem");
@@ -281,11 +279,11 @@ namespace SyneLia.DataTools.Tests
                 sheet.SetValidationError(sheet.Data.Rows[1], sheet.Data.Columns[0], "not a number");
                 sheet.SetValidationError(sheet.Data.Rows[2], sheet.Data.Columns[0], "not a number");
             });
-            Func<int> listed = () => _host.Run(() => Field<GridView>(panel, "gridView").DataRowCount);
+            Func<int> listed = () => _host.Run(() => ProgramHost.Field<GridView>(panel, "gridView").DataRowCount);
             Assert.Equal(2, listed());
-            _host.Run(() => Field<BarItem>(panel, "clearBarButtonItem").PerformClick());
+            _host.Run(() => ProgramHost.Field<BarItem>(panel, "clearBarButtonItem").PerformClick());
             Assert.Equal(1, listed());
-            _host.Run(() => Field<BarItem>(panel, "clearAllBarButtonItem").PerformClick());
+            _host.Run(() => ProgramHost.Field<BarItem>(panel, "clearAllBarButtonItem").PerformClick());
             Assert.Equal(0, listed());
             Assert.False(_host.Run(() => sheet.Data.HasErrors));
         }
