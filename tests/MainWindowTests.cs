@@ -105,6 +105,16 @@ namespace SyneLia.DataTools.Tests
             Assert.Equal(new[] { "Ann", "Bob" }, _host.Run(() => _host.MainForm.ActiveWorksheet.Data.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray()));
             _host.CloseAllSheets();
 
+            // A file that is not a worksheet is reported and leaves no sheet behind.
+            string notASheet = Path.Combine(_folder, "text.adtxml");
+            File.WriteAllText(notASheet, "plain text");
+            Exception shown = null;
+            _host.AnswerFile(notASheet);
+            _host.Answer<ExceptionInfoDialog>(d => { shown = d.ExceptionToShow; d.DialogResult = DialogResult.OK; });
+            _host.Click("openFileBarButtonItem");
+            Assert.NotNull(shown);
+            Assert.Empty(_host.Run(() => _host.MainForm.MdiChildren));
+
             _host.Run(() => _host.Call("ProcessCommandLine", new object[] { new[] { "program", file } }));
             Assert.Equal(file, _host.Run(() => _host.MainForm.ActiveWorksheet.Filename));
             string missing = null;

@@ -301,14 +301,13 @@ namespace SyneLia.DataTools.Tests
         {
             IWorksheet ws = Sheet(new[] { "A" }, new[] { "r0" }, new[] { "r1" }, new[] { "r2" });
             _host.Pump(100);
-            // Without bookmarks the button is off, or the process says so: no sheet either way.
-            Press("DataTools.Bookmarks.SplitByBookmark");
-            Assert.Single(_host.Run(() => _host.MainForm.MdiChildren));
-            Assert.All(_host.Unanswered, u => Assert.EndsWith("No bookmarks set.", u));
-            _host.Unanswered.Clear();
+            // Without bookmarks both buttons are off; they come on with the first bookmark.
+            BarItem split = Button("DataTools.Bookmarks.SplitByBookmark"), make = Button("DataTools.Bookmarks.MakeBookmarkColumn");
+            Assert.False(_host.Run(() => split.Enabled || make.Enabled));
 
             _host.Run(() => { ws.Bookmarks.Add(ws.Data.Rows[0], 1); ws.Bookmarks.Add(ws.Data.Rows[2], 2); ws.UpdateContexts(); });
             _host.Pump(100);
+            Assert.True(_host.Run(() => split.Enabled && make.Enabled));
             Press("DataTools.Bookmarks.MakeBookmarkColumn");
             Assert.Equal(new[] { "1", "", "2" }, Column(ws, 1));
 
@@ -337,13 +336,19 @@ namespace SyneLia.DataTools.Tests
         public void CompareDatesWritesTheOrderIntoANewColumnAndFlagsABadDate()
         {
             IWorksheet ws = Sheet(new[] { "D1", "D2" }, new[] { "2020-01-02", "2020-01-01" }, new[] { "2020-01-02", "2020-01-02" }, new[] { "2020-01-02", "2021-05-05" }, new[] { "not a date", "2020-01-01" });
-            _host.Answer<CompareDatesDialog>(f =>
+            string refused = null;
+            _host.Answer<CompareDatesDialog>(f => ProgramHost.Later(f, () =>
             {
                 ProgramHost.Field<ComboBoxEdit>(f, "dateColumn1ComboBoxEdit").SelectedIndex = 0;
+                ProgramHost.Field<ComboBoxEdit>(f, "dateColumn2ComboBoxEdit").SelectedIndex = 0;
+                Ok(f);
                 ProgramHost.Field<ComboBoxEdit>(f, "dateColumn2ComboBoxEdit").SelectedIndex = 1;
                 Ok(f);
-            });
+            }));
+            _host.AnswerMessage(DialogResult.OK, t => refused = t);
             Press("OtherOperations.DateCalculations.CompareDates");
+            Assert.Equal("You must specify a different column for Date Column 1, Date Column 2 and Result Column", refused);
+            Assert.Equal(3, _host.Run(() => ws.Data.Columns.Count));
             Assert.Equal(new[] { "-1", "0", "1", "" }, _host.Run(() => ws.Data.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["CompareDatesResult"])).ToArray()));
             Assert.Equal("Invalid date", _host.Run(() => ws.Data.Rows[3].GetColumnError("D1")));
             Done();

@@ -118,6 +118,19 @@ namespace SyneLia.DataTools.Tests
             Click("DataTools.Queries.DeleteDuplicates");
             Assert.Equal(5, sheet.Data.Rows.Count);
 
+            // By column B, Select Duplicates selects the rows whose B repeats, and only those.
+            foreach (var select in new[] { "IncludeOriginals", "ExcludeOriginals" })
+            {
+                Script<DuplicateRowColumnSelectorDialog>(d =>
+                {
+                    ProgramHost.Field<ColumnSelectorControl>(d, "columnSelectorControl").SelectedColumns = new[] { sheet.Data.Columns["B"] };
+                    d.DialogResult = DialogResult.OK;
+                });
+                Message();
+                Click("DataTools.Queries.SelectDuplicates." + select);
+                Assert.Equal(select == "IncludeOriginals" ? new[] { 2, 3, 4 } : new[] { 3, 4 }, _host.Run(() => sheet.MainView.GetSelectedRows().OrderBy(h => h).ToArray()));
+            }
+
             // Only the second "x,y" is a duplicate: "ab"+"c" is not "a"+"bc", and "X" is not "x".
             Message(DialogResult.Yes);
             Message();
@@ -196,10 +209,9 @@ namespace SyneLia.DataTools.Tests
         {
             IWorksheet sheet = _host.NewSheet(Table("A,B", "x,1", "y,2", "x,3"));
 
-            // No grid filter yet.
-            Message();
-            Click("DataTools.Subsets.MoveIncludedRows");
-            Assert.Equal("There is no filter active on this worksheet.", _messages.Last());
+            // No grid filter yet: the button is off.
+            _host.Pump(50);
+            Assert.False(_host.Run(() => _host.FindItem("DataTools.Subsets.MoveIncludedRows").Enabled));
 
             // A filter file the filter box cannot take is reported; then a filter typed in.
             string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "queries-test.adtgf");

@@ -107,18 +107,23 @@ namespace SyneLia.DataTools.Tests
             TxtLocalSettings.Default.FirstTime = false;
             int before = SmsGatewayServer.Delivered.Count;
             Sheet(Table(new[] { "Mobile", "Text" }, new[] { "447700900001", "Hello Ann" }, new[] { "447700900002", "Hello Bob" }));
-            string warning = null, done = null;
+            string refused = null, warning = null, done = null;
             _host.Answer<SendMessagesDialog>(d => ProgramHost.Later(d, () =>
             {
+                // The same column for the number and the message is refused.
                 ProgramHost.Find<ComboBoxEdit>(d, "destinationFieldComboBoxEdit").SelectedIndex = 0;
+                ProgramHost.Find<ComboBoxEdit>(d, "messageFieldComboBoxEdit").SelectedIndex = 0;
+                Press(d, "Send Now");
                 ProgramHost.Find<ComboBoxEdit>(d, "messageFieldComboBoxEdit").SelectedIndex = 1;
                 Press(d, "Send Now");
             }));
+            _host.AnswerMessage(DialogResult.OK, t => refused = t);
             _host.AnswerMessage(DialogResult.Yes, t => warning = t);
             _host.AnswerMessage(DialogResult.OK, t => done = t);
             _host.Click("BulkSend.Sms");
 
             Assert.Empty(_host.Unanswered);
+            Assert.Equal("You must select a different field for the destination number and the message.", refused);
             Assert.StartsWith("The message(s) you are about to send will use an estimated 2 credits.", warning);
             Assert.StartsWith("Messages were sent.", done);
             Assert.Equal(new[] { "447700900001 Tester Hello Ann", "447700900002 Tester Hello Bob" },

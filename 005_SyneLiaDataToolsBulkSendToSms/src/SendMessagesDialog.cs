@@ -535,9 +535,9 @@ namespace SyneLia.DataTools.BulkSendTo.Sms
 
             }
 
-            // This compares item references, so it matches only when both combos hold the same
-            // column object. Two null selections are let through.
-            if (destinationFieldComboBoxEdit.SelectedItem == messageFieldComboBoxEdit.SelectedItem && destinationFieldComboBoxEdit.SelectedItem!=null)
+            // Each combo holds its own column objects, so the columns are compared by their
+            // DataColumn. Two null selections are let through.
+            if ((destinationFieldComboBoxEdit.SelectedItem as IColumn)?.DataColumn == (messageFieldComboBoxEdit.SelectedItem as IColumn)?.DataColumn && destinationFieldComboBoxEdit.SelectedItem!=null)
             {
                 Host.ShowMessage("You must select a different field for the destination number and the message.");
                 return false;

@@ -73,7 +73,7 @@ namespace SyneLia.DataTools.Ui.Worksheets {
                 var rowHandles = GetRowHandles();
                 MainView.ClearSelection();
                 MainView.OptionsSelection.MultiSelect = true;
-                foreach ( var row in rowHandles.Keys ) {
+                foreach ( var row in rows ) {
                     MainView.SelectRow( rowHandles[ row ] );
                 }
             }

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
@@ -143,6 +143,7 @@ namespace SyneLia.DataTools.Ui.Worksheets
                 pluginItem.SuperTip = superTooltip;
             }
 
+            ribbonControl.Items.Add(pluginItem);
             BarItemLink link = null;
             if (parent is RibbonPageGroup)
                 link = (parent as RibbonPageGroup).ItemLinks.Add(pluginItem);
@@ -222,6 +223,7 @@ namespace SyneLia.DataTools.Ui.Worksheets
                                   MenuDrawMode = smallMenu ? MenuDrawMode.SmallImagesText : MenuDrawMode.LargeImagesTextDescription
                               };
             
+            ribbonControl.Items.Add(subItem);
             ribbonPageGroup.ItemLinks.Add(subItem);
 
             // The super tip is built only when the category attribute has a description.

@@ -265,6 +265,7 @@ namespace SyneLia.DataTools.Ui.Worksheets
         }
         catch (Exception e)
         {
+          if (ret != null) ((Form)ret).Close();
           EngineApi.Host.ShowException(e);
         }
         return null;

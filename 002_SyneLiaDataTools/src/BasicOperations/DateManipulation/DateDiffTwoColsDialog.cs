@@ -67,9 +67,12 @@ namespace SyneLia.DataTools.BasicOperations.DateManipulation
                 return false;
             };
 
-            // SelectedItem is typed object, so these are reference comparisons on the selected
-            // items. The sentinel string never equals a column.
-            isInputValid = dateColumn1ComboBoxEdit.SelectedItem != dateColumn2ComboBoxEdit.SelectedItem && dateColumn1ComboBoxEdit.SelectedItem != resultColumnComboBoxEdit.SelectedItem && dateColumn2ComboBoxEdit.SelectedItem != resultColumnComboBoxEdit.SelectedItem;
+            // Each combo holds its own column objects, so the columns are compared by their
+            // DataColumn. The sentinel string has none and never equals a column.
+            var column1 = (dateColumn1ComboBoxEdit.SelectedItem as IColumn).DataColumn;
+            var column2 = (dateColumn2ComboBoxEdit.SelectedItem as IColumn).DataColumn;
+            var result = (resultColumnComboBoxEdit.SelectedItem as IColumn)?.DataColumn;
+            isInputValid = column1 != column2 && column1 != result && column2 != result;
             if (!isInputValid)
             {
                 Host.ShowMessage("You must specify a different column for Date Column 1, Date Column 2 and Result Column");

@@ -80,7 +80,7 @@ namespace SyneLia.DataTools.OtherOperations.DateCalculations
                             int result = d2.Value.CompareTo(d1.Value);
                             // A decimal result column gets a decimal, and any other column type
                             // gets the number as text.
-                            if (dlg.ResultColumn.DataType == typeof(decimal))
+                            if (this.Worksheet.Data.Columns[resultIndex].DataType == typeof(decimal))
                                 r.DRow[resultIndex] = Convert.ToDecimal(result);
                             else
                                 r.DRow[resultIndex] = result.ToString();
