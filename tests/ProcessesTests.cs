@@ -281,12 +281,23 @@ namespace SyneLia.DataTools.Tests
         }
 
         [Fact]
-        public void ViewFitsFixesAndUngroupsColumns()
+        public void ViewFitsFixesCollapsesExpandsAndUngroupsColumns()
         {
-            IWorksheet ws = Sheet(new[] { "A", "B", "C" }, new[] { "a fairly long text in a cell", "b", "c" });
+            IWorksheet ws = Sheet(new[] { "A", "B", "C" }, new[] { "a fairly long text in a cell", "b", "c" }, new[] { "x", "d", "c" }, new[] { "y", "b", "c" });
             _host.Run(() => { ws.MainView.Columns["A"].Width = 20; ws.MainView.Columns["B"].GroupIndex = 0; });
             _host.Run(() => ProgramHost.Field<BarItem>(ws, "bestFitBarButtonItem").PerformClick());
             Assert.True(_host.Run(() => ws.MainView.Columns["A"].Width) > 20);
+
+            // Grouped by B: a group row above each run ("b" twice, "d"), then Collapse All leaves only the group rows
+            // and Expand All shows the data rows again; the data rows keep their handles throughout.
+            var grid = _host.Run(() => ws.MainView.GridControl.Controls.OfType<DataGridView>().Single());
+            Func<string> shown = () => _host.Run(() => string.Join(" ", Enumerable.Range(0, grid.RowCount).Select(i => (string)grid[0, i].FormattedValue)));
+            Assert.Equal(" a fairly long text in a cell y  x", shown());
+            Press("DataTools.View.GroupsAndLayout.CollapseAll");
+            Assert.Equal(2, _host.Run(() => grid.RowCount));
+            Assert.Equal(new object[] { "y", 3 }, _host.Run(() => new object[] { ws.MainView.GetDataRow(1)["A"], ws.MainView.DataRowCount }));
+            Press("DataTools.View.GroupsAndLayout.ExpandAll");
+            Assert.Equal(" a fairly long text in a cell y  x", shown());
 
             Press("DataTools.View.GroupsAndLayout.FixFirstAndLast");
             Assert.Equal(new[] { "Left", "None", "Right" }, _host.Run(() => ws.MainView.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Select(c => c.Fixed.ToString()).ToArray()));

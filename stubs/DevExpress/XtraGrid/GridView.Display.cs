@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress GridView (not served by any registry): the view shown in its GridControl's
-// DataGridView (virtual mode; a DataGridView row index is the row handle), with custom drawing, mouse and keyboard
-// selection, sorting by header click, the column filter popup, the column chooser and the layout as XML.
+// DataGridView (virtual mode; a DataGridView row shows a data row, or a group row: GridView.Groups.cs), with custom
+// drawing, mouse and keyboard selection, sorting by header click, the column filter popup, the column chooser and
+// the layout as XML.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -54,7 +55,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private bool Ready => _grid != null && InitCount == 0;
         private int ViewRows => DataRowCountNoRebuild;
         private GridColumn ColumnAt(int index) => index >= 0 && index < _grid.ColumnCount ? _grid.Columns[index].Tag as GridColumn : null;
-        private int HandleAt(int rowIndex) => rowIndex < ViewRows ? rowIndex : GridControl.NewItemRowHandle;
+        private int HandleAt(int rowIndex) => rowIndex >= DisplayRows ? GridControl.NewItemRowHandle : _display == null || rowIndex < 0 ? rowIndex : _display[rowIndex];
         private bool CanEdit(GridColumn c) => c != null && OptionsBehavior.Editable && !OptionsBehavior.ReadOnly && !c.ReadOnly && c.OptionsColumn.AllowFocus;
 
         #region Keeping the DataGridView in step
@@ -171,8 +172,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal override void OnDisplayRowsChanged()
         {
+            BuildGroups();
             if (!Ready || _grid.ColumnCount == 0) return;
-            int want = ViewRows + (_grid.AllowUserToAddRows ? 1 : 0);
+            int want = DisplayRows + (_grid.AllowUserToAddRows ? 1 : 0);
             if (_grid.RowCount != want)
                 RunSyncing(() =>
                 {
@@ -192,7 +194,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal override void OnDisplayFocusChanged()
         {
             if (!Ready || _syncing) return;
-            int column = _shownColumns.IndexOf(FocusedCol), row = FocusedHandle;
+            int column = _shownColumns.IndexOf(FocusedCol), row = DisplayIndexOf(FocusedHandle);
             if (column < 0 || row < 0 || row >= _grid.RowCount) return;
             var current = _grid.CurrentCell;
             if (current != null && current.RowIndex == row && current.ColumnIndex == column) return;
@@ -209,16 +211,18 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal void GridCellValueNeeded(DataGridViewCellValueEventArgs e)
         {
             var c = ColumnAt(e.ColumnIndex);
-            if (c == null || e.RowIndex >= ViewRows) return;
-            object value = GetValue(ItemAt(e.RowIndex), c.FieldName);
+            int handle = HandleAt(e.RowIndex);
+            if (c == null || handle < 0 || handle >= ViewRows) return;
+            object value = GetValue(ItemAt(handle), c.FieldName);
             e.Value = value is DBNull ? null : value;
         }
 
         internal void GridCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             var c = ColumnAt(e.ColumnIndex);
-            if (c == null || e.RowIndex < 0 || e.RowIndex >= ViewRows || !(_grid.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn)) return;
-            e.Value = GetDisplayText(e.RowIndex, c, GetValue(ItemAt(e.RowIndex), c.FieldName));
+            int handle = e.RowIndex < 0 ? -1 : HandleAt(e.RowIndex);
+            if (c == null || handle < 0 || handle >= ViewRows || !(_grid.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn)) return;
+            e.Value = GetDisplayText(handle, c, GetValue(ItemAt(handle), c.FieldName));
             e.FormattingApplied = true;
         }
 
@@ -245,6 +249,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 e.Handled = ie.Handled;
                 return;
             }
+            if (IsGroupHandle(handle)) { PaintGroupCell(e, GroupOf(handle)); return; }
             var column = ColumnAt(e.ColumnIndex);
             bool selected = IsCellSelected(handle, column), focused = handle == FocusedHandle && column == FocusedCol;
             bool even = handle % 2 == 0 && OptionsView.EnableAppearanceEvenRow;
@@ -270,8 +275,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var c = ColumnAt(e.ColumnIndex);
             if (c == null) return;
-            int handle = e.RowIndex;
-            if (handle >= ViewRows) { if (AddRowForEditing() == null) return; handle = ViewRows - 1; }
+            int handle = HandleAt(e.RowIndex);
+            if (handle == GridControl.NewItemRowHandle)
+            {
+                if (AddRowForEditing() == null) return;
+                handle = ViewRows - 1;
+                if (_display != null) { _dataDisplay.Add(_display.Count); _display.Add(handle); }
+            }
+            else if (handle < 0) return;
             try { SetRowCellValue(handle, c, e.Value); _editedRow = handle; }
             catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException || ex is ArgumentException || ex is DataException)
             {
@@ -281,12 +292,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal void GridRowValidated(DataGridViewCellEventArgs e)
         {
-            if (_editedRow != e.RowIndex) return;
+            int handle = _editedRow;
+            if (handle < 0 || e.RowIndex >= DisplayRows || handle != HandleAt(e.RowIndex)) return;
             _editedRow = -1;
-            RaiseRowUpdated(e.RowIndex);
+            RaiseRowUpdated(handle);
         }
 
-        internal void GridCellBeginEdit(DataGridViewCellCancelEventArgs e) { if (!CanEdit(ColumnAt(e.ColumnIndex))) e.Cancel = true; }
+        internal void GridCellBeginEdit(DataGridViewCellCancelEventArgs e) { if (!CanEdit(ColumnAt(e.ColumnIndex)) || IsGroupHandle(HandleAt(e.RowIndex))) e.Cancel = true; }
 
         internal void GridDataError(DataGridViewDataErrorEventArgs e)
         {
@@ -299,6 +311,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (_syncing || _grid.CurrentCell == null) return;
             int handle = HandleAt(_grid.CurrentCell.RowIndex);
             var column = ColumnAt(_grid.CurrentCell.ColumnIndex);
+            if (IsGroupHandle(handle)) return;
             SetFocusedCore(handle, column);
             if (_mouseSelecting || _dragging || !OptionsSelection.MultiSelect || handle < 0) return;
             var keys = Control.ModifierKeys;
@@ -317,8 +330,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (before) { RaiseMouseDown(e); return; }
             if (e.Button != MouseButtons.Left) return;
             var hit = _grid.HitTest(e.X, e.Y);
-            if (hit.RowIndex < 0 || hit.RowIndex >= ViewRows) return;
-            int handle = hit.RowIndex;
+            if (hit.RowIndex < 0 || hit.RowIndex >= DisplayRows) return;
+            int handle = HandleAt(hit.RowIndex);
+            if (IsGroupHandle(handle)) { SetGroupExpanded(handle, null); return; }
             var keys = Control.ModifierKeys;
             bool shift = (keys & Keys.Shift) != 0 && _anchorRow >= 0 && _anchorRow < ViewRows, ctrl = (keys & Keys.Control) != 0;
             if (hit.Type == DataGridViewHitTestType.RowHeader)
@@ -348,8 +362,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!_dragging || e.Button != MouseButtons.Left) return;
             var hit = _grid.HitTest(e.X, e.Y);
             var column = ColumnAt(hit.ColumnIndex);
-            if (hit.Type != DataGridViewHitTestType.Cell || hit.RowIndex >= ViewRows || hit.RowIndex == _dragRow && column == _dragCol) return;
-            _dragRow = hit.RowIndex; _dragCol = column;
+            int handle = hit.RowIndex < 0 ? -1 : HandleAt(hit.RowIndex);
+            if (hit.Type != DataGridViewHitTestType.Cell || handle < 0 || handle == _dragRow && column == _dragCol) return;
+            _dragRow = handle; _dragCol = column;
             BeginSelection();
             ClearSelection();
             SelectRange(_anchorRow, _anchorCol, _dragRow, _dragCol);
@@ -394,6 +409,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal bool GridCommandKey(Keys keyData)
         {
             if (_grid.IsCurrentCellInEditMode) return false;
+            if (GroupKey(keyData)) return true;
             if (keyData == (Keys.Control | Keys.A) && OptionsSelection.MultiSelect) { SelectAll(); return true; }
             if (keyData == (Keys.Control | Keys.C)) { CopyToClipboard(); return true; }
             return false;
@@ -410,9 +426,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void MakeRowVisible(int rowHandle, bool invalidate)
         {
-            if (!Ready || rowHandle < 0 || rowHandle >= _grid.RowCount || _grid.ColumnCount == 0) return;
+            int row = DisplayIndexOf(rowHandle);
+            if (!Ready || row < 0 || row >= _grid.RowCount || _grid.ColumnCount == 0) return;
             int first = _grid.FirstDisplayedScrollingRowIndex, shown = _grid.DisplayedRowCount(false);
-            try { if (first < 0 || rowHandle < first || rowHandle >= first + shown) _grid.FirstDisplayedScrollingRowIndex = rowHandle; }
+            try { if (first < 0 || row < first || row >= first + shown) _grid.FirstDisplayedScrollingRowIndex = row; }
             catch (InvalidOperationException) { }
             if (invalidate) _grid.Invalidate();
         }
@@ -465,10 +482,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public void BestFitColumns() { foreach (var c in VisibleColumnList.ToArray()) BestFitColumn(c); }
-
-        /// <summary>Grouping has no group rows here (it sorts by the grouping columns), so there is nothing to expand or collapse.</summary>
-        public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
 
         /// <summary>The column chooser: a tool window listing the columns with their visibility.</summary>
         public void ShowCustomization()

@@ -196,7 +196,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private int SourceCount => _table != null ? _table.Rows.Count : _list?.Count ?? 0;
         private object SourceAt(int index) => index < 0 || index >= SourceCount ? null : _table != null ? _table.Rows[index] : _list[index];
         /// <summary>The data source index of a row handle (as of the last rebuild).</summary>
-        private int SourceIndexOf(int rowHandle) => rowHandle >= 0 && rowHandle < _rowSources.Count ? _rowSources[rowHandle] : -1;
+        internal int SourceIndexOf(int rowHandle) => rowHandle >= 0 && rowHandle < _rowSources.Count ? _rowSources[rowHandle] : -1;
 
         private Dictionary<object, int> Handles
         {
@@ -275,7 +275,7 @@ namespace DevExpress.XtraGrid.Views.Base
             indexes.Clear(); indexes.AddRange(sortedIndexes);
         }
 
-        private int CompareValues(GridColumn column, bool group, object v1, object v2, int i1, int i2)
+        internal int CompareValues(GridColumn column, bool group, object v1, object v2, int i1, int i2)
         {
             var handler = group ? CustomColumnGroup : CustomColumnSort;
             if (column.SortMode == ColumnSortMode.Custom && handler != null)
@@ -660,7 +660,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal ColumnSortOrder GetSortOrder(GridColumn column) => SortInfo.List.Find(s => s.Column == column)?.SortOrder ?? ColumnSortOrder.None;
 
-        /// <summary>Grouping is shown as a sort on the grouping columns (no group rows); data row handles are unchanged by it.</summary>
+        /// <summary>Grouping sorts by the grouping columns first; GridView shows group rows over the runs of equal values. Data row handles are unchanged by it.</summary>
         internal void SetGroupIndex(GridColumn column, int index)
         {
             int groups = GroupCount, current = GetGroupIndex(column);
