@@ -11,6 +11,7 @@ using SyneLia.DataTools.Interfaces.HostApplication;
 using SyneLia.DataTools.Queries.Duplicates;
 using SyneLia.DataTools.Queries.Functions;
 using SyneLia.DataTools.Queries.Queries;
+using SyneLia.DataTools.Queries.Subsets;
 using SyneLia.DataTools.Recognition.Categorizer;
 using SyneLia.DataTools.Recognition.Dates;
 using SyneLia.DataTools.Recognition.Numbers;
@@ -171,7 +172,7 @@ namespace SyneLia.DataTools.Tests
         }
 
         [Fact]
-        public void SubsetsTopRowsAndUniqueValues()
+        public void SubsetsTopRowsRandomSampleAndUniqueValues()
         {
             IWorksheet sheet = _host.NewSheet(Table("A", "x", "y", "x", "z"));
 
@@ -189,6 +190,13 @@ namespace SyneLia.DataTools.Tests
             Script<IntegerInputDialog>(d => { ProgramHost.Field<SpinEdit>(d, "valueSpinEdit").Value = 2; ProgramHost.Field<SimpleButton>(d, "okSimpleButton").PerformClick(); });
             Click("DataTools.Subsets.BottomNRows");
             Assert.Equal("x z", Rows(_host.MainForm.ActiveWorksheet));
+
+            // Random Sample: 75% of the 4 rows.
+            _host.Run(() => sheet.MakeActive());
+            Script<RandomSubsetDialog>(d => { ProgramHost.Field<TrackBarControl>(d, "percentageTrackBarControl").Value = 75; ProgramHost.Field<SimpleButton>(d, "okSimpleButton").PerformClick(); });
+            Click("DataTools.Subsets.Random");
+            Assert.Equal(3, _host.MainForm.ActiveWorksheet.Data.Rows.Count);
+            Assert.NotSame(sheet, _host.MainForm.ActiveWorksheet);
         }
 
         [Fact]

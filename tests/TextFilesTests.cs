@@ -174,9 +174,16 @@ namespace SyneLia.DataTools.Tests
         {
             string csv = Path.Combine(_dir, "out.csv");
             _host.NewSheet(People());
-            _host.Answer<TextFileExportWizard>(d => { ProgramHost.Field<ButtonEdit>(d, "fileNameButtonEdit").Text = csv; Finish(d); });
+            _host.Answer<TextFileExportWizard>(d =>
+            {
+                ProgramHost.Field<ButtonEdit>(d, "fileNameButtonEdit").Text = csv;
+                // Age moved up above Name: the columns are written in the list's order.
+                ProgramHost.Field<CheckedListBoxControl>(d, "fieldCheckedListBoxControl").SelectedIndex = 1;
+                Click(d, "moveUpSimpleButton");
+                Finish(d);
+            });
             _host.Click("DataTools.GenericFiles.Csv.Export");
-            Assert.Equal(new[] { "\"Name\",\"Age\"", "\"Ann\",\"31\"", "\"Bob\",\"4\"", "\"Cy\",\"52\"" }, File.ReadAllLines(csv));
+            Assert.Equal(new[] { "\"Age\",\"Name\"", "\"31\",\"Ann\"", "\"4\",\"Bob\"", "\"52\",\"Cy\"" }, File.ReadAllLines(csv));
 
             string fixedFile = Path.Combine(_dir, "out.txt");
             _host.Answer<TextFileExportWizard>(d =>

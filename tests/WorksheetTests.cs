@@ -127,6 +127,19 @@ namespace SyneLia.DataTools.Tests
             press("replaceAllSimpleButton");
             Assert.Equal("1 replacement made", done);
             Assert.Equal(new[] { "fig", "pear", "fig pie", "plum" }, Values(sheet));
+
+            // "Find in" starts at the designer's "Current Column": a match in another column is not found.
+            var table = new DataTable("Two");
+            table.Columns.Add("A");
+            table.Columns.Add("B");
+            table.Rows.Add("x", "kiwi");
+            IWorksheet two = _host.NewSheet(table);
+            _host.Run(() => { ProgramHost.Find<ComboBoxEdit>(panel.FindForm(), "textToFindComboBoxEdit").Text = "kiwi"; two.MainView.FocusedColumn = two.MainView.Columns[0]; });
+            Assert.Equal("Current Column", _host.Run(() => ProgramHost.Find<ComboBoxEdit>(panel.FindForm(), "findInComboBoxEdit").Text));
+            notFound = null;
+            _host.AnswerMessage(DialogResult.OK, t => notFound = t);
+            press("nextSimpleButton");
+            Assert.Equal("Specified text not found", notFound);
             Assert.Empty(_host.Unanswered);
         }
 

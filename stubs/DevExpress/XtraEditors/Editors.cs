@@ -100,13 +100,14 @@ namespace DevExpress.XtraEditors
     public partial class ComboBoxEdit : ComboBox
     {
         readonly EditValueState _value = new EditValueState(null);
+        object _pending; // a value set before its item was added: selected once the item is there
         public ComboBoxEdit() { Properties.PropertiesChanged += (s, e) => ApplyProperties(); }
         public RepositoryItemComboBox Properties { get; } = new RepositoryItemComboBox();
         /// <summary>The chosen item, else the typed text (null when empty).</summary>
         public object EditValue
         {
             get => SelectedIndex >= 0 ? SelectedItem : (Text.Length == 0 ? null : Text);
-            set { if (value != null && Items.Contains(value)) SelectedItem = value; else { SelectedIndex = -1; Text = Convert.ToString(value); } }
+            set { _pending = null; if (value != null && Items.Contains(value)) SelectedItem = value; else { SelectedIndex = -1; Text = Convert.ToString(value); _pending = value; } }
         }
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
@@ -117,7 +118,7 @@ namespace DevExpress.XtraEditors
         void SyncItems() { if (!Items.Cast<object>().SequenceEqual(Properties.Items)) { Items.Clear(); Items.AddRange(Properties.Items.ToArray()); } }
         void Report() => _value.Update(this, EditValue, v => EditValue = v, EditValueChanging, EditValueChanged, Properties);
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Report(); }
-        protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); Report(); }
+        protected override void OnSelectedIndexChanged(EventArgs e) { if (base.SelectedIndex >= 0) _pending = null; base.OnSelectedIndexChanged(e); Report(); }
         protected override void OnSelectedValueChanged(EventArgs e) { base.OnSelectedValueChanged(e); Properties.RaiseSelectedValueChanged(this); }
         protected override void OnDropDown(EventArgs e)
         {
@@ -139,6 +140,7 @@ namespace DevExpress.XtraEditors
                 Items.AddRange(p.Items.ToArray());
                 EndUpdate();
                 if (selected != null && Items.Contains(selected)) SelectedItem = selected;
+                else if (_pending != null && Items.Contains(_pending)) SelectedItem = _pending;
                 else if (DropDownStyle == ComboBoxStyle.DropDown) Text = text;
             }
             MaxDropDownItems = Math.Max(1, Math.Min(100, p.DropDownRows));
@@ -315,14 +317,28 @@ namespace DevExpress.XtraEditors
         public object EditValue { get => Position; set => Position = Convert.ToInt32(value); }
     }
 
-    public partial class TrackBarControl : TrackBar
+    /// <summary>A value set between BeginInit and EndInit (of the control or its Properties) is kept until both
+    /// have ended, then taken within the final Minimum and Maximum.</summary>
+    public partial class TrackBarControl : TrackBar, ISupportInitialize
     {
+        int _init; int? _pendingValue;
         public TrackBarControl()
         {
-            Properties.PropertiesChanged += (s, e) => { Maximum = Properties.Maximum; Minimum = Properties.Minimum; TickFrequency = Properties.TickFrequency; };
+            Properties.PropertiesChanged += (s, e) => { Maximum = Properties.Maximum; Minimum = Properties.Minimum; TickFrequency = Properties.TickFrequency; TakePendingValue(); };
         }
         public RepositoryItemTrackBar Properties { get; } = new RepositoryItemTrackBar();
-        public object EditValue { get => Value; set => Value = Math.Max(Minimum, Math.Min(Maximum, Convert.ToInt32(value))); }
+        bool Initializing => _init > 0 || Properties.Initializing;
+        public new int Value { get => _pendingValue ?? base.Value; set { if (Initializing) _pendingValue = value; else base.Value = value; } }
+        public object EditValue { get => Value; set { int v = Convert.ToInt32(value); if (Initializing) _pendingValue = v; else base.Value = Math.Max(Minimum, Math.Min(Maximum, v)); } }
+        public new void BeginInit() { _init++; base.BeginInit(); }
+        public new void EndInit() { if (_init > 0) _init--; base.EndInit(); TakePendingValue(); }
+        void TakePendingValue()
+        {
+            if (Initializing || _pendingValue == null) return;
+            int v = _pendingValue.Value;
+            _pendingValue = null;
+            base.Value = Math.Max(Minimum, Math.Min(Maximum, v));
+        }
         public event EventHandler EditValueChanged;
         protected override void OnValueChanged(EventArgs e) { base.OnValueChanged(e); EditValueChanged?.Invoke(this, e); Properties.RaiseEditValueChanged(this); }
     }

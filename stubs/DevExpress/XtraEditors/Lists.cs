@@ -128,11 +128,14 @@ namespace DevExpress.XtraEditors
             int i = base.Items.IndexOf(item);
             if (i >= 0 && GetItemCheckState(i) != item.CheckState) SetItemCheckState(i, item.CheckState);
         }
+        /// <summary>Refills the list from Items, keeping the selected position (an item replaced in place stays selected).</summary>
         void Rebuild()
         {
+            int selected = SelectedIndex;
             BeginUpdate();
             base.Items.Clear();
             foreach (var item in Items) { item.Owner = this; base.Items.Add(item, item.CheckState); }
+            if (selected >= 0 && selected < base.Items.Count) SelectedIndex = selected;
             EndUpdate();
         }
     }

@@ -42,6 +42,7 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseEditValueChanged(object editor) => EditValueChanged?.Invoke(editor, EventArgs.Empty);
         internal void RaiseEditValueChanging(object editor, ChangingEventArgs e) => EditValueChanging?.Invoke(editor, e);
         internal void RaiseSelectedValueChanged(object editor) => SelectedValueChanged?.Invoke(editor, EventArgs.Empty);
+        internal bool Initializing => _init > 0;
         public void BeginInit() => _init++;
         public void EndInit() { if (--_init <= 0) { _init = 0; OnPropertiesChanged(); } }
         public void BeginUpdate() => BeginInit();
