@@ -266,6 +266,17 @@ namespace SyneLia.DataTools.Tests
         }
 
         [Fact]
+        public void ReportManagerOpensTheDesignerOverTheSheetsRows()
+        {
+            Sheet("a", "b", "c");
+            int rows = -1;
+            _host.Answer<DevExpress.XtraReports.UserDesigner.XRDesignRibbonFormEx>(f => { rows = ProgramHost.Field<DataGridView>(f.DesignPanel, "_grid").RowCount; f.Close(); });
+            _host.Click("reportManagerBarButtonItem");
+            Assert.Equal(0, _host.PendingAnswers);
+            Assert.Equal(3, rows);
+        }
+
+        [Fact]
         public void SpellCheckOfTheSelectionChangesAMisspeltWord()
         {
             IWorksheet sheet = Sheet("good speling", "fine");
