@@ -520,8 +520,10 @@ namespace SyneLia.DataTools.VersionManager.UserInterface
 				updateProcess.StartInfo.FileName =
 					FilesAndPaths.AddBackslash ( Path.GetDirectoryName ( typeof(VersionManagerForm).Assembly.Location ) ) +
 					"JalmeRelUtils.exe";
+				//Without their closing separators: a backslash before the closing quote
+				//escapes it (Windows and Mono command lines alike).
 				updateProcess.StartInfo.Arguments = string.Format (
-					"-UPDATE \"{0}\" \"{1}\"", fromDirectory, toDirectory );
+					"-UPDATE \"{0}\" \"{1}\"", fromDirectory.TrimEnd ( '\\', '/' ), toDirectory.TrimEnd ( '\\', '/' ) );
 				updateProcess.StartInfo.UseShellExecute = true;
 				updateProcess.StartInfo.Verb = "runas";
 
