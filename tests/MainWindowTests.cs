@@ -284,6 +284,61 @@ namespace SyneLia.DataTools.Tests
             }
         }
 
+        [Fact]
+        public void DownloadNowInstallsANewerPluginThroughTheUpdaterAndAsksForARestart()
+        {
+            Version mine = typeof(Ui.Main.MainForm).Assembly.GetName().Version;
+            // The caller starts the updater beside its own assembly and updates that folder. xunit runs a shadow copy of
+            // the assemblies, without the built JalmeRelUtils.exe of the output folder: the test puts it in the copy.
+            string programFolder = Path.GetDirectoryName(typeof(VersionManagerForm).Assembly.Location);
+            string installed = Path.Combine(programFolder, "UpdateTestPlugin.dll"), updater = Path.Combine(programFolder, "JalmeRelUtils.exe");
+            string built = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "JalmeRelUtils.exe");
+            Assert.True(File.Exists(built), "Not built: " + built);
+            bool copied = !File.Exists(updater);
+            if (copied) File.Copy(built, updater);
+            var zip = new MemoryStream();
+            using (var stream = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(zip))
+            {
+                stream.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry("UpdateTestPlugin.dll"));
+                stream.Write(new byte[] { 1, 2, 3 }, 0, 3);
+            }
+            string tempPath = null, question = null;
+            using (var site = new VendorSite("http://localhost:8731/"))
+            {
+                site.Files["/manifests/application" + mine.Major + ".xml"] = System.Text.Encoding.UTF8.GetBytes(
+                    "<ApplicationVersionManifest><CurrentVersion>" + mine + "</CurrentVersion><CurrentVersionUrl>http://localhost:8731/new</CurrentVersionUrl>" +
+                    "<PreviousVersion>" + mine + "</PreviousVersion><PreviousVersionUrl>http://localhost:8731/old</PreviousVersionUrl></ApplicationVersionManifest>");
+                site.Files["/manifests/plugins" + mine.Major + ".xml"] = System.Text.Encoding.UTF8.GetBytes(
+                    "<ArrayOfPluginVersion><PluginVersion><Name>UpdateTest</Name><DisplayName>Update test</DisplayName><Description>A plug-in</Description>" +
+                    "<Category>Tests</Category><Version>1.0.0.0</Version><DownloadUrl>http://localhost:8731/plugins/UpdateTest.zip</DownloadUrl>" +
+                    "<MinimumEdition>0</MinimumEdition></PluginVersion></ArrayOfPluginVersion>");
+                site.Files["/plugins/UpdateTest.zip"] = zip.ToArray();
+                try
+                {
+                    // Download Now: the zip is unpacked, JalmeRelUtils.exe copies it beside the program, then the restart question.
+                    _host.Answer<VersionManagerForm>(f =>
+                    {
+                        ProgramHost.RaiseClick(ProgramHost.Field<Control>(f, "downloadSimpleButton"));
+                        tempPath = ProgramHost.Field<string>(f, "_tempPath");
+                    });
+                    _host.AnswerMessage(DialogResult.No, t => question = t);
+                    _host.ClickButton("versionCheckSimpleButton");
+                    Assert.True(File.Exists(installed), "Not installed: " + installed + "; " + string.Join("; ", _host.Unanswered));
+                    Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(installed));
+                    Assert.Contains("restart", question);
+                    Assert.True(_host.Run(() => _host.MainForm.RestartPending));
+                    Assert.Empty(_host.Unanswered);
+                }
+                finally
+                {
+                    File.Delete(installed);
+                    if (copied) File.Delete(updater);
+                    if (tempPath != null && Directory.Exists(tempPath)) Directory.Delete(tempPath, true);
+                    _host.Run(() => _host.MainForm.RestartPending = false);
+                }
+            }
+        }
+
         private static System.Collections.Generic.IEnumerable<string> Texts(Control c)
         {
             return new[] { c.Text }.Concat(c.Controls.Cast<Control>().SelectMany(Texts));
