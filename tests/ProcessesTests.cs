@@ -284,12 +284,15 @@ namespace SyneLia.DataTools.Tests
         public void ViewFitsFixesCollapsesExpandsAndUngroupsColumns()
         {
             IWorksheet ws = Sheet(new[] { "A", "B", "C" }, new[] { "a fairly long text in a cell", "b", "c" }, new[] { "x", "d", "c" }, new[] { "y", "b", "c" });
-            _host.Run(() => { ws.MainView.Columns["A"].Width = 20; ws.MainView.Columns["B"].GroupIndex = 0; });
+            _host.Run(() => ws.MainView.Columns["A"].Width = 20);
             _host.Run(() => ProgramHost.Field<BarItem>(ws, "bestFitBarButtonItem").PerformClick());
             Assert.True(_host.Run(() => ws.MainView.Columns["A"].Width) > 20);
 
-            // Grouped by B: a group row above each run ("b" twice, "d"), then Collapse All leaves only the group rows
+            // B's header dropped on the group-by box groups by B: a group row above each run ("b" twice, "d"), then Collapse All leaves only the group rows
             // and Expand All shows the data rows again; the data rows keep their handles throughout.
+            _host.Run(() => ProgramHost.Field<BarItem>(ws, "groupByRowBarCheckItem").PerformClick());
+            var box = _host.Run(() => ws.MainView.GridControl.Controls.OfType<FlowLayoutPanel>().Single());
+            _host.Run(() => typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new DragEventArgs(new DataObject(ws.MainView.Columns["B"]), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move) }));
             var grid = _host.Run(() => ws.MainView.GridControl.Controls.OfType<DataGridView>().Single());
             Func<string> shown = () => _host.Run(() => string.Join(" ", Enumerable.Range(0, grid.RowCount).Select(i => (string)grid[0, i].FormattedValue)));
             Assert.Equal(" a fairly long text in a cell y  x", shown());

@@ -18,6 +18,8 @@ namespace DevExpress.XtraGrid
         public const int AutoFilterRowHandle = int.MinValue + 2;
 
         internal readonly GridDataGridView Grid = new GridDataGridView { Dock = DockStyle.Fill };
+        /// <summary>The group-by box above the grid, shown with the main view's OptionsView.ShowGroupPanel.</summary>
+        internal readonly FlowLayoutPanel GroupBox = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true, AllowDrop = true, Visible = false, BackColor = System.Drawing.SystemColors.ControlDark };
         private BaseView _mainView;
         private object _dataSource;
 
@@ -25,6 +27,9 @@ namespace DevExpress.XtraGrid
         {
             ViewCollection = new ViewRepositoryCollection(this);
             Controls.Add(Grid);
+            Controls.Add(GroupBox);
+            GroupBox.DragEnter += (s, e) => e.Effect = e.Data.GetDataPresent(typeof(Columns.GridColumn)) ? DragDropEffects.Move : DragDropEffects.None;
+            GroupBox.DragDrop += (s, e) => (_mainView as GridView)?.GroupByDropped(e.Data.GetData(typeof(Columns.GridColumn)) as Columns.GridColumn);
         }
 
         public ViewRepositoryCollection ViewCollection { get; }

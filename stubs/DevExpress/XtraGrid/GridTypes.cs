@@ -226,7 +226,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public partial class GridOptionsView : ViewOptionsBase
     {
-        private bool _showIndicator = true, _showColumnHeaders = true, _columnAutoWidth = true, _rowAutoHeight;
+        private bool _showIndicator = true, _showColumnHeaders = true, _columnAutoWidth = true, _rowAutoHeight, _showGroupPanel = true;
         private DefaultBoolean _hLines = DefaultBoolean.Default, _vLines = DefaultBoolean.Default;
         private NewItemRowPosition _newItemRowPosition;
         public bool ShowIndicator { get => _showIndicator; set => Set(ref _showIndicator, value); }
@@ -236,7 +236,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DefaultBoolean ShowHorizontalLines { get => _hLines; set => Set(ref _hLines, value); }
         public DefaultBoolean ShowVerticalLines { get => _vLines; set => Set(ref _vLines, value); }
         public NewItemRowPosition NewItemRowPosition { get => _newItemRowPosition; set => Set(ref _newItemRowPosition, value); }
-        public bool ShowGroupPanel { get; set; } = true;
+        public bool ShowGroupPanel { get => _showGroupPanel; set => Set(ref _showGroupPanel, value); }
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
         public bool AutoCalcPreviewLineCount { get; set; }

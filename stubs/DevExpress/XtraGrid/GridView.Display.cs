@@ -30,7 +30,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private bool _syncing, _mouseSelecting, _dragging;
         private List<GridColumn> _shownColumns = new List<GridColumn>();
         private int _anchorRow = -1, _dragRow = -1, _editedRow = -1, _indicatorWidth = -1;
-        private GridColumn _anchorCol, _dragCol;
+        private GridColumn _anchorCol, _dragCol, _headerDrag;
         private Font _appliedFont;
         private Form _customization;
 
@@ -87,6 +87,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.CellBorderStyle = h && v ? DataGridViewCellBorderStyle.Single : h ? DataGridViewCellBorderStyle.SingleHorizontal : v ? DataGridViewCellBorderStyle.SingleVertical : DataGridViewCellBorderStyle.None;
             if (_grid.ColumnCount > 0 && !_syncing) RunSyncing(() => UpdateColumns(_shownColumns));
             ApplyAppearance();
+            UpdateGroupBox();
         }
 
         /// <summary>Applies the row font; rows are recreated when their height has to change.</summary>
@@ -330,6 +331,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (before) { RaiseMouseDown(e); return; }
             if (e.Button != MouseButtons.Left) return;
             var hit = _grid.HitTest(e.X, e.Y);
+            _headerDrag = hit.Type == DataGridViewHitTestType.ColumnHeader && OptionsView.ShowGroupPanel ? ColumnAt(hit.ColumnIndex) : null;
             if (hit.RowIndex < 0 || hit.RowIndex >= DisplayRows) return;
             int handle = HandleAt(hit.RowIndex);
             if (IsGroupHandle(handle)) { SetGroupExpanded(handle, null); return; }
@@ -359,6 +361,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal void GridMouseMove(MouseEventArgs e)
         {
+            // A column header dragged up out of the grid goes to the group-by box above it.
+            if (_headerDrag != null && e.Button == MouseButtons.Left && e.Y < 0) { var dragged = _headerDrag; _headerDrag = null; _grid.DoDragDrop(dragged, DragDropEffects.Move); return; }
             if (!_dragging || e.Button != MouseButtons.Left) return;
             var hit = _grid.HitTest(e.X, e.Y);
             var column = ColumnAt(hit.ColumnIndex);
@@ -371,7 +375,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             EndSelection();
         }
 
-        internal void GridMouseUp(MouseEventArgs e) { _dragging = false; RaiseMouseUp(e); }
+        internal void GridMouseUp(MouseEventArgs e) { _dragging = false; _headerDrag = null; RaiseMouseUp(e); }
 
         internal void GridColumnHeaderMouseClick(DataGridViewCellMouseEventArgs e)
         {

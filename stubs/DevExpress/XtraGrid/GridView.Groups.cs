@@ -2,13 +2,16 @@
 // equal values of them (nested in GroupIndex order) gets a group row above its data rows, showing the column, the
 // value and the row count; a click on it, or Left/Right/Space while it is current, collapses or expands it.
 // Group rows are display rows only: their handles are negative (-1, -2... in display order), and the data rows keep
-// their handles, selection and focus (a group row never becomes the focused row).
+// their handles, selection and focus (a group row never becomes the focused row). The group-by box above the grid
+// (OptionsView.ShowGroupPanel) takes a column header dragged up onto it and lists the grouping columns, each a button
+// that ungroups it.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 
 namespace DevExpress.XtraGrid.Views.Grid
@@ -48,6 +51,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             _groups.Clear();
             int levels = GroupCount, n = ViewRows;
+            UpdateGroupBox();
             if (levels == 0) { _collapsed.Clear(); _display = _dataDisplay = null; return; }
             var columns = SortInfo.Take(levels).Select(s => s.Column).ToArray();
             var open = new GroupRow[levels];
@@ -74,6 +78,34 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             _display = display;
             _dataDisplay = dataDisplay;
+        }
+
+        /// <summary>Fills the group-by box: a button for each grouping column, in order, which ungroups it when
+        /// clicked; a hint when there is none. Rebuilt only when it shows other columns.</summary>
+        private void UpdateGroupBox()
+        {
+            var box = GridControl?.MainView == this ? GridControl.GroupBox : null;
+            if (box == null) return;
+            box.Visible = OptionsView.ShowGroupPanel;
+            var columns = SortInfo.Take(GroupCount).Select(s => s.Column).ToArray();
+            if (box.Controls.Count > 0 && columns.SequenceEqual(box.Controls.Cast<Control>().Select(c => c.Tag).OfType<GridColumn>())) return;
+            box.SuspendLayout();
+            foreach (var old in box.Controls.Cast<Control>().ToArray()) old.Dispose();
+            if (columns.Length == 0) box.Controls.Add(new Label { AutoSize = true, Margin = new Padding(6), ForeColor = SystemColors.ControlLightLight, Text = "Drag a column header here to group by that column" });
+            foreach (var column in columns)
+            {
+                var button = new Button { AutoSize = true, Text = column.GetCaption(), Tag = column, FlatStyle = FlatStyle.Flat, BackColor = SystemColors.Control };
+                button.Click += (s, e) => column.GroupIndex = -1;
+                box.Controls.Add(button);
+            }
+            box.ResumeLayout();
+        }
+
+        /// <summary>A column header dropped on the group-by box: the view is grouped by that column too.</summary>
+        internal void GroupByDropped(GridColumn column)
+        {
+            if (column != null && column.View == this && column.GroupIndex < 0 && OptionsCustomization.AllowGroup && column.OptionsColumn.AllowGroup != DefaultBoolean.False)
+                column.GroupIndex = GroupCount;
         }
 
         /// <summary>Shows the group rows' data rows.</summary>
