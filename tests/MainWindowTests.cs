@@ -276,18 +276,15 @@ namespace SyneLia.DataTools.Tests
             Version mine = typeof(Ui.Main.MainForm).Assembly.GetName().Version;
             using (var site = new VendorSite("http://localhost:8731/"))
             {
-                Func<string, byte[]> manifest = v => System.Text.Encoding.UTF8.GetBytes(
-                    "<ApplicationVersionManifest><CurrentVersion>" + v + "</CurrentVersion><CurrentVersionUrl>http://localhost:8731/new</CurrentVersionUrl>" +
-                    "<PreviousVersion>" + v + "</PreviousVersion><PreviousVersionUrl>http://localhost:8731/old</PreviousVersionUrl></ApplicationVersionManifest>");
                 site.Files["/manifests/plugins" + mine.Major + ".xml"] = System.Text.Encoding.UTF8.GetBytes("<ArrayOfPluginVersion />");
 
-                site.Files["/manifests/application" + mine.Major + ".xml"] = manifest(new Version(mine.Major, mine.Minor, mine.Build + 1, 0).ToString());
+                site.Files["/manifests/application" + mine.Major + ".xml"] = ApplicationManifest(new Version(mine.Major, mine.Minor, mine.Build + 1, 0).ToString());
                 string offered = null;
                 _host.Answer<VersionManagerForm>(f => { offered = string.Join("\n", Texts(f)); f.DialogResult = DialogResult.Cancel; });
                 _host.ClickButton("versionCheckSimpleButton");
                 Assert.Contains("out of date", offered);
 
-                site.Files["/manifests/application" + mine.Major + ".xml"] = manifest(mine.ToString());
+                site.Files["/manifests/application" + mine.Major + ".xml"] = ApplicationManifest(mine.ToString());
                 _host.Answer<VersionManagerForm>(f => { offered = string.Join("\n", Texts(f)); f.DialogResult = DialogResult.Cancel; });
                 _host.ClickButton("versionCheckSimpleButton");
                 Assert.Contains("up to date", offered);
@@ -315,9 +312,7 @@ namespace SyneLia.DataTools.Tests
             string tempPath = null, question = null;
             using (var site = new VendorSite("http://localhost:8731/"))
             {
-                site.Files["/manifests/application" + mine.Major + ".xml"] = System.Text.Encoding.UTF8.GetBytes(
-                    "<ApplicationVersionManifest><CurrentVersion>" + mine + "</CurrentVersion><CurrentVersionUrl>http://localhost:8731/new</CurrentVersionUrl>" +
-                    "<PreviousVersion>" + mine + "</PreviousVersion><PreviousVersionUrl>http://localhost:8731/old</PreviousVersionUrl></ApplicationVersionManifest>");
+                site.Files["/manifests/application" + mine.Major + ".xml"] = ApplicationManifest(mine.ToString());
                 site.Files["/manifests/plugins" + mine.Major + ".xml"] = System.Text.Encoding.UTF8.GetBytes(
                     "<ArrayOfPluginVersion><PluginVersion><Name>UpdateTest</Name><DisplayName>Update test</DisplayName><Description>A plug-in</Description>" +
                     "<Category>Tests</Category><Version>1.0.0.0</Version><DownloadUrl>http://localhost:8731/plugins/UpdateTest.zip</DownloadUrl>" +
@@ -347,6 +342,14 @@ namespace SyneLia.DataTools.Tests
                     _host.Run(() => _host.MainForm.RestartPending = false);
                 }
             }
+        }
+
+        /// <summary>The vendor's application manifest naming this version as both the current and the previous one.</summary>
+        private static byte[] ApplicationManifest(string version)
+        {
+            return System.Text.Encoding.UTF8.GetBytes(
+                "<ApplicationVersionManifest><CurrentVersion>" + version + "</CurrentVersion><CurrentVersionUrl>http://localhost:8731/new</CurrentVersionUrl>" +
+                "<PreviousVersion>" + version + "</PreviousVersion><PreviousVersionUrl>http://localhost:8731/old</PreviousVersionUrl></ApplicationVersionManifest>");
         }
 
         private static System.Collections.Generic.IEnumerable<string> Texts(Control c)

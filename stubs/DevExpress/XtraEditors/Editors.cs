@@ -329,7 +329,7 @@ namespace DevExpress.XtraEditors
         public RepositoryItemTrackBar Properties { get; } = new RepositoryItemTrackBar();
         bool Initializing => _init > 0 || Properties.Initializing;
         public new int Value { get => _pendingValue ?? base.Value; set { if (Initializing) _pendingValue = value; else base.Value = value; } }
-        public object EditValue { get => Value; set { int v = Convert.ToInt32(value); if (Initializing) _pendingValue = v; else base.Value = Math.Max(Minimum, Math.Min(Maximum, v)); } }
+        public object EditValue { get => Value; set { _pendingValue = Convert.ToInt32(value); TakePendingValue(); } }
         public new void BeginInit() { _init++; base.BeginInit(); }
         public new void EndInit() { if (_init > 0) _init--; base.EndInit(); TakePendingValue(); }
         void TakePendingValue()
