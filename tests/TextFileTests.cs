@@ -62,6 +62,16 @@ namespace SyneLia.DataTools.Tests
                 Assert.Equal(new object[] { "EFG", "7890", "Z" }, data.Rows[2].ItemArray);
                 Assert.Equal("56", data.Rows[1][1]);
             }
+
+            // A one-character column before a gap is a field of its own, and a line holding an ignorable marker is skipped.
+            file = Write("A  12", "(1 row affected)", "B  34");
+            using (var reader = new FixedLengthTextFileReader(file, false, false, false, new[] { "affected)" }))
+            {
+                reader.AutoDetectFieldDefs();
+                DataTable data = reader.ImportedData;
+                Assert.Equal(2, data.Rows.Count);
+                Assert.Equal(new object[] { "B", "34" }, data.Rows[1].ItemArray);
+            }
         }
 
         [Fact]

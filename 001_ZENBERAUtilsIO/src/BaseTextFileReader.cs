@@ -24,6 +24,7 @@ namespace ZENBERA.Utils.IO
 		private bool _trialMode;
 		private bool _ignoreLastLine;
 		private string[] _ignorables;
+		private bool _imported;
 
 		#endregion
 		#region Constructor / Destructor
@@ -114,6 +115,7 @@ namespace ZENBERA.Utils.IO
 
 		protected virtual DataTable GetImportedData()
 		{
+			if (_imported) { return _data; }
 			OpenFile();
 			if (_headers) { ReadHeader(); }
 			while (ReadNextLine())
@@ -132,6 +134,7 @@ namespace ZENBERA.Utils.IO
 					_data.Rows.Add(fields);
 				}
 			}
+			_imported = true;
 			return _data;
 		}
 
@@ -186,11 +189,10 @@ namespace ZENBERA.Utils.IO
 
 				foreach (string ignorable in _ignorables)
 				{
-					// A line holding any marker makes ReadLine return null, which ReadNextLine
-					// takes as end of input, so reading stops at that line.
+					// A line holding any marker is skipped and the next line is read instead.
 					if (line.Contains(ignorable)) 
 					{
-						return null;
+						return ReadLine();
 					}
 				}
 			}
