@@ -159,7 +159,7 @@ namespace ZENBERA.Utils.IO
 
         /// <summary>
         /// Starts at the first used position and extends through used positions, stopping at the
-        /// first unused position once a used one follows the start; End is one past the last
+        /// first unused position; End is one past the last
         /// position examined.
         /// </summary>
         private FieldDef GetFieldDef(int startFrom)
@@ -175,7 +175,7 @@ namespace ZENBERA.Utils.IO
             result.Start = startFrom;
             int i = startFrom;
             bool doSearch = true;
-            bool nonspaceFound = false;
+            bool nonspaceFound = true;
             while(i < Count - 1 && doSearch != false)
             {
                 i = i + 1;
