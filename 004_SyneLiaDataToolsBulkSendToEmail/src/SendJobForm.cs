@@ -269,12 +269,12 @@ namespace SyneLia.DataTools.BulkSendTo.Email
         {
             // The Cancel button's dialog result would close the form, so closing is refused while
             // the worker runs.
-            if (_backgroundWorker.IsBusy) e.Cancel = true;
+            if (_backgroundWorker != null && _backgroundWorker.IsBusy) e.Cancel = true;
         }
 
         private void cancelSimpleButton_Click(object sender, EventArgs e)
         {
-            if (_backgroundWorker.IsBusy)
+            if (_backgroundWorker != null && _backgroundWorker.IsBusy)
             {
                 // This only requests a stop. The worker notices it after the message being sent.
                 if (Host.YesNo("Are you sure you want to cancel this operation?", "Send Bulk Mail", true))
