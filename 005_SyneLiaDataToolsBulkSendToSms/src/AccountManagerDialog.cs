@@ -247,6 +247,7 @@ namespace SyneLia.DataTools.BulkSendTo.Sms
             // 
             this.passwordTextEdit.Location = new System.Drawing.Point(134, 93);
             this.passwordTextEdit.Name = "passwordTextEdit";
+            this.passwordTextEdit.Properties.PasswordChar = '*';
             this.passwordTextEdit.Size = new System.Drawing.Size(183, 20);
             this.passwordTextEdit.TabIndex = 3;
             this.passwordTextEdit.EditValueChanged += new System.EventHandler(this.passwordTextEdit_EditValueChanged);
