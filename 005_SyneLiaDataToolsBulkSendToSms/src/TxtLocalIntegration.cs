@@ -323,7 +323,7 @@ namespace SyneLia.DataTools.BulkSendTo.Sms
             }
 
             return
-                String.Format("<?xml version=\"1.0\" encoding=\"ISO-8859-1\"?><SMS><Account Name=\"{0}\" Password=\"{1}\"><Sender From=\"{2}\"><Messages>{3}</Messages></Sender></Account></SMS>", AccountEmailAddress, AccountPassword, FromName, messagesXmlBuilder);
+                String.Format("<?xml version=\"1.0\" encoding=\"ISO-8859-1\"?><SMS><Account Name=\"{0}\" Password=\"{1}\"><Sender From=\"{2}\"><Messages>{3}</Messages></Sender></Account></SMS>", SecurityElement.Escape(AccountEmailAddress), SecurityElement.Escape(AccountPassword), SecurityElement.Escape(FromName), messagesXmlBuilder);
 
         }
 
