@@ -52,7 +52,7 @@ namespace SyneLia.DataTools.CommonXml
             var uri = new Uri(_url);
             // A file-scheme address is copied from disk, and any other scheme is downloaded.
             if (uri.Scheme == Uri.UriSchemeFile)
-                File.Copy(_url, _tempFilename);
+                File.Copy(uri.LocalPath, _tempFilename);
             else
             {
                 var wc = new WebClient();
