@@ -83,7 +83,10 @@ namespace SyneLia.DataTools.DataProviders.Providers.Placeholders
                     // so a call from another assembly reads that assembly's resources.
                     using (Stream stream = Assembly.GetCallingAssembly().GetManifestResourceStream(resourceName))
                     {
-                        image = new Bitmap(stream);
+                        using (Bitmap source = new Bitmap(stream))
+                        {
+                            image = new Bitmap(source);
+                        }
                         return image;
                     }
                 }
