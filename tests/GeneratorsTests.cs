@@ -119,7 +119,7 @@ namespace SyneLia.DataTools.Tests
         [Fact]
         public void CustomListsAndCustomPatterns()
         {
-            Call("CustomListSettings", "Add", "Fruit", new StringCollection { "apple", "pear" });
+            Call("CustomListSettings", "Add", "Fruit", new StringCollection { "apple", "pear", "kiwi, gold" });
             try
             {
                 string[] fruit = Generate("DataTools.Generators.Custom.List", d =>
@@ -127,7 +127,7 @@ namespace SyneLia.DataTools.Tests
                     ProgramHost.Find<ComboBoxEdit>(d, "listComboBoxEdit").SelectedItem = "Fruit";
                     ProgramHost.Find<CheckEdit>(d, "upperCaseCheckEdit").Checked = true;
                 });
-                Assert.All(fruit, v => Assert.Contains(v, new[] { "APPLE", "PEAR" }));
+                Assert.All(fruit, v => Assert.Contains(v, new[] { "APPLE", "PEAR", "KIWI, GOLD" }));
             }
             finally { Call("CustomListSettings", "Delete", "Fruit"); }
 

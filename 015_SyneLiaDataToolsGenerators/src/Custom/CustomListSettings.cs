@@ -45,9 +45,9 @@ namespace SyneLia.DataTools.Generators.Custom
                 {
                     if (ListCustomSettings.Default.Lists[i].StartsWith("\"" + nameOfList + "\""))
                     {
-                        // Splits on every comma, then removes the surrounding quotes from each
-                        // piece.
-                        string[] toSplit = ListCustomSettings.Default.Lists[i].Split(',');
+                        // Splits on each quote-comma-quote separator, then removes the surrounding
+                        // quotes from each piece.
+                        string[] toSplit = ListCustomSettings.Default.Lists[i].Split(new string[] { "\",\"" }, StringSplitOptions.None);
 
                         foreach (string s in toSplit)
                         {
