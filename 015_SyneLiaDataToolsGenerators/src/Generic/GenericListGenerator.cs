@@ -140,10 +140,10 @@ namespace SyneLia.DataTools.Generators.Generic
         public virtual object[] GetNextItemInSequence()
         {
             object[] result = new object[_internalList.Count];            
-            // One selector is drawn per row from the first column's count and shared by every
-            // column and part, keeping related lists aligned within a row; the first column must
-            // not be empty.
-            int lookupListSelector = _random.Next(0, _internalList[0].Count);
+            // One selector is drawn per row from the lookup list count of the first column's first
+            // part and shared by every column and part, keeping related lists aligned within a row;
+            // the first column must not be empty.
+            int lookupListSelector = _random.Next(0, _internalList[0][0].Count);
             for (int columnCounter = 0; columnCounter < _internalList.Count; columnCounter++)
             {
                 string item = string.Empty;
