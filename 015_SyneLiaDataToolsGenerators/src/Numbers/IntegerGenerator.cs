@@ -48,8 +48,10 @@ namespace SyneLia.DataTools.Generators.Numbers
 
         private int GetNextRandom()
         {
-            // Adding one makes max inclusive. When max is int.MaxValue this overflows and Next
-            // throws.
+            // Adding one makes max inclusive. When max is int.MaxValue the range is scaled in
+            // long arithmetic instead.
+            if (_max == int.MaxValue)
+                return (int)(_min + (long)(_random.NextDouble() * ((long)_max - _min + 1)));
             return _random.Next(_min, _max + 1);
         }
         #region IGenerator Members
