@@ -592,7 +592,7 @@ namespace SyneLia.DataTools.Generators.Patterns
                                     returnValue.Append("_");
                                     break;
                                 case 'x':
-                                    offset += 3;
+                                    offset += 2;
                                     // \x takes exactly the two hex digits that follow.
                                     int charValue = System.Convert.ToInt32(pattern.Substring(i + 2, 2), 16);
                                     returnValue.Append(((char)charValue).ToString());
