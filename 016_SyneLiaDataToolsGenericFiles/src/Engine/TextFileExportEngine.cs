@@ -79,7 +79,7 @@ namespace SyneLia.DataTools.GenericFiles.Engine
                     ColumnLengths.Add(dc, dc.ColumnName.Length);
                 }
 
-                int maxLen = 0;
+                int maxLen = ColumnLengths.Values.DefaultIfEmpty(0).Max();
 
                 foreach (DataRow dr in Data.Rows)
                 {
