@@ -185,6 +185,17 @@ namespace SyneLia.DataTools.Tests
             _host.Click("DataTools.GenericFiles.Csv.Export");
             Assert.Equal(new[] { "\"Age\",\"Name\"", "\"31\",\"Ann\"", "\"4\",\"Bob\"", "\"52\",\"Cy\"" }, File.ReadAllLines(csv));
 
+            // Overwriting is agreed on the first page, then the wizard is cancelled: the file keeps its content.
+            _host.AnswerMessage(DialogResult.Yes);
+            _host.Answer<TextFileExportWizard>(d =>
+            {
+                ProgramHost.Field<ButtonEdit>(d, "fileNameButtonEdit").Text = csv;
+                ProgramHost.Field<WizardControl>(d, "wizardControl").Next();
+                d.DialogResult = DialogResult.Cancel;
+            });
+            _host.Click("DataTools.GenericFiles.Csv.Export");
+            Assert.Equal("\"52\",\"Cy\"", File.ReadAllLines(csv).Last());
+
             string fixedFile = Path.Combine(_dir, "out.txt");
             _host.Answer<TextFileExportWizard>(d =>
             {

@@ -189,19 +189,16 @@ namespace SyneLia.DataTools.GenericFiles.Other
         }
 
         /// <summary>
-        /// Opening the StreamWriter creates the file, or truncates an existing one, and leaves it
-        /// holding a single empty line. So once the first page passes, the target file exists and
-        /// any earlier content is gone.
+        /// Opens the file for writing to test access. An existing file is opened without being
+        /// truncated, and a new file is removed again when the test stream closes.
         /// </summary>
         private bool CheckCanCreateFile(string fileName)
         {
             try
             {
-                using (StreamWriter sw = new StreamWriter(fileName))
+                bool exists = File.Exists(fileName);
+                using (FileStream fs = new FileStream(fileName, exists ? FileMode.Open : FileMode.CreateNew, FileAccess.Write, FileShare.None, 4096, exists ? FileOptions.None : FileOptions.DeleteOnClose))
                 {
-                    sw.WriteLine(string.Empty);
-                    sw.Flush();
-                    sw.Close();
                     return true;
                 }
             }
@@ -428,6 +425,23 @@ namespace SyneLia.DataTools.GenericFiles.Other
                 e.ErrorText = "You must select at least one field to export.";
                 e.Valid = false;
             }
+            else if (fixedLengthModeComboBoxEdit.SelectedIndex == 3)
+                RefreshFixedLengthGrid();
+        }
+
+        /// <summary>
+        /// Rebuilds the per-column grid for the current checked fields, keeping sizes already
+        /// entered for fields that are still checked.
+        /// </summary>
+        private void RefreshFixedLengthGrid()
+        {
+            DataTable oldTable = fixedLengthGridControl.DataSource as DataTable;
+            PopulateFixedLengthGrid();
+            if (oldTable == null) return;
+            foreach (DataRow newRow in ((DataTable)fixedLengthGridControl.DataSource).Rows)
+                foreach (DataRow oldRow in oldTable.Rows)
+                    if ((string)oldRow["ColumnName"] == (string)newRow["ColumnName"])
+                        newRow["Size"] = oldRow["Size"];
         }
 
         private void fieldCheckedListBoxControl_SelectedIndexChanged(object sender, EventArgs e)
@@ -598,8 +612,8 @@ namespace SyneLia.DataTools.GenericFiles.Other
                 case TextFileExportEngine.FixedLengthModeEnum.IndividualManualSize:
                     Dictionary<DataColumn, int> individualManualSizeLengths = new Dictionary<DataColumn, int>();
                     // The grid table exists only after mode index 3 has been selected, because
-                    // SetFixedMode fills it. Its rows reflect the fields that were checked at that
-                    // moment.
+                    // SetFixedMode fills it. Its rows are refreshed from the checked fields each
+                    // time the field selection page is passed.
                     DataTable columnSizeTable = fixedLengthGridControl.DataSource as DataTable;
                     if (columnSizeTable == null) return null;
                     foreach (DataRow row in columnSizeTable.Rows)
@@ -672,6 +686,12 @@ namespace SyneLia.DataTools.GenericFiles.Other
         /// </summary>
         private void completionWizardPage_PageValidating(object sender, WizardPageValidatingEventArgs e)
         {
+            if (!(encodingsGridLookUpEdit.EditValue is EncodingInfo))
+            {
+                e.ErrorText = "You must select an encoding.";
+                e.Valid = false;
+                return;
+            }
             if (compressCheckEdit.Checked)
             {
                 string baseFolderName = Path.GetDirectoryName(fileNameButtonEdit.Text);
