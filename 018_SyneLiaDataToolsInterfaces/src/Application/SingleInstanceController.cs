@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 
@@ -42,10 +43,17 @@ namespace SyneLia.DataTools.Interfaces.Application
                     {
                         // The same name alone is not enough; a different executable with that name
                         // is skipped.
-                        if (process.MainModule.FileName == current.MainModule.FileName)
+                        try
                         {
-                            // Can be IntPtr.Zero when the other copy has no main window yet.
-                            return process.MainWindowHandle;
+                            if (process.MainModule.FileName == current.MainModule.FileName)
+                            {
+                                // Can be IntPtr.Zero when the other copy has no main window yet.
+                                return process.MainWindowHandle;
+                            }
+                        }
+                        catch (Win32Exception)
+                        {
+                            // Its modules cannot be read (other session or bitness), so it is skipped.
                         }
                     }
                 }
