@@ -150,7 +150,7 @@ namespace SyneLia.DataTools.MicrosoftOffice.Excel
             }
 
             adapter.Fill(sourceData);
-            var destTable = sourceData.Clone();
+            var destTable = sourceData.Copy();
             sourceData.Dispose();
             return destTable;
         }
