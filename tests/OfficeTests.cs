@@ -190,6 +190,16 @@ namespace SyneLia.DataTools.Tests
                 Assert.Equal("Disk  full", entry["Message"]);
                 Assert.Equal("Warning", entry["EntryType"]);
                 Assert.Equal(7m, entry["InstanceId"]);
+
+                // A message holding "{0}" and a brace that is no placeholder is kept as it stands.
+                EventLog.WriteEntry("OfficeTests", "Template {0} uses {Name}", EventLogEntryType.Error, 8);
+                _host.Answer<EventLogImporterDialog>(dialog =>
+                {
+                    ProgramHost.Field<ListBoxControl>(dialog, "eventLogListBoxControl").SelectedItem = "Application";
+                    ProgramHost.Field<SimpleButton>(dialog, "okSimpleButton").PerformClick();
+                });
+                entries = Import("Network.EventLog.Import");
+                Assert.Equal("Template {0} uses {Name}", entries.Rows[1]["Message"]);
             }
             finally
             {

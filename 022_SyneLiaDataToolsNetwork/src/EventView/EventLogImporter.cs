@@ -77,9 +77,17 @@ namespace SyneLia.DataTools.Network.EventView
 
 						// Only messages containing the placeholder are formatted with the
 						// replacement strings; a message with a brace that is not a valid
-						// placeholder makes string.Format throw and ends the import.
+						// placeholder is kept as it stands.
 						if (message.Contains("{0}"))
-							message = string.Format(message, entry.ReplacementStrings);
+						{
+							try
+							{
+								message = string.Format(message, entry.ReplacementStrings);
+							}
+							catch (System.FormatException)
+							{
+							}
+						}
 
 						dataTable.Rows.Add(new object[] { entry.Category, entry.CategoryNumber, entry.EntryType.ToString(), 
 							entry.Index, entry.InstanceId, entry.MachineName, message, entry.Source, entry.TimeGenerated, 
