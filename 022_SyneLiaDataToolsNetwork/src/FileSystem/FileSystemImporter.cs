@@ -165,8 +165,7 @@ namespace SyneLia.DataTools.Network.FileSystem
 				}
 
 				// Get my files
-				foreach (string file in Directory.GetFiles(folder, searchMask,
-					includeSubdirectories ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly))
+				foreach (string file in GetAccessibleFiles(folder, searchMask, includeSubdirectories))
 				{
 					Folder shellFolder = null;
 					FolderItems folderItems = null;
@@ -188,6 +187,38 @@ namespace SyneLia.DataTools.Network.FileSystem
 			finally
 			{
 			}
+		}
+
+		/// <summary>
+		/// Lists matching files in the folder and, when requested, its subfolders; subfolders that
+		/// deny access are passed over while the rest are still listed.
+		/// </summary>
+		private List<string> GetAccessibleFiles(string folder, string searchMask, bool includeSubdirectories)
+		{
+			List<string> files = new List<string>();
+			Queue<string> pending = new Queue<string>();
+			pending.Enqueue(folder);
+
+			while (pending.Count > 0)
+			{
+				string current = pending.Dequeue();
+
+				try
+				{
+					files.AddRange(Directory.GetFiles(current, searchMask, SearchOption.TopDirectoryOnly));
+
+					if (includeSubdirectories)
+						foreach (string subfolder in Directory.GetDirectories(current))
+							pending.Enqueue(subfolder);
+				}
+				catch (UnauthorizedAccessException)
+				{
+					if (current == folder)
+						throw;
+				}
+			}
+
+			return files;
 		}
 
 		/// <summary>
