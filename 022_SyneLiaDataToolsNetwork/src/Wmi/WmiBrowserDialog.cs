@@ -112,6 +112,7 @@ namespace SyneLia.DataTools.Network.Wmi
             }
             finally
             {
+                _loading = false;
                 Cursor.Current = Cursors.Default;
             }
         }
@@ -158,7 +159,7 @@ namespace SyneLia.DataTools.Network.Wmi
 
         /// <summary>
         /// Rebuilds the table from every instance of the selected class. Any failure is swallowed,
-        /// which leaves the previous grid and the previous _canReturn value in place.
+        /// which leaves the previous grid in place and clears _canReturn.
         /// </summary>
         private void PopulateProperties()
         {
@@ -196,6 +197,7 @@ namespace SyneLia.DataTools.Network.Wmi
                 }
                 catch
                 {
+                    _canReturn = false;
                 }
             }
             finally
