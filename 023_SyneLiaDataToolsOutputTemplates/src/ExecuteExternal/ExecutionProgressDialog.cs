@@ -57,12 +57,17 @@ namespace SyneLia.DataTools.OutputTemplates.ExecuteExternal
             _process.BeginOutputReadLine();
             _process.BeginErrorReadLine();
 
+            // The loop below lets the dialog take clicks, so Start is not offered again until the
+            // process has ended.
+            startSimpleButton.Enabled = false;
             bool terminate = false;
             do
             {
                 // Waits up to five seconds per round. Answering No to the prompt waits another
                 // five seconds before asking again.
-                _process.WaitForExit(5000);
+                DateTime waitUntil = DateTime.Now.AddSeconds(5);
+                while (!_process.WaitForExit(100) && DateTime.Now < waitUntil)
+                    Application.DoEvents();
                 if (!_process.HasExited)
                 {
                     if (EngineApi.Host.YesNo("The process does not appear to be responding. Do you want to abort the process?", "", true, false))
@@ -76,13 +81,18 @@ namespace SyneLia.DataTools.OutputTemplates.ExecuteExternal
             // Reached with a live process only when the user chose to abort.
             if (!_process.HasExited)
                 _process.Kill();
+            startSimpleButton.Enabled = true;
         }
 
         void _process_OutputDataReceived(object sender, System.Diagnostics.DataReceivedEventArgs e)
         {
             // e.Data is null when the stream closes, which appends one final empty line.
-            _standardOut.AppendLine(e.Data);
-            standardOutMemoEdit.Text = _standardOut.ToString();
+            string line = e.Data;
+            BeginInvoke(new MethodInvoker(delegate
+            {
+                _standardOut.AppendLine(line);
+                standardOutMemoEdit.Text = _standardOut.ToString();
+            }));
         }
 
         void _process_Exited(object sender, EventArgs e)
@@ -92,8 +102,12 @@ namespace SyneLia.DataTools.OutputTemplates.ExecuteExternal
 
         void _process_ErrorDataReceived(object sender, System.Diagnostics.DataReceivedEventArgs e)
         {
-            _standardError.AppendLine(e.Data);
-            errorsMemoEdit.Text = _standardError.ToString();
+            string line = e.Data;
+            BeginInvoke(new MethodInvoker(delegate
+            {
+                _standardError.AppendLine(line);
+                errorsMemoEdit.Text = _standardError.ToString();
+            }));
         }
     }
 }
