@@ -207,6 +207,22 @@ namespace SyneLia.DataTools.Tests
         }
 
         [Fact]
+        public void StreetFromPostcodeWithOnlyAPafKey()
+        {
+            EnsureAccount();
+            string standardKey = PostcodeAnywhereSettings.Default.StandardKey;
+            PostcodeAnywhereSettings.Default.StandardKey = "";
+            try
+            {
+                IWorksheet sheet = Sheet(Table(new[] { "Postcode" }, new[] { "SW1A 2AA" }));
+                _host.AnswerMessage(DialogResult.OK);
+                RunMapped<GetStreetAddressPreDialog>("DataTools.PostcodeAnywhere.Addresses.GetStreetFromPostcode");
+                Assert.Contains("Downing Street", string.Join("|", _host.Run(() => sheet.Data).Rows[0].ItemArray));
+            }
+            finally { PostcodeAnywhereSettings.Default.StandardKey = standardKey; }
+        }
+
+        [Fact]
         public void IbanCardAndAcornAmongInvalidOnes()
         {
             EnsureAccount();

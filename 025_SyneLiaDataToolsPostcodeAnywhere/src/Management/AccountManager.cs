@@ -105,9 +105,9 @@ namespace SyneLia.DataTools.PostcodeAnywhere.Management
                 creditTable.Columns.Add("CreditPack");
                 creditTable.Columns.Add("Balance");
                 creditTable.Columns.Add("Percentage");
-                // Balances are always requested with the standard key, even when only a PAF key is
-                // set.
-                PCACreditPacksBalances.Management_CreditPacks_Balances_v1_00_ArrayOfResults customers = asc.Management_CreditPacks_Balances_v1_00(StandardKey);
+                // Balances are requested with the standard key, or with the PAF key when only a
+                // PAF key is set.
+                PCACreditPacksBalances.Management_CreditPacks_Balances_v1_00_ArrayOfResults customers = asc.Management_CreditPacks_Balances_v1_00(String.IsNullOrWhiteSpace(StandardKey) ? PAFKey : StandardKey);
                 foreach (PCACreditPacksBalances.Management_CreditPacks_Balances_v1_00_Results customer in customers)
                 {
                     // Percentage is scaled by 100, so a value of 0.25 is stored as "25". Every
