@@ -37,13 +37,13 @@ namespace SyneLia.DataTools.Recognition.PeoplesNames
                 DataColumn outputColumn = (DataColumn)(parameters[1] == null ? null : parameters[1] is DataColumn ? parameters[1] as DataColumn : this.Worksheet.Data.Columns[(parameters[1] as GridColumn).FieldName]);
                 PersonNames.NameFormatEnum? format = parameters[2] as PersonNames.NameFormatEnum?;
                 // A missing input column or format falls back to the dialog; a null output column
-                // is passed on unchanged.
+                // means the names are reformatted within the input column.
                 if (inputColumn == null || format == null)
                 {
                     ProcessWithDialog();
                 }
                 else
-                    DoProcess(inputColumn, outputColumn, format.Value);
+                    DoProcess(inputColumn, outputColumn ?? inputColumn, format.Value);
             }
             else
             {
