@@ -324,6 +324,10 @@ namespace SyneLia.DataTools.Tests
                 Choose(ProgramHost.Field<ComboBoxEdit>(d, "sourceColumnComboBoxEdit"), "Name");
                 Choose(ProgramHost.Field<ComboBoxEdit>(d, "destinationColumnComboBoxEdit"), "<Ignore>");
                 Assert.Equal("You must specify an output column.", Press(ProgramHost.Field<SimpleButton>(d, "okSimpleButton")));
+                // A new output column is added only once the format is chosen too.
+                Choose(ProgramHost.Field<ComboBoxEdit>(d, "destinationColumnComboBoxEdit"), "Create New Column...");
+                Assert.Equal("You must specify a format type.", Press(ProgramHost.Field<SimpleButton>(d, "okSimpleButton")));
+                Assert.Single(sheet.Data.Columns);
                 Choose(ProgramHost.Field<ComboBoxEdit>(d, "destinationColumnComboBoxEdit"), "Name");
                 Choose(ProgramHost.Field<ComboBoxEdit>(d, "formatComboBoxEdit"), "Mr Smith, Bob D");
                 ProgramHost.Field<SimpleButton>(d, "okSimpleButton").PerformClick();

@@ -212,8 +212,8 @@ namespace SyneLia.DataTools.Recognition.PeoplesNames
 
         /// <summary>
         /// Validates the selections and throws ApplicationException on the first one that is
-        /// missing. Choosing "create new column" adds the column to the worksheet here, before the
-        /// format is checked, so a later failure or repeated clicks leave extra columns behind.
+        /// missing. Choosing "create new column" adds the column to the worksheet here, only after
+        /// all checks have passed.
         /// </summary>
         private void ValidateInput()
         {
@@ -222,13 +222,14 @@ namespace SyneLia.DataTools.Recognition.PeoplesNames
 
             // A selected string other than the "create new column" text, such as the ignore entry,
             // gives a null destination and so counts as not specified.
-            _destinationColumn = ((destinationColumnComboBoxEdit.SelectedItem as string == Strings.CreateNewColumn) ?
-                _worksheet.Data.Columns.Add(_worksheet.GenerateUniqueColumnName("ReformattedName")) :
-                (destinationColumnComboBoxEdit.SelectedItem is IColumn ? (destinationColumnComboBoxEdit.SelectedItem as IColumn).DataColumn : null));
+            bool createNewColumn = destinationColumnComboBoxEdit.SelectedItem as string == Strings.CreateNewColumn;
+            _destinationColumn = destinationColumnComboBoxEdit.SelectedItem is IColumn ? (destinationColumnComboBoxEdit.SelectedItem as IColumn).DataColumn : null;
 
-            if (_destinationColumn == null) throw new System.ApplicationException("You must specify an output column.");
+            if (_destinationColumn == null && !createNewColumn) throw new System.ApplicationException("You must specify an output column.");
 
             if (formatComboBoxEdit.SelectedItem == null) throw new System.ApplicationException("You must specify a format type.");
+
+            if (createNewColumn) _destinationColumn = _worksheet.Data.Columns.Add(_worksheet.GenerateUniqueColumnName("ReformattedName"));
         }
 
         #endregion Methods
