@@ -178,6 +178,10 @@ namespace SyneLia.DataTools.Tests
             Focus(sheet, "Amount");
             Click("DataTools.Schema.Columns.ChangeColumnTypeToBoolean");
             Assert.Equal(new object[] { true, true, DBNull.Value }, Column(sheet, "Amount"));
+            // Back to a number: a blank cell stays blank.
+            Focus(sheet, "Amount");
+            Click("DataTools.Schema.Columns.ChangeColumnTypeToNumber");
+            Assert.Equal(new object[] { 1m, 1m, DBNull.Value }, Column(sheet, "Amount"));
 
             _host.Run(() => sheet.Data.Rows[0]["City"] = "2020-01-02");
             Focus(sheet, "City");

@@ -61,9 +61,9 @@ namespace SyneLia.DataTools.Schema.Columns
                 {
                     bool? b = row[sourceColumn] as bool?;
                     decimal? d = null;
-                    // True maps to 1, false to -1, and a blank cell to 0. A blank cell never ends
+                    // True maps to 1, false to -1, and a blank cell stays blank. A blank cell ends
                     // up empty in the number column.
-                    if (b.HasValue) d = b.Value ? 1 : -1; else d = 0;
+                    if (b.HasValue) d = b.Value ? 1 : -1;
                     if (d.HasValue) row[c] = d.Value; else row[c] = System.DBNull.Value;
                 }
                 string columnName = sourceColumn.ColumnName;
