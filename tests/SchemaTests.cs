@@ -161,6 +161,16 @@ namespace SyneLia.DataTools.Tests
             _host.AnswerMessage(DialogResult.Yes);
             Click("DataTools.Schema.Columns.Expressions");
             Assert.Equal(new object[] { "Ann!", "Bob!", "York!" }, Column(sheet, "Town"));
+
+            // Two columns renamed: a name already given to the first is asked again for the second.
+            _host.Run(() => sheet.MainView.SelectCell(0, sheet.MainView.Columns["Name"]));
+            AnswerString(null, "Place");
+            AnswerString(null, "Place");
+            _host.AnswerMessage(DialogResult.OK, m => duplicate = m);
+            AnswerString(null, "Area");
+            Click("DataTools.Schema.Columns.Rename");
+            Assert.Equal("The column \"Place\" already exists.", duplicate);
+            Assert.Equal(new[] { "Place", "Area" }, Names(sheet));
             Assert.Empty(_host.Unanswered);
         }
 

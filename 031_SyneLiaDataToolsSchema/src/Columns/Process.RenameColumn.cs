@@ -66,14 +66,16 @@ namespace SyneLia.DataTools.Schema.Columns
                         }
 
                         // A name already in use shows a message and prompts again for the same
-                        // column. Otherwise the pair is queued. The data is not renamed yet, so
-                        // the check below is false and the loop ends.
-                        if (this.Worksheet.Data.Columns.Contains(newName))
+                        // column, as does a name already queued for another column. Otherwise the
+                        // pair is queued and the loop ends.
+                        var taken = this.Worksheet.Data.Columns.Contains(newName) ||
+                                    renames.Values.Contains(newName, StringComparer.OrdinalIgnoreCase);
+                        if (taken)
                             this.Host.ShowMessage(String.Format(Strings.ColumnNameAlreadyExists,
                                                                 newName));
                         else
                             renames.Add(oldName,newName);
-                        done=this.Worksheet.Data.Columns.Contains(newName);
+                        done=taken;
                     } while (done);
                     // Only an empty or cancelled answer leaves done true here.
                     if (done)
