@@ -85,7 +85,7 @@ namespace SyneLia.DataTools.Ui.Main
             var form = e.MergedChild.FindForm() as BaseChildForm;
             if (form != null)
             {
-                ribbonStatusBar.MergeStatusBar(form.ribbonStatusBar);
+                ribbonStatusBar.UnMergeStatusBar();
                 form.AfterUnMerge();
             }
 
