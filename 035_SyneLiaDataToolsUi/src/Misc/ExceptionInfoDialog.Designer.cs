@@ -36,6 +36,7 @@ namespace SyneLia.DataTools.Ui.Misc {
         private void SetupTemplate() {
             // the same template is used for all exception types
             if (ExceptionToShow is DivideByZeroException) {
+                SetupBaseExceptionTemplate();
             }
             else
                 SetupBaseExceptionTemplate();
