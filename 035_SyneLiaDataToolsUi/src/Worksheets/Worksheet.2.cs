@@ -65,7 +65,7 @@ namespace SyneLia.DataTools.Ui.Worksheets
                 // setting this property never throws.
                 try
                 {
-                    using (MemoryStream ms = new MemoryStream(Encoding.Default.GetBytes(value)))
+                    using (MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(value)))
                     {
                         ms.Position = 0;
                         MainView.RestoreLayoutFromStream(ms, DevExpress.Utils.OptionsLayoutBase.FullLayout);
