@@ -151,11 +151,12 @@ namespace SyneLia.DataTools.Ui.Worksheets
                     DateTime dt;
                     int integerValue;
                     double decimalValue;
-                    // The parse order decides the bucket. A value that parses as a date is never
-                    // counted as a number. "42" counts as an integer, not a decimal, and "4.5"
+                    // The parse order decides the bucket. A plain number (no group separators) is
+                    // never counted as a date, while "12.05.2024" stays a date where "." groups
+                    // digits. "42" counts as an integer, not a decimal, and "4.5"
                     // counts as a decimal. Parsing uses the current culture, so results depend on
                     // the user's locale.
-                    if (DateTime.TryParse(value, out dt))
+                    if (!double.TryParse(value, System.Globalization.NumberStyles.Float, System.Globalization.NumberFormatInfo.CurrentInfo, out decimalValue) && DateTime.TryParse(value, out dt))
                     {
                         countDate++;
                         if (!minDate.HasValue)
@@ -301,7 +302,7 @@ namespace SyneLia.DataTools.Ui.Worksheets
             stats.Rows.Add(new object[] { category, "All Numbers", countNumber.ToString() });
             stats.Rows.Add(new object[] { category, "Integers", countInteger.ToString() });
             stats.Rows.Add(new object[] { category, "Decimals", countDecimal.ToString() });
-            stats.Rows.Add(new object[] { category, "Unique Values", GetUniqueValues().Rows.Count.ToString() });
+            stats.Rows.Add(new object[] { category, "Unique Values", cells.Select(item => item.ContentAsString).Where(v => !string.IsNullOrEmpty(v)).Distinct().Count().ToString() });
             category = "Range";
             // A nullable with no value prints as an empty string, and the string fields stay null
             // when no string cell was seen, so categories with no data show as empty.
