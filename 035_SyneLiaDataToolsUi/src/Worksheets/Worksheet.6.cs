@@ -580,7 +580,8 @@ namespace SyneLia.DataTools.Ui.Worksheets
             // Only real list rows are filtered. Rows left with Handled false fall through to the
             // grid's normal filtering.
             if (e.ListSourceRow < 0) return;
-            DataRow dr = ((ColumnView)MainView).GetDataRow(e.ListSourceRow);
+            DataRowView drv = ((ColumnView)MainView).DataController.GetListSourceRow(e.ListSourceRow) as DataRowView;
+            DataRow dr = drv != null ? drv.Row : null;
             // A filter of exactly { -1 } means show only unbookmarked rows, so every bookmarked
             // row is hidden.
             if (Bookmarks.Filter.Length == 1 && Bookmarks.Filter[0] == -1)

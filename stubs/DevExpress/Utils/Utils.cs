@@ -191,6 +191,14 @@ namespace DevExpress.Data
         public CollectionChangeAction Action { get; }
         public int ControllerRow { get; }
     }
+    /// <summary>A view's data controller: the rows of its data source by list index.</summary>
+    public partial class DataController
+    {
+        private readonly Func<int, object> _listSourceRow;
+        internal DataController(Func<int, object> listSourceRow) { _listSourceRow = listSourceRow; }
+        /// <summary>The list row at a data source index: a DataRowView for a DataTable source, else the item.</summary>
+        public object GetListSourceRow(int listSourceRow) => _listSourceRow(listSourceRow);
+    }
 }
 
 namespace DevExpress.Data.Filtering

@@ -195,6 +195,17 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private int SourceCount => _table != null ? _table.Rows.Count : _list?.Count ?? 0;
         private object SourceAt(int index) => index < 0 || index >= SourceCount ? null : _table != null ? _table.Rows[index] : _list[index];
+        private Dictionary<DataRow, DataRowView> _rowViews;
+        private DataController _dataController;
+        public DataController DataController => _dataController ?? (_dataController = new DataController(ListSourceRow));
+        private object ListSourceRow(int index)
+        {
+            object item = SourceAt(index);
+            if (!(item is DataRow row)) return item;
+            if (_rowViews == null || !_rowViews.ContainsKey(row))
+                _rowViews = new DataView(_table).Cast<DataRowView>().ToDictionary(v => v.Row);
+            return _rowViews.TryGetValue(row, out DataRowView view) ? view : null;
+        }
         /// <summary>The data source index of a row handle (as of the last rebuild).</summary>
         internal int SourceIndexOf(int rowHandle) => rowHandle >= 0 && rowHandle < _rowSources.Count ? _rowSources[rowHandle] : -1;
 
@@ -215,6 +226,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private void Rebuild()
         {
             _dirty = false;
+            _rowViews = null;
             object focusedItem = _pendingFocusItem ?? (FocusedHandle >= 0 && FocusedHandle < _rows.Count ? _rows[FocusedHandle] : null);
             _pendingFocusItem = null;
             var rows = new List<object>();
