@@ -691,7 +691,7 @@ namespace SyneLia.DataTools.Ui.Worksheets
       string localizedText = GridLocalizer.Active.GetLocalizedString(GridStringId.PopupFilterBlanks);
       string localizedText2 = GridLocalizer.Active.GetLocalizedString(GridStringId.PopupFilterNonBlanks);
 
-      foreach (var item in e.ComboBox.Items)
+      foreach (var item in e.ComboBox.Items.Cast<object>().ToList())
       {
         FilterItem nullsBlanksVal = null;
         FilterItem fi = item as FilterItem;
@@ -713,11 +713,10 @@ namespace SyneLia.DataTools.Ui.Worksheets
         {
 
           // The replacement takes the original item's position, so the list order stays the same.
-          // The break stops the foreach straight after Items has been changed.
+          // The foreach runs over a copy of Items, so changing Items does not disturb it.
           int index = e.ComboBox.Items.IndexOf(item);
           e.ComboBox.Items.Remove(item);
           e.ComboBox.Items.Insert(index, nullsBlanksVal);
-          break;
         }
       }
 
