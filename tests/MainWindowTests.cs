@@ -299,6 +299,7 @@ namespace SyneLia.DataTools.Tests
             // the assemblies, without the built JalmeRelUtils.exe of the output folder: the test puts it in the copy.
             string programFolder = Path.GetDirectoryName(typeof(VersionManagerForm).Assembly.Location);
             string installed = Path.Combine(programFolder, "UpdateTestPlugin.dll"), updater = Path.Combine(programFolder, "JalmeRelUtils.exe");
+            string installedFolder = Path.Combine(programFolder, "UpdateTestPlugin");
             string built = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "JalmeRelUtils.exe");
             Assert.True(File.Exists(built), "Not built: " + built);
             bool copied = !File.Exists(updater);
@@ -308,15 +309,15 @@ namespace SyneLia.DataTools.Tests
             {
                 stream.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry("UpdateTestPlugin.dll"));
                 stream.Write(new byte[] { 1, 2, 3 }, 0, 3);
+                // A zip may hold files in folders: the folder is made in the temp folder and copied too.
+                stream.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry("UpdateTestPlugin/readme.txt"));
+                stream.Write(new byte[] { 4 }, 0, 1);
             }
             string tempPath = null, question = null;
             using (var site = new VendorSite("http://localhost:8731/"))
             {
                 site.Files["/manifests/application" + mine.Major + ".xml"] = ApplicationManifest(mine.ToString());
-                site.Files["/manifests/plugins" + mine.Major + ".xml"] = System.Text.Encoding.UTF8.GetBytes(
-                    "<ArrayOfPluginVersion><PluginVersion><Name>UpdateTest</Name><DisplayName>Update test</DisplayName><Description>A plug-in</Description>" +
-                    "<Category>Tests</Category><Version>1.0.0.0</Version><DownloadUrl>http://localhost:8731/plugins/UpdateTest.zip</DownloadUrl>" +
-                    "<MinimumEdition>0</MinimumEdition></PluginVersion></ArrayOfPluginVersion>");
+                site.Files["/manifests/plugins" + mine.Major + ".xml"] = PluginManifest();
                 site.Files["/plugins/UpdateTest.zip"] = zip.ToArray();
                 try
                 {
@@ -330,6 +331,7 @@ namespace SyneLia.DataTools.Tests
                     _host.ClickButton("versionCheckSimpleButton");
                     Assert.True(File.Exists(installed), "Not installed: " + installed + "; " + string.Join("; ", _host.Unanswered));
                     Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(installed));
+                    Assert.Equal(new byte[] { 4 }, File.ReadAllBytes(Path.Combine(installedFolder, "readme.txt")));
                     Assert.Contains("restart", question);
                     Assert.True(_host.Run(() => _host.MainForm.RestartPending));
                     Assert.Empty(_host.Unanswered);
@@ -337,11 +339,47 @@ namespace SyneLia.DataTools.Tests
                 finally
                 {
                     File.Delete(installed);
+                    if (Directory.Exists(installedFolder)) Directory.Delete(installedFolder, true);
                     if (copied) File.Delete(updater);
                     if (tempPath != null && Directory.Exists(tempPath)) Directory.Delete(tempPath, true);
                     _host.Run(() => _host.MainForm.RestartPending = false);
                 }
             }
+        }
+
+        [Fact]
+        public void AbortingAFailedDownloadCancelsTheDownloads()
+        {
+            Version mine = typeof(Ui.Main.MainForm).Assembly.GetName().Version;
+            VersionManagerForm form = null;
+            string tempPath = null, cancelled = null;
+            using (var site = new VendorSite("http://localhost:8731/"))
+            {
+                site.Files["/manifests/application" + mine.Major + ".xml"] = ApplicationManifest(mine.ToString());
+                // The plug-in's zip is not on the site: its download fails and the user picks Abort.
+                site.Files["/manifests/plugins" + mine.Major + ".xml"] = PluginManifest();
+                _host.Answer<VersionManagerForm>(f =>
+                {
+                    form = f;
+                    ProgramHost.RaiseClick(ProgramHost.Field<Control>(f, "downloadSimpleButton"));
+                    tempPath = ProgramHost.Field<string>(f, "_tempPath");
+                });
+                _host.AnswerMessage(DialogResult.Abort);
+                _host.AnswerMessage(DialogResult.OK, t => { cancelled = t; ProgramHost.Later(form, form.Close); });
+                _host.ClickButton("versionCheckSimpleButton");
+            }
+            if (tempPath != null && Directory.Exists(tempPath)) Directory.Delete(tempPath, true);
+            Assert.Empty(_host.Unanswered);
+            Assert.Contains("canceled", cancelled);
+        }
+
+        /// <summary>The vendor's plug-in manifest offering the plug-in UpdateTest 1.0.0.0 at /plugins/UpdateTest.zip.</summary>
+        private static byte[] PluginManifest()
+        {
+            return System.Text.Encoding.UTF8.GetBytes(
+                "<ArrayOfPluginVersion><PluginVersion><Name>UpdateTest</Name><DisplayName>Update test</DisplayName><Description>A plug-in</Description>" +
+                "<Category>Tests</Category><Version>1.0.0.0</Version><DownloadUrl>http://localhost:8731/plugins/UpdateTest.zip</DownloadUrl>" +
+                "<MinimumEdition>0</MinimumEdition></PluginVersion></ArrayOfPluginVersion>");
         }
 
         /// <summary>The vendor's application manifest naming this version as both the current and the previous one.</summary>

@@ -146,6 +146,7 @@ namespace SyneLia.DataTools.VersionManager.UserInterface
 						{
 							webClient.DownloadFile ( downloadList[key], _tempPath + fileLeaf );
 							result = true;
+							again = true;
 						}
 						catch ( Exception ex )
 						{
@@ -170,7 +171,11 @@ namespace SyneLia.DataTools.VersionManager.UserInterface
 						}
 					} while ( !again && !abort );
 
-					if ( abort ) return;
+					if ( abort )
+					{
+						e.Cancel = true;
+						return;
+					}
 
 					progress++;
 
@@ -230,7 +235,7 @@ namespace SyneLia.DataTools.VersionManager.UserInterface
 			_newVersionManager.CheckManifests();
 			PopulatePluginGrid();
 
-			result = (bool)(e.Result);
+			result = !e.Cancelled && (bool)(e.Result);
 			//Show a sucess or failure message
 			if ( (e.Cancelled) || (!result) )
 			{
@@ -527,7 +532,17 @@ namespace SyneLia.DataTools.VersionManager.UserInterface
 				updateProcess.StartInfo.UseShellExecute = true;
 				updateProcess.StartInfo.Verb = "runas";
 
-				if ( updateProcess.Start() )
+				bool started;
+				try
+				{
+					started = updateProcess.Start();
+				}
+				catch ( Win32Exception )
+				{
+					started = false;
+				}
+
+				if ( started )
 				{
 					updateProcess.WaitForExit();
 					if ( updateProcess.ExitCode == 1 )
@@ -565,6 +580,8 @@ namespace SyneLia.DataTools.VersionManager.UserInterface
 					ZipEntry entry = zf[i];
 					string targetPath = Path.GetFullPath ( Path.Combine ( _tempPath, entry.Name ) );
 					if ( !IsInsideTempPath ( targetPath ) ) continue;
+					Directory.CreateDirectory ( Path.GetDirectoryName ( targetPath ) );
+					if ( entry.IsDirectory ) continue;
 					using ( Stream s = zf.GetInputStream ( i ) )
 					{
 						using ( FileStream f = new FileStream ( targetPath, FileMode.Create ) )
