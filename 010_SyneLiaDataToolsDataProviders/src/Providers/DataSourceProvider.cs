@@ -66,7 +66,10 @@ namespace SyneLia.DataTools.DataProviders.Providers
                 {
                     using (Stream stream = assembly.GetManifestResourceStream(resourceName))
                     {
-                        bitMap = new System.Drawing.Bitmap(stream);
+                        using (System.Drawing.Bitmap source = new System.Drawing.Bitmap(stream))
+                        {
+                            bitMap = new System.Drawing.Bitmap(source);
+                        }
                         return bitMap;
                     }
                 }
