@@ -161,6 +161,16 @@ namespace SyneLia.DataTools.Tests
             _host.AnswerMessage(DialogResult.Yes);
             Click("DataTools.Schema.Columns.Expressions");
             Assert.Equal(new object[] { "Ann!", "Bob!", "York!" }, Column(sheet, "Town"));
+
+            // Two columns renamed: a name already given to the first is asked again for the second.
+            _host.Run(() => sheet.MainView.SelectCell(0, sheet.MainView.Columns["Name"]));
+            AnswerString(null, "Place");
+            AnswerString(null, "Place");
+            _host.AnswerMessage(DialogResult.OK, m => duplicate = m);
+            AnswerString(null, "Area");
+            Click("DataTools.Schema.Columns.Rename");
+            Assert.Equal("The column \"Place\" already exists.", duplicate);
+            Assert.Equal(new[] { "Place", "Area" }, Names(sheet));
             Assert.Empty(_host.Unanswered);
         }
 
@@ -178,6 +188,10 @@ namespace SyneLia.DataTools.Tests
             Focus(sheet, "Amount");
             Click("DataTools.Schema.Columns.ChangeColumnTypeToBoolean");
             Assert.Equal(new object[] { true, true, DBNull.Value }, Column(sheet, "Amount"));
+            // Back to a number: a blank cell stays blank.
+            Focus(sheet, "Amount");
+            Click("DataTools.Schema.Columns.ChangeColumnTypeToNumber");
+            Assert.Equal(new object[] { 1m, 1m, DBNull.Value }, Column(sheet, "Amount"));
 
             _host.Run(() => sheet.Data.Rows[0]["City"] = "2020-01-02");
             Focus(sheet, "City");
