@@ -1,4 +1,4 @@
-// JalmeRelUtils.exe, the updater that the version manager (037 VersionManagerForm.CommitDownloads) starts beside the
+// JalmeRelUtils.exe, the updater that the version manager (VersionManagerForm.CommitDownloads) starts beside the
 // program once the downloaded plug-ins are unpacked: "-UPDATE <from> <to>" copies every file under <from> into <to> at
 // the same relative path, replacing a copy whose content differs. The exit code is what the caller reads: 1 when files
 // were added or replaced (a restart is pending), 0 when there was nothing to do, 2 for a wrong command line or when no

@@ -154,7 +154,7 @@ namespace SyneLia.DataTools.Tests
         }
     }
 
-    /// <summary>Saved connections, providers, direct import and the query builder (issue 13), through ProgramHost.</summary>
+    /// <summary>Saved connections, providers, direct import and the query builder, through ProgramHost.</summary>
     [Collection(ProgramCollection.Name)]
     public class DatabaseTests : IClassFixture<DatabaseServers>, IDisposable
     {

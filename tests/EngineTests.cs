@@ -71,7 +71,7 @@ namespace SyneLia.DataTools.Tests
         [Fact]
         public void PluginManagerFindsPluginsWithoutCreatingThemAndSynthesizesCategories()
         {
-            // The program's own plug-ins are not in the build yet (040/041 carry no attribute), so
+            // The program's own plug-ins are not in the build yet (WebServices/Validation carry no attribute), so
             // the test assembly's classes stand for them.
             var found = new List<PluginReference>();
             int finished = 0;

@@ -24,7 +24,7 @@ using Xunit;
 namespace SyneLia.DataTools.Tests
 {
     /// <summary>
-    /// The "Test Data" processes (015, issue 10), each family run from its ribbon buttons on a
+    /// The "Test Data" processes (Generators), each family run from its ribbon buttons on a
     /// sheet of empty columns, its dialog filled through its own controls and closed with OK.
     /// </summary>
     [Collection(ProgramCollection.Name)]

@@ -17,7 +17,7 @@ using Xunit;
 
 namespace SyneLia.DataTools.Tests
 {
-    /// <summary>The start, the licence check and the main window's jobs (issue 6), through ProgramHost.</summary>
+    /// <summary>The start, the licence check and the main window's jobs, through ProgramHost.</summary>
     [Collection(ProgramCollection.Name)]
     public class MainWindowTests : IDisposable
     {

@@ -17,7 +17,7 @@ using Xunit;
 
 namespace SyneLia.DataTools.Tests
 {
-    /// <summary>Office, read aloud, network and spreadsheet jobs (issue 14), each from its menu item through ProgramHost.</summary>
+    /// <summary>Office, read aloud, network and spreadsheet jobs, each from its menu item through ProgramHost.</summary>
     [Collection(ProgramCollection.Name)]
     public class OfficeTests : IDisposable
     {

@@ -19,7 +19,7 @@ using Xunit;
 
 namespace SyneLia.DataTools.Tests
 {
-    /// <summary>String, date, editing, selection, view and bookmark processes (issue 8), each run by its button on a sheet's ribbon.</summary>
+    /// <summary>String, date, editing, selection, view and bookmark processes, each run by its button on a sheet's ribbon.</summary>
     [Collection(ProgramCollection.Name)]
     public class ProcessesTests
     {

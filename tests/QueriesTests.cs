@@ -25,7 +25,7 @@ using Xunit;
 
 namespace SyneLia.DataTools.Tests
 {
-    /// <summary>Queries, recognition, regex and relations (issue 15), each job from its ribbon button.</summary>
+    /// <summary>Queries, recognition, regex and relations, each job from its ribbon button.</summary>
     [Collection(ProgramCollection.Name)]
     public class QueriesTests
     {

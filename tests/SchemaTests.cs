@@ -17,7 +17,7 @@ using Xunit;
 namespace SyneLia.DataTools.Tests
 {
     /// <summary>
-    /// The schema processes (031, issue 9), each group run from its ribbon buttons on a sheet of a
+    /// The schema processes (Schema), each group run from its ribbon buttons on a sheet of a
     /// few rows, meeting once a mistake its code checks.
     /// </summary>
     [Collection(ProgramCollection.Name)]
@@ -346,7 +346,7 @@ namespace SyneLia.DataTools.Tests
             Assert.Equal(new[] { "LEEDS", "YORK" }, _host.Run(() => Application.OpenForms.OfType<IWorksheet>().Where(w => w != sheet).Select(w => ((Form)w).Text).OrderBy(t => t).ToArray()));
             CloseOthers(sheet);
 
-            // Handed on to the bookmarks' own process (003), which finds none here.
+            // Handed on to the bookmarks' own process (Bookmarks), which finds none here.
             string noBookmarks = null;
             _host.AnswerMessage(DialogResult.OK, m => noBookmarks = m);
             Click("DataTools.Schema.Table.SplitByBookmark");

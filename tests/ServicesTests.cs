@@ -23,7 +23,7 @@ using Xunit;
 
 namespace SyneLia.DataTools.Tests
 {
-    /// <summary>Send to and web services (issue 16): SMS, the address and banking services, bulk e-mail, Send To clipboard.</summary>
+    /// <summary>Send to and web services: SMS, the address and banking services, bulk e-mail, Send To clipboard.</summary>
     [Collection(ProgramCollection.Name)]
     public class ServicesTests
     {

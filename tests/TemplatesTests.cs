@@ -17,7 +17,7 @@ using Xunit;
 
 namespace SyneLia.DataTools.Tests
 {
-    /// <summary>Data conversion, output templates and schema templates (issue 12), through ProgramHost.</summary>
+    /// <summary>Data conversion, output templates and schema templates, through ProgramHost.</summary>
     [Collection(ProgramCollection.Name)]
     public class TemplatesTests
     {

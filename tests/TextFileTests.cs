@@ -6,7 +6,7 @@ using ZENBERA.Utils.IO;
 namespace SyneLia.DataTools.Tests
 {
     /// <summary>
-    /// The text readers and the split/merge helper (001) on files written by the test.
+    /// The text readers and the split/merge helper (ZENBERA/Utils/IO) on files written by the test.
     /// </summary>
     public class TextFileTests
     {

@@ -17,7 +17,7 @@ using Xunit;
 
 namespace SyneLia.DataTools.Tests
 {
-    /// <summary>Text files and common formats (issue 11): each job from its Open / Save As item through ProgramHost.</summary>
+    /// <summary>Text files and common formats: each job from its Open / Save As item through ProgramHost.</summary>
     [Collection(ProgramCollection.Name)]
     public class TextFilesTests : IDisposable
     {

@@ -16,7 +16,7 @@ using Xunit;
 
 namespace SyneLia.DataTools.Tests
 {
-    /// <summary>The worksheet's jobs (issue 7), on sheets opened through ProgramHost.</summary>
+    /// <summary>The worksheet's jobs, on sheets opened through ProgramHost.</summary>
     [Collection(ProgramCollection.Name)]
     public class WorksheetTests : IDisposable
     {

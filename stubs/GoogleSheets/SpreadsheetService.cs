@@ -1,4 +1,4 @@
-// Stand-in for Google's spreadsheet web service that 017's importer was written for (the service and its GData client
+// Stand-in for Google's spreadsheet web service that GoogleDocs's importer was written for (the service and its GData client
 // are retired, and there is no network here): it holds the spreadsheets of each account in memory. An account's
 // spreadsheets are given with Add; SignIn checks the name and password against them.
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the postcode, banking and account SOAP web service that 025's clients call (no outside server
+// Stand-in for the postcode, banking and account SOAP web service that PostcodeAnywhere's clients call (no outside server
 // can be had): a local HttpListener that reads each SOAP 1.1 request and computes its answer from it.
 // Addresses, postcode geography and ACORN profiles come from the small tables beside this file.
 using System;

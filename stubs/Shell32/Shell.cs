@@ -1,5 +1,5 @@
 // Stand-in for the Windows Shell's COM automation (Shell32: Shell.NameSpace, Folder.Items/ParseName/GetDetailsOf),
-// which Mono lacks, for 022's FileSystemImporter. The detail columns the file system itself gives (name, size, item
+// which Mono lacks, for Network's FileSystemImporter. The detail columns the file system itself gives (name, size, item
 // type, dates, attributes) come from FileInfo; the shell's other columns (authors, tags, media...) are empty, as the
 // shell gives them for a file that has no such property.
 using System.Globalization;

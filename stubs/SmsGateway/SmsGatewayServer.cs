@@ -1,5 +1,5 @@
-// Stand-in for the SMS gateway that 005 posts to (no outside server can be had): a local HttpListener that
-// answers the three form posts of 005's TxtLocalIntegration (reseller check, credits, batch send) in the
+// Stand-in for the SMS gateway that BulkSendTo/Sms posts to (no outside server can be had): a local HttpListener that
+// answers the three form posts of BulkSendTo/Sms's TxtLocalIntegration (reseller check, credits, batch send) in the
 // reply formats it parses, computing each answer from the request and the sub-accounts it holds.
 using System;
 using System.Collections.Generic;

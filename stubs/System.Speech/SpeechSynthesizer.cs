@@ -1,4 +1,4 @@
-// Stand-in for System.Speech.Synthesis.SpeechSynthesizer (System.Speech is not in Mono), for 021's ReaderDialog:
+// Stand-in for System.Speech.Synthesis.SpeechSynthesizer (System.Speech is not in Mono), for MiscOperations's ReaderDialog:
 // Speak hands the text to Debian's espeak-ng (apt package espeak-ng) and waits until it has been spoken; where
 // espeak-ng is not installed nothing is spoken.
 using System;

@@ -1,6 +1,6 @@
 // Stand-in for the vendor's web site and services (no outside server can be had): a local HttpListener at the address
-// the program's settings name. The activation service (019, SOAP Activate/Register) refuses every request; the
-// error-report service (035, SOAP Report) records each report; the download area (037 version manifests and plug-in
+// the program's settings name. The activation service (Licensing, SOAP Activate/Register) refuses every request; the
+// error-report service (Ui, SOAP Report) records each report; the download area (VersionManager version manifests and plug-in
 // zips) serves the files put into Files.
 using System;
 using System.Collections.Generic;
