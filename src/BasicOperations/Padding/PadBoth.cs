@@ -34,8 +34,8 @@ namespace SyneLia.DataTools.BasicOperations.Padding
             {
                 // The same count goes on each side, so the length grows by twice the amount. "ab"
                 // padded by 3 becomes "   ab   ", 8 characters long.
-                var str2 = new string(' ', _padSize.Value);
-                selectedCell.Content = str2 + str + str2;
+                var padding = new string(' ', _padSize.Value);
+                selectedCell.Content = padding + str + padding;
             }
         }
     }

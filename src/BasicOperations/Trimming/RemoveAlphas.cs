@@ -14,16 +14,16 @@ namespace SyneLia.DataTools.BasicOperations.Trimming
         public override void Process(ICell selectedCell, params object[] parameters)
         {
             string str = selectedCell.ContentAsString;
-            string str2 = string.Empty;
+            string kept = string.Empty;
 
             // Every character that is not a letter is kept, including digits, spaces and
             // punctuation. Letters in any script count, so "ab-12" becomes "-12".
             for (int i = 0; i < str.Length; i++)
             {
                 if (!Char.IsLetter(str[i]))
-                    str2 = str2 + str[i];
+                    kept = kept + str[i];
             }
-            selectedCell.Content = str2;
+            selectedCell.Content = kept;
         }
     }
 }

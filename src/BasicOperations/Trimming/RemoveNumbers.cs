@@ -14,16 +14,16 @@ namespace SyneLia.DataTools.BasicOperations.Trimming
         public override void Process(ICell selectedCell, params object[] parameters)
         {
             string str = selectedCell.ContentAsString;
-            string str2 = string.Empty;
+            string kept = string.Empty;
 
             for (int i = 0; i < str.Length; i++)
             {
                 // Char.IsNumber also matches numeric characters beyond 0-9, such as '½' or
                 // superscript digits. "A1b2" becomes "Ab".
                 if (!Char.IsNumber(str[i]))
-                    str2 = str2 + str[i];
+                    kept = kept + str[i];
             }
-            selectedCell.Content = str2;
+            selectedCell.Content = kept;
         }
     }
 }

@@ -43,9 +43,9 @@ namespace SyneLia.DataTools.Queries.Duplicates
                     // A fresh builder per row, so one row's values never carry into the next row's
                     // key.
                     sb = new StringBuilder();
-                    foreach (var current2 in matchColumns)
+                    foreach (var matchColumn in matchColumns)
                     {
-                        dataColumn = current2;
+                        dataColumn = matchColumn;
                         // Each value is prefixed by its length, so "ab" + "c" ("2:ab1:c") and
                         // "a" + "bc" ("1:a2:bc") differ. Convert.ToString turns DBNull into an
                         // empty string.
@@ -73,9 +73,9 @@ namespace SyneLia.DataTools.Queries.Duplicates
                 {
                     dataRow = (DataRow)current;
                     sb = new StringBuilder();
-                    foreach (var current2 in matchColumns)
+                    foreach (var matchColumn in matchColumns)
                     {
-                        dataColumn = current2;
+                        dataColumn = matchColumn;
                         sb.Append(Convert.ToString(dataRow[dataColumn]).Length).Append(':').Append(Convert.ToString(dataRow[dataColumn]));
                     }
 

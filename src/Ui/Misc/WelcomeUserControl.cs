@@ -84,9 +84,9 @@ namespace SyneLia.DataTools.Ui.Misc
             foreach (BarItemLink row in subItem.ItemLinks)
             {
                 if (!row.Visible) continue;
-                var subItem2 = row.Item as BarSubItem;
+                var childSubItem = row.Item as BarSubItem;
                 // Submenus not set to Always are left out, along with links that are not visible.
-                if (subItem2 != null && subItem2.Visibility != BarItemVisibility.Always)
+                if (childSubItem != null && childSubItem.Visibility != BarItemVisibility.Always)
                 {
                     continue;
                 }
@@ -106,11 +106,11 @@ namespace SyneLia.DataTools.Ui.Misc
                     importFileLabel.LabelClick += importFileLabel_LabelClick;
                 }
                 else
-                if (subItem2!=null)
+                if (childSubItem!=null)
                 {
                     var popupMenu = new PopupMenu();
                     popupMenu.MenuDrawMode =MenuDrawMode.SmallImagesText;
-                    foreach (BarItemLink linkBtn in subItem2.ItemLinks)
+                    foreach (BarItemLink linkBtn in childSubItem.ItemLinks)
                         popupMenu.AddItem(linkBtn.Item);
                     importFileLabel.Tag = popupMenu;
                     importFileLabel.LabelClick += importFileMenu_LabelClick;

@@ -688,8 +688,8 @@ namespace SyneLia.DataTools.Ui.Worksheets
     /// </summary>
     private void gridView_ShowFilterPopupListBox(object sender, FilterPopupListBoxEventArgs e)
     {
-      string localizedText = GridLocalizer.Active.GetLocalizedString(GridStringId.PopupFilterBlanks);
-      string localizedText2 = GridLocalizer.Active.GetLocalizedString(GridStringId.PopupFilterNonBlanks);
+      string blanksText = GridLocalizer.Active.GetLocalizedString(GridStringId.PopupFilterBlanks);
+      string nonBlanksText = GridLocalizer.Active.GetLocalizedString(GridStringId.PopupFilterNonBlanks);
 
       foreach (var item in e.ComboBox.Items.Cast<object>().ToList())
       {
@@ -697,13 +697,13 @@ namespace SyneLia.DataTools.Ui.Worksheets
         FilterItem fi = item as FilterItem;
         if (fi == null) continue;
         Trace.WriteLine(fi.Text);
-        if (fi.Text == localizedText)
+        if (fi.Text == blanksText)
         {
           string q = string.Format("[{0}] Is Null Or [{0}] = ''", e.Column.FieldName);
           ColumnFilterInfo filter = new ColumnFilterInfo(ColumnFilterType.Custom, null, q, q);
           nullsBlanksVal = new FilterItem(fi.Text, filter);
         }
-        else if (fi.Text == localizedText2)
+        else if (fi.Text == nonBlanksText)
         {
           string q = string.Format("([{0}] Is Not Null) And ([{0}] <> '')", e.Column.FieldName);
           ColumnFilterInfo filter = new ColumnFilterInfo(ColumnFilterType.Custom, null, q, q);
