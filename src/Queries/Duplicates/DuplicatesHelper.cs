@@ -30,22 +30,18 @@ namespace SyneLia.DataTools.Queries.Duplicates
             // A set, so an original that matches several later rows is added only once.
             HashSet<DataRow> dupeRows = new HashSet<DataRow>();
             string dupeIndex;
-            DataRow dataRow;
-            DataColumn dataColumn;
 
             // The two branches differ only in whether the stored original is added alongside each
             // later match.
             if (includeOriginals)
             {
-                foreach (var current in dataRows)
+                foreach (DataRow dataRow in dataRows)
                 {
-                    dataRow = (DataRow)current;
                     // A fresh builder per row, so one row's values never carry into the next row's
                     // key.
                     sb = new StringBuilder();
-                    foreach (var matchColumn in matchColumns)
+                    foreach (var dataColumn in matchColumns)
                     {
-                        dataColumn = matchColumn;
                         // Each value is prefixed by its length, so "ab" + "c" ("2:ab1:c") and
                         // "a" + "bc" ("1:a2:bc") differ. Convert.ToString turns DBNull into an
                         // empty string.
@@ -69,13 +65,11 @@ namespace SyneLia.DataTools.Queries.Duplicates
             }
             else
             {
-                foreach (var current in dataRows)
+                foreach (DataRow dataRow in dataRows)
                 {
-                    dataRow = (DataRow)current;
                     sb = new StringBuilder();
-                    foreach (var matchColumn in matchColumns)
+                    foreach (var dataColumn in matchColumns)
                     {
-                        dataColumn = matchColumn;
                         sb.Append(Convert.ToString(dataRow[dataColumn]).Length).Append(':').Append(Convert.ToString(dataRow[dataColumn]));
                     }
 
