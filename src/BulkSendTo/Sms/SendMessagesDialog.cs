@@ -682,9 +682,9 @@ namespace SyneLia.DataTools.BulkSendTo.Sms
         {
             // When the account is not usable, Cancel closes without asking.
             if (!_toggleOn || Host.YesNo("Are you sure you want to cancel?","Cancel",true))
-            DialogResult = DialogResult.Cancel;
+                DialogResult = DialogResult.Cancel;
             else
-            DialogResult = DialogResult.None;
+                DialogResult = DialogResult.None;
         }
         #endregion
     }
