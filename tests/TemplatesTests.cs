@@ -160,11 +160,12 @@ namespace SyneLia.DataTools.Tests
                 Press(d, "outputToScreenSimpleButton");
                 d.Close();
             });
-            Input("Yan");
+            // An answer shaped like a tag is written as typed.
+            Input("Yan {|ROWCOUNT|}");
             _host.Answer<PreviewOutputDialog>(p => { preview = p.OutputText; p.DialogResult = DialogResult.OK; });
             _host.Click("DataTools.OutputTemplates.OutputTemplateExporter");
             Done();
-            Assert.Equal("Total 3 rows, 2 columns, for Yan" + nl + "0=Ann 1=Bob last=Cy/Yan" + nl, preview);
+            Assert.Equal("Total 3 rows, 2 columns, for Yan {|ROWCOUNT|}" + nl + "0=Ann 1=Bob last=Cy/Yan {|ROWCOUNT|}" + nl, preview);
 
             // A source-code generator fills the designer from the visible columns and previews at once.
             _host.Answer<PreviewOutputDialog>(p => { json = p.OutputText; p.DialogResult = DialogResult.OK; });

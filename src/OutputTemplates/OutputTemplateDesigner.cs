@@ -106,18 +106,20 @@ namespace SyneLia.DataTools.OutputTemplates
         private string ReplaceTokens(string inputString, IRow row)
         {
             MatchCollection matches = null;
+            int start = 0;
             do
             {
-                // Re-scans the whole string after every replacement because each Remove/Insert
-                // shifts the indexes of later matches. A tag whose handler inserts nothing is
-                // still removed, so the loop always shrinks the tag count and ends. Inserted text
-                // that itself forms a {|...|} tag is matched again on the next pass.
-                matches = _regex.Matches(inputString);
+                // Re-scans the string after every replacement because each Remove/Insert shifts
+                // the indexes of later matches. The scan starts after the text just inserted, so
+                // data that itself forms a {|...|} tag is kept as written and the loop ends.
+                matches = _regex.Matches(inputString, start);
                 if (matches != null && matches.Count > 0)
                 {
                     Match firstMatch = matches[0];
+                    int lengthWithoutTag = inputString.Length - firstMatch.Length;
                     if (firstMatch.Success)
                         ReplaceToken(firstMatch.Groups[0], firstMatch.Groups[1], ref inputString, row);
+                    start = firstMatch.Index + inputString.Length - lengthWithoutTag;
                 }
             } while (matches != null && matches.Count > 0);
             return inputString;
