@@ -424,5 +424,13 @@ namespace SyneLia.DataTools.Tests
             Assert.NotSame(b, result);
             Assert.Equal(expected, Rows(result));
         }
+
+        [Fact]
+        public void XorByDifferentKeysKeepsEveryUnmatchedARowAndPrefixesAColumnNamedLikeBsKey()
+        {
+            DataTable a = Table("Id,Code", "1,x", "1,y"), b = Table("Code,Qty", "z,5");
+            DataTable xor = new RelationEngine(a, b).CalculateAXorB(a.Columns["Id"], b.Columns["Code"], true);
+            Assert.Equal(",z,,5 1,,x, 1,,y,", string.Join(" ", xor.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray))));
+        }
     }
 }

@@ -94,7 +94,7 @@ namespace SyneLia.DataTools.Relations
             keyFields.AddRange(columnBKeyFieldNames);
 
             //Create an empty table with the key fields and the prefixed columns of A and B
-            DataTable dataTab = this.CreateCompatibleTable(_dataA, _dataB, keyFields.ToArray());
+            DataTable dataTab = this.CreateCompatibleTable(_dataA, _dataB, keyFields.ToArray(), columnAKeyFieldNames, columnBKeyFieldNames);
 
             //List all columns in A, excluding those in the key fields
             List<string> aFields = new List<string>();
@@ -187,7 +187,7 @@ namespace SyneLia.DataTools.Relations
             keyFields.AddRange(columnBKeyFieldNames);
 
             //Create an empty table with the key fields and the prefixed columns of A and B
-            DataTable dataTab = this.CreateCompatibleTable(_dataA, _dataB, keyFields.ToArray());
+            DataTable dataTab = this.CreateCompatibleTable(_dataA, _dataB, keyFields.ToArray(), columnAKeyFieldNames, columnBKeyFieldNames);
 
             //List all columns in A, excluding those in the key fields
             List<string> aFields = new List<string>();
@@ -284,7 +284,7 @@ namespace SyneLia.DataTools.Relations
             keyFields.AddRange(columnBKeyFieldNames);
 
             //Create an empty table with the key fields and the prefixed columns of A and B
-            DataTable dataTab = this.CreateCompatibleTable(_dataA, _dataB, keyFields.ToArray());
+            DataTable dataTab = this.CreateCompatibleTable(_dataA, _dataB, keyFields.ToArray(), columnAKeyFieldNames, columnBKeyFieldNames);
 
             //List all columns in A, excluding those in the key fields
             List<string> aFields = new List<string>();
@@ -336,17 +336,17 @@ namespace SyneLia.DataTools.Relations
             }
 
             //Add records from A that were not found in B
-            foreach (string hashKey in aHashRows.Keys)
+            foreach (DataRow dataRow in _dataA.Rows)
             {
-                if (!bHashRows.ContainsKey(hashKey))
+                if (!bHashRows.ContainsKey(CalculateRowHash(dataRow, columnAKeyFieldNames, caseSensitive)))
                 {
                     newRow = dataTab.NewRow();
 
                     foreach (string keyField in columnAKeyFieldNames)
-                        newRow[keyField] = aHashRows[hashKey][keyField];
+                        newRow[keyField] = dataRow[keyField];
 
                     foreach (string columnName in aFields)
-                        newRow["TableA_" + columnName] = aHashRows[hashKey][columnName];
+                        newRow["TableA_" + columnName] = dataRow[columnName];
 
                     dataTab.Rows.Add(newRow);
                 }
@@ -361,10 +361,11 @@ namespace SyneLia.DataTools.Relations
         /// <summary>
         /// Key columns keep their plain names. A key found in both tables must have one data type
         /// in both, otherwise ApplicationException is thrown. A key found in only one table takes
-        /// that table's type. All other columns are copied with a side prefix. For example, with
-        /// key "Id", A(Id, Name) and B(Id, Qty) give Id, TableA_Name and TableB_Qty.
+        /// that table's type. Every other column, one named like the other table's key included,
+        /// is copied with a side prefix. For example, with key "Id", A(Id, Name) and B(Id, Qty)
+        /// give Id, TableA_Name and TableB_Qty.
         /// </summary>
-        private DataTable CreateCompatibleTable(DataTable tableA, DataTable tableB, string[] keyFields)
+        private DataTable CreateCompatibleTable(DataTable tableA, DataTable tableB, string[] keyFields, string[] aKeyFields, string[] bKeyFields)
         {
             DataTable newTab = new DataTable();
             foreach (string keyField in keyFields)
@@ -379,11 +380,11 @@ namespace SyneLia.DataTools.Relations
 
             //Add all columns that don't already exist.
             foreach (DataColumn dataColumn in tableA.Columns)
-                if (!keyFields.Contains(dataColumn.ColumnName))
+                if (!aKeyFields.Contains(dataColumn.ColumnName))
                     newTab.Columns.Add("TableA_" + dataColumn.ColumnName, dataColumn.DataType);
 
             foreach (DataColumn dataColumn in tableB.Columns)
-                if (!keyFields.Contains(dataColumn.ColumnName))
+                if (!bKeyFields.Contains(dataColumn.ColumnName))
                     newTab.Columns.Add("TableB_" + dataColumn.ColumnName, dataColumn.DataType);
 
             return newTab;
