@@ -140,6 +140,17 @@ namespace SyneLia.DataTools.Tests
             _host.AnswerMessage(DialogResult.OK, t => notFound = t);
             press("nextSimpleButton");
             Assert.Equal("Specified text not found", notFound);
+
+            // With case kept, the occurrence that matches in case is replaced; a sheet without rows has nothing to replace.
+            IWorksheet cased = Sheet("Kiwi kiwi");
+            _host.Run(() => ProgramHost.Find<CheckEdit>(panel.FindForm(), "ignoreCaseCheckEdit").Checked = false);
+            press("replaceSimpleButton");
+            Assert.Equal(new[] { "Kiwi fig" }, Values(cased));
+            Sheet();
+            notFound = null;
+            _host.AnswerMessage(DialogResult.OK, t => notFound = t);
+            press("replaceSimpleButton");
+            Assert.Equal("Specified text not found", notFound);
             Assert.Empty(_host.Unanswered);
         }
 

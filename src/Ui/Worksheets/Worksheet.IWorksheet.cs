@@ -248,7 +248,7 @@ namespace SyneLia.DataTools.Ui.Worksheets {
         public bool ReplaceNext( string findText, MatchModeEnum matchMode, FindColumnEnum column, bool ignoreCase, ReplaceModeEnum replaceMode, string replaceText ) {
             SelectionMode = SelectionModeEnum.CellsContiguous;
             MainView.ClearSelection();
-            if ( MainView.VisibleColumns.Count < 1 ) return false;
+            if ( MainView.VisibleColumns.Count < 1 || MainView.DataRowCount < 1 ) return false;
             int rowHandle = MainView.FocusedRowHandle;
             if ( rowHandle < 0 ) rowHandle = 0;
             int columnIndex = MainView.FocusedColumn == null ? 0 : MainView.FocusedColumn.VisibleIndex;
@@ -257,7 +257,7 @@ namespace SyneLia.DataTools.Ui.Worksheets {
             string s = dataRow[ MainView.VisibleColumns[ columnIndex ].FieldName ] as string;
             if ( s == null ) s = string.Empty;
             if ( IsFindMatch( s, findText, matchMode, ignoreCase ) ) {
-                string n = DoReplace( dataRow, columnIndex, findText, replaceText, matchMode, replaceMode );
+                string n = DoReplace( dataRow, columnIndex, findText, replaceText, matchMode, replaceMode, ignoreCase );
                 // If the new text still matches, for example replacing "a" with "aa" in Contains
                 // mode, the cell stays selected and the next call replaces in it again.
                 if ( IsFindMatch( n, findText, matchMode, ignoreCase ) ) {
@@ -294,7 +294,7 @@ namespace SyneLia.DataTools.Ui.Worksheets {
                 string s = dataRow[ MainView.VisibleColumns[ columnIndex ].FieldName ] as string;
                 if ( s == null ) s = string.Empty;
                 if ( IsFindMatch( s, findText, matchMode, ignoreCase ) ) {
-                    DoReplace( dataRow, columnIndex, findText, replaceText, matchMode, replaceMode );
+                    DoReplace( dataRow, columnIndex, findText, replaceText, matchMode, replaceMode, ignoreCase );
                     iterations++;
                 }
                 if ( column == FindColumnEnum.CurrentCell ) rowHandle++;
@@ -486,7 +486,7 @@ namespace SyneLia.DataTools.Ui.Worksheets {
         /// "abcdZ". The new text is returned so callers can test it again.
         /// </summary>
         private string DoReplace( System.Data.DataRow dataRow, int visibleColumnIndex, string findText, string replaceText,
-            MatchModeEnum matchMode, ReplaceModeEnum replaceMode ) {
+            MatchModeEnum matchMode, ReplaceModeEnum replaceMode, bool ignoreCase ) {
             string s = dataRow[ MainView.VisibleColumns[ visibleColumnIndex ].FieldName ] as string;
             string r = string.Empty;
             switch ( replaceMode ) {
@@ -498,7 +498,7 @@ namespace SyneLia.DataTools.Ui.Worksheets {
                         case MatchModeEnum.Contains:
                             // Only the first occurrence is replaced. "banana" with "a" replaced by
                             // "o" becomes "bonana".
-                            int index = s.IndexOf( findText, StringComparison.CurrentCultureIgnoreCase );
+                            int index = ignoreCase ? s.IndexOf( findText, StringComparison.CurrentCultureIgnoreCase ) : s.IndexOf( findText, StringComparison.Ordinal );
                             r = s.Remove( index, findText.Length ).Insert( index, replaceText );
                             break;
                         case MatchModeEnum.StartsWith:
