@@ -212,6 +212,20 @@ namespace SyneLia.DataTools.Tests
                 using (var reader = new StreamReader(zip.GetInputStream(zip.GetEntry("out_part2.txt"))))
                     Assert.Equal("Cy   52", reader.ReadToEnd().Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries).Last().TrimEnd());
             }
+
+            // A quote in a value is doubled, as the delimited import reads it.
+            var quoted = new DataTable("Quoted");
+            quoted.Columns.Add("Note");
+            quoted.Rows.Add("say \"hi\"");
+            _host.NewSheet(quoted);
+            string quotedFile = Path.Combine(_dir, "quoted.csv");
+            _host.Answer<TextFileExportWizard>(d =>
+            {
+                ProgramHost.Field<ButtonEdit>(d, "fileNameButtonEdit").Text = quotedFile;
+                Finish(d);
+            });
+            _host.Click("DataTools.GenericFiles.Csv.Export");
+            Assert.Equal(new[] { "\"Note\"", "\"say \"\"hi\"\"\"" }, File.ReadAllLines(quotedFile));
             Assert.Empty(_host.Unanswered);
         }
 

@@ -215,7 +215,7 @@ namespace SyneLia.DataTools.GenericFiles.Engine
                 (
                     "{0}{1}{2}{3}",
                     quoteFields ? EnquoteField : string.Empty, // encapsulate start
-                    _dataToWrite[dc], // output data
+                    quoteFields && !string.IsNullOrEmpty(DequoteField) ? _dataToWrite[dc].Replace(DequoteField, DequoteField + DequoteField) : _dataToWrite[dc], // output data, a quote in it doubled
                     quoteFields ? DequoteField : string.Empty, // encapsulate end
                     dc != OutputColumns.Last<DataColumn>() ? DelimField : string.Empty // delimit with delim only
                 );
