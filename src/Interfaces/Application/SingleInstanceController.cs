@@ -20,11 +20,11 @@ namespace SyneLia.DataTools.Interfaces.Application
         public const int WM_COPYDATA = 0x004A;
 
         /// <summary>
-        /// ANSI SendMessageA, so lpData is marshalled as single-byte characters, which is why
-        /// cbData counts characters.
+        /// Unicode SendMessageW, so lpData is marshalled as UTF-16 characters, which is why
+        /// cbData counts two bytes a character.
         /// </summary>
-        [DllImport("user32", EntryPoint = "SendMessageA")]
-        public static extern int SendMessage(IntPtr hWnd, int wMsg, int wParam,
+        [DllImport("user32", EntryPoint = "SendMessageW", CharSet = CharSet.Unicode)]
+        public static extern int SendMessage(IntPtr hWnd, int wMsg, IntPtr wParam,
              COPYDATASTRUCT lParam);
 
         /// <summary>
@@ -72,19 +72,20 @@ namespace SyneLia.DataTools.Interfaces.Application
             else
             {
                 //pass the command line to the other copy
-                SendMessage(ptr, SingleInstanceController.WM_COPYDATA, _messageID,
+                SendMessage(ptr, SingleInstanceController.WM_COPYDATA, new IntPtr(_messageID),
                      new SingleInstanceController.COPYDATASTRUCT(Environment.CommandLine));
                 return true;
             }
         }
 
         /// <summary>
-        /// Sequential layout so the fields match the Win32 COPYDATASTRUCT order.
+        /// Sequential layout so the fields match the Win32 COPYDATASTRUCT order; dwData is
+        /// pointer-sized, as in Win32, so a 64-bit process reads cbData and lpData where they are.
         /// </summary>
-        [StructLayout(LayoutKind.Sequential)]
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
         public class COPYDATASTRUCT
         {
-            public int dwData = 0x0;
+            public IntPtr dwData = IntPtr.Zero;
             public int cbData = 0x0;
             public string lpData;
 
@@ -92,9 +93,9 @@ namespace SyneLia.DataTools.Interfaces.Application
 
             public COPYDATASTRUCT(string Data)
             {
-                // The terminator is counted in cbData; for "a b" that gives 4.
+                // The terminator is counted in cbData, in bytes; for "a b" that gives 8.
                 lpData = Data + "\0";
-                cbData = lpData.Length;
+                cbData = lpData.Length * 2;
             }
         }
     }
