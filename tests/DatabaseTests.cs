@@ -295,6 +295,38 @@ namespace SyneLia.DataTools.Tests
             Assert.DoesNotContain(placeholders, p => p.Contains("PostgreSQL") || p.Contains("MySQL"));
         }
 
+        [Serializable]
+        private class NotAProvider
+        {
+            public static bool Built;
+            [System.Runtime.Serialization.OnDeserialized]
+            private void Deserialized(System.Runtime.Serialization.StreamingContext context) { Built = true; }
+        }
+
+        [Fact]
+        public void SavedProvidersLoadBackAndNothingElseInTheSettingsIsBuilt()
+        {
+            var manager = _host.MainForm.DataSourceManager;
+            var settings = (System.Configuration.ApplicationSettingsBase)typeof(DataSourceManager).Assembly
+                .GetType("SyneLia.DataTools.DataProviders.DataProviderSettings").GetProperty("Default").GetValue(null);
+            object saved = settings["SerializedData"];
+            try
+            {
+                _host.Run(() => { manager.Save(); manager.Load(); });
+                using (var stream = new MemoryStream())
+                {
+                    new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, new object[] { new NotAProvider() });
+                    settings["SerializedData"] = Convert.ToBase64String(stream.ToArray());
+                }
+                Exception shown = null;
+                _host.Answer<ExceptionInfoDialog>(d => { shown = d.ExceptionToShow; d.DialogResult = DialogResult.OK; });
+                _host.Run(() => manager.Load());
+                Assert.IsType<System.Runtime.Serialization.SerializationException>(shown);
+                Assert.False(NotAProvider.Built);
+            }
+            finally { settings["SerializedData"] = saved; }
+        }
+
         [Fact]
         public void AWrongPasswordIsReportedAsUnableToConnect()
         {

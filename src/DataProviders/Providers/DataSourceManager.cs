@@ -305,6 +305,7 @@ namespace SyneLia.DataTools.DataProviders.Providers
                 {
                     IDataSourceProvider[] providers;
                     System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    formatter.Binder = new ProvidersBinder();
                     using (System.IO.MemoryStream memoryStream = new System.IO.MemoryStream(Convert.FromBase64String(SyneLia.DataTools.DataProviders.DataProviderSettings.Default.SerializedData)))
                     {
                         providers = formatter.Deserialize(memoryStream) as IDataSourceProvider[];
@@ -336,6 +337,21 @@ namespace SyneLia.DataTools.DataProviders.Providers
                 memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
                 SyneLia.DataTools.DataProviders.DataProviderSettings.Default.SerializedData = Convert.ToBase64String(memoryStream.ToArray());
                 SyneLia.DataTools.DataProviders.DataProviderSettings.Default.Save();
+            }
+        }
+
+        /// <summary>
+        /// Lets Load build only what Save writes: providers, their array and their images. Any
+        /// other type in the settings is refused before it is built.
+        /// </summary>
+        private sealed class ProvidersBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                if (type == null || !(typeof(IDataSourceProvider).IsAssignableFrom(type) || type == typeof(IDataSourceProvider[]) || type == typeof(System.Drawing.Bitmap)))
+                    throw new System.Runtime.Serialization.SerializationException("The saved providers hold a type that is not a provider: " + typeName);
+                return type;
             }
         }
     }
