@@ -19,6 +19,7 @@ using SyneLia.DataTools.PostcodeAnywhere.Addresses;
 using SyneLia.DataTools.PostcodeAnywhere.Management;
 using SyneLia.DataTools.PostcodeAnywhere.Miscellaneous;
 using SyneLia.DataTools.Ui.Bases;
+using SyneLia.DataTools.Ui.Misc;
 using Xunit;
 
 namespace SyneLia.DataTools.Tests
@@ -298,8 +299,26 @@ namespace SyneLia.DataTools.Tests
                 Assert.Contains("Subject: Offer 2", sent[1]);
                 Assert.Contains("text/html", sent[1]);
                 Assert.Contains("Hello Bob", sent[1]);
+
+                // With a user name and password the connection must be encrypted: this sink cannot be, so nothing is sent.
+                EmailSettings.Default.Username = "shop";
+                EmailSettings.Default.Password = "secret";
+                Exception shown = null;
+                _host.Answer<ExceptionInfoDialog>(d => { shown = d.ExceptionToShow; d.DialogResult = DialogResult.OK; });
+                using (var form = _host.Run(() => new SendJobForm(job, new string[0])))
+                {
+                    _host.Run(() => form.Show());
+                    for (int i = 0; i < 100 && shown == null; i++) _host.Pump(100);
+                    Assert.Equal("Error", _host.Run(() => Status(form)));
+                    _host.Run(() => form.Close());
+                }
+                Assert.Equal(2, mails.Count);
             }
-            finally { listener.Stop(); }
+            finally
+            {
+                listener.Stop();
+                EmailSettings.Default.Username = EmailSettings.Default.Password = "";
+            }
         }
 
         [Fact]

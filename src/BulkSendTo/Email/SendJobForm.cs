@@ -149,6 +149,8 @@ namespace SyneLia.DataTools.BulkSendTo.Email
             _smtpClient.Port = EmailSettings.Default.Port;
             _smtpClient.Credentials = new NetworkCredential(EmailSettings.Default.Username,
                                                             EmailSettings.Default.Password);
+            // A user name and password go to the server only over an encrypted connection.
+            _smtpClient.EnableSsl = !string.IsNullOrEmpty(EmailSettings.Default.Username);
         }
 
         private void _backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
