@@ -51,7 +51,12 @@ namespace SyneLia.DataTools.Tests
 
         private static string Rows(IWorksheet sheet)
         {
-            return string.Join(" ", sheet.Data.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
+            return Rows(sheet.Data);
+        }
+
+        private static string Rows(DataTable table)
+        {
+            return string.Join(" ", table.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
         }
 
         /// <summary>
@@ -430,7 +435,7 @@ namespace SyneLia.DataTools.Tests
         {
             DataTable a = Table("Id,Code", "1,x", "1,y"), b = Table("Code,Qty", "z,5");
             DataTable xor = new RelationEngine(a, b).CalculateAXorB(a.Columns["Id"], b.Columns["Code"], true);
-            Assert.Equal(",z,,5 1,,x, 1,,y,", string.Join(" ", xor.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray))));
+            Assert.Equal(",z,,5 1,,x, 1,,y,", Rows(xor));
         }
     }
 }
